@@ -1,0 +1,22 @@
+using UnityEngine;
+
+public class Bawl : MonoBehaviour
+{
+    public AudioClip sound;
+
+    void Start()
+    {
+
+    }
+
+    private void OnCollisionEnter(Collision c)
+    {
+        if (c.transform.tag == "Monster")
+        {
+            FindObjectOfType<TestPlayer>().sfx.PlayOneShot(sound);
+            // GetInt returns 0 when PM is unset, so the first capture stores 1.
+            PlayerPrefs.SetInt("PM", PlayerPrefs.GetInt("PM") + 1);
+            Destroy(c.gameObject);
+        }
+    }
+}

@@ -1,0 +1,21 @@
+using UnityEngine;
+
+/// <summary>
+/// Placeholder script. It has no moves and does no work.
+/// </summary>
+public class Nidoqueen : MonoBehaviour
+{
+    
+    
+    // Start is called before the first frame update
+    void Start()
+    {
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+        
+    }
+    
+}

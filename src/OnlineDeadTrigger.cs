@@ -1,0 +1,17 @@
+using UnityEngine;
+
+public class OnlineDeadTrigger : Photon.MonoBehaviour 
+{
+	void Start()
+	{
+	}
+	void OnTriggerEnter(Collider cp)
+	{
+		// Removes the networked player, then leaves the room, which leads to the menu.
+		if (cp.tag == "Player")
+		{
+			PhotonNetwork.Destroy (cp.gameObject);
+			FindObjectOfType<RoomManager> ().Leave ();
+		}
+	}
+}
