@@ -2,7 +2,6 @@ using UnityEngine;
 using UnityEngine.UI;
 using System.Runtime.CompilerServices;
 using UnityEngine.Events;
-using UnityEngine.SocialPlatforms.Impl;
 public partial class BattleExecuter : MonoBehaviour
 {
     /// <summary>

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
 using Photon;
-using UnityEngine.Purchasing;
 
 public class BattlePlayer : Photon.MonoBehaviour
 {

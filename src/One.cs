@@ -80,7 +80,7 @@ public class One : MonoBehaviour
 
 		// Awake runs before any Start in the loaded scene, so this call completes before the intro
 		// or any battle setup.
-		PokemonStats.Instance.A();
+		PokemonStats.instance.A();
 
 	}
 

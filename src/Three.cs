@@ -37,7 +37,7 @@ public class Three : MonoBehaviour
     void Awake()
     {
         // Runs in Awake, so it has finished before Start and Init run.
-        PokemonStats.Instance.A();
+        PokemonStats.instance.A();
     }
 
 	void Start () 

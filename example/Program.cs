@@ -1,0 +1,30 @@
+using System;
+
+namespace Example
+{
+    /// <summary>
+    /// The game as a player starts it: loads the first scene, "Menu", then reads one command a line from standard
+    /// input (load, wait, click, enter, stay, exit, key, screen, prefs), printing the game's log as it goes.
+    /// </summary>
+    public static class Program
+    {
+        public static void Main()
+        {
+            var session = new Session(output: Console.Out);
+            session.Load("Menu");
+            string line;
+            while ((line = Console.ReadLine()) != null)
+            {
+                try
+                {
+                    string shown = session.Run(line);
+                    if (shown != "") Console.WriteLine(shown);
+                }
+                catch (Exception e) when (e is ArgumentException || e is FormatException || e is InvalidOperationException || e is IndexOutOfRangeException)
+                {
+                    Console.WriteLine("error: " + e.Message);
+                }
+            }
+        }
+    }
+}

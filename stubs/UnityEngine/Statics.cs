@@ -1,0 +1,171 @@
+// Stand-in for the Unity engine: time, input, application, PlayerPrefs, log, resources, physics queries,
+// render settings, yield instructions and attributes, all working on Engine.Current.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace UnityEngine
+{
+    public static class Time
+    {
+        public static float time => Engine.Current.time;
+        public static float deltaTime => Engine.Current.deltaTime;
+        public static float unscaledDeltaTime => Engine.StepSeconds;
+        public static float fixedDeltaTime => Engine.StepSeconds;
+        public static float realtimeSinceStartup => Engine.Current.unscaledTime;
+        public static int frameCount => Engine.Current.frameCount;
+        public static float timeScale { get => Engine.Current.timeScale; set => Engine.Current.timeScale = value; }
+    }
+
+    public enum KeyCode
+    {
+        None, Backspace, Tab, Return, Escape, Space,
+        Alpha0, Alpha1, Alpha2, Alpha3, Alpha4, Alpha5, Alpha6, Alpha7, Alpha8, Alpha9,
+        A, B, C, D, E, F, G, H, I, J, K, L, M, N, O, P, Q, R, S, T, U, V, W, X, Y, Z,
+        UpArrow, DownArrow, RightArrow, LeftArrow
+    }
+
+    public static class Input
+    {
+        public static bool GetKeyDown(KeyCode key) => Engine.Current.keysDown.Contains(key);
+        public static bool GetKey(KeyCode key) => Engine.Current.keysDown.Contains(key);
+        public static bool GetButtonDown(string button) => Engine.Current.buttonsDown.Contains(button);
+        public static bool GetMouseButtonDown(int button) => Engine.Current.mouseDown[button];
+        public static Vector3 mousePosition => Engine.Current.mousePosition;
+        public static float GetAxis(string axis) => Engine.Current.axes.TryGetValue(axis, out float v) ? v : 0;
+    }
+
+    public enum SystemLanguage { Arabic, Chinese, English, French, German, Italian, Japanese, Korean, Portuguese, Russian, Spanish, Thai, Unknown }
+
+    public static class Application
+    {
+        public static SystemLanguage systemLanguage => Engine.Current.Language;
+        public static int targetFrameRate { get => Engine.Current.TargetFrameRate; set => Engine.Current.TargetFrameRate = value; }
+        public static void OpenURL(string url) { Engine.Current.OpenedUrls.Add(url); Debug.Log("OpenURL " + url); }
+        public static void Quit() { Engine.Current.QuitRequested = true; Debug.Log("Application.Quit"); }
+    }
+
+    public static class PlayerPrefs
+    {
+        public static int GetInt(string key) => GetInt(key, 0);
+        public static int GetInt(string key, int defaultValue) => Engine.Current.prefs.Get(key, defaultValue);
+        public static float GetFloat(string key) => GetFloat(key, 0f);
+        public static float GetFloat(string key, float defaultValue) => Engine.Current.prefs.Get(key, defaultValue);
+        public static string GetString(string key) => GetString(key, "");
+        public static string GetString(string key, string defaultValue) => Engine.Current.prefs.Get(key, defaultValue);
+        public static void SetInt(string key, int value) => Engine.Current.prefs.Set(key, value);
+        public static void SetFloat(string key, float value) => Engine.Current.prefs.Set(key, value);
+        public static void SetString(string key, string value) => Engine.Current.prefs.Set(key, value ?? "");
+        public static bool HasKey(string key) => Engine.Current.prefs.Has(key);
+        public static void DeleteKey(string key) => Engine.Current.prefs.Delete(key);
+        public static void DeleteAll() => Engine.Current.prefs.Clear();
+        public static void Save() => Engine.Current.prefs.Flush();
+    }
+
+    public static class Debug
+    {
+        public static void Log(object message) => Engine.Current.Write(message?.ToString() ?? "Null");
+        public static void LogWarning(object message) => Engine.Current.Write("Warning: " + message);
+        public static void LogError(object message) => Engine.Current.Write("Error: " + message);
+        public static void LogException(Exception e) => Engine.Current.LogException(e);
+        public static void DrawLine(Vector3 start, Vector3 end, Color color) { }
+    }
+
+    public static class Resources
+    {
+        static readonly Dictionary<string, Object> assets = new Dictionary<string, Object>();
+        /// <summary>The host's part: what a path under Resources holds (a prefab made with Engine.Asset).</summary>
+        public static void Register(string path, Object asset) => assets[path] = asset;
+        public static Object Load(string path) => assets.TryGetValue(path, out Object o) ? o : null;
+        public static T Load<T>(string path) where T : Object => Load(path) as T;
+    }
+
+    public struct RaycastHit
+    {
+        public Collider collider { get; internal set; }
+        public Transform transform => collider?.transform;
+        public float distance { get; internal set; }
+        public Vector3 point { get; internal set; }
+    }
+
+    public static class Physics
+    {
+        /// <summary>Tests the ray against the bounds of every active, enabled collider; a collider that holds the origin is passed over.</summary>
+        public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hit, float maxDistance)
+        {
+            var ray = new Ray(origin, direction);
+            hit = default;
+            float best = maxDistance;
+            foreach (Collider c in Object.FindObjectsOfType<Collider>())
+            {
+                if (!c.enabled) continue;
+                Bounds b = c.bounds;
+                Vector3 lo = b.center - b.extents, hi = b.center + b.extents;
+                bool inside = origin.x >= lo.x && origin.x <= hi.x && origin.y >= lo.y && origin.y <= hi.y && origin.z >= lo.z && origin.z <= hi.z;
+                if (inside || !b.IntersectRay(ray, out float d) || d > best) continue;
+                best = d;
+                hit = new RaycastHit { collider = c, distance = d, point = origin + ray.direction * d };
+            }
+            return hit.collider != null;
+        }
+        public static bool Raycast(Vector3 origin, Vector3 direction, float maxDistance) => Raycast(origin, direction, out _, maxDistance);
+        public static bool Raycast(Ray ray, out RaycastHit hit) => Raycast(ray.origin, ray.direction, out hit, float.MaxValue);
+        public static bool Raycast(Ray ray, out RaycastHit hit, float maxDistance) => Raycast(ray.origin, ray.direction, out hit, maxDistance);
+    }
+
+    public static class RenderSettings
+    {
+        public static bool fog { get; set; }
+        public static Color fogColor { get; set; }
+        public static float fogDensity { get; set; }
+    }
+
+    /// <summary>No remote service here: every flag answers its default and Updated is never raised.</summary>
+    public static class RemoteSettings
+    {
+        public delegate void UpdatedEventHandler();
+        public static event UpdatedEventHandler Updated { add { } remove { } }
+        public static bool GetBool(string key) => GetBool(key, false);
+        public static bool GetBool(string key, bool defaultValue) => defaultValue;
+    }
+
+    public class YieldInstruction { }
+
+    public sealed class WaitForSeconds : YieldInstruction
+    {
+        internal readonly float seconds;
+        public WaitForSeconds(float seconds) { this.seconds = seconds; }
+    }
+
+    public sealed class Coroutine : YieldInstruction
+    {
+        internal readonly Engine.Routine routine;
+        internal Coroutine(Engine.Routine routine) { this.routine = routine; }
+    }
+
+    [AttributeUsage(AttributeTargets.Field)] public sealed class SerializeField : Attribute { }
+    [AttributeUsage(AttributeTargets.Field)] public sealed class HideInInspector : Attribute { }
+    [AttributeUsage(AttributeTargets.Field)] public sealed class HeaderAttribute : Attribute { public HeaderAttribute(string header) { } }
+
+    [AttributeUsage(AttributeTargets.Class, AllowMultiple = true)]
+    public sealed class RequireComponent : Attribute
+    {
+        public readonly Type m_Type0;
+        public RequireComponent(Type requiredComponent) { m_Type0 = requiredComponent; }
+    }
+}
+
+namespace UnityEngine.SceneManagement
+{
+    public struct Scene
+    {
+        public string name { get; internal set; }
+    }
+
+    public static class SceneManager
+    {
+        /// <summary>Loads at the end of the frame: the host's builder for that name makes the scene.</summary>
+        public static void LoadScene(string sceneName) => Engine.Current.LoadScene(sceneName);
+        public static Scene GetActiveScene() => new Scene { name = Engine.Current.SceneName };
+    }
+}

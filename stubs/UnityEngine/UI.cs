@@ -1,0 +1,99 @@
+// Stand-in for the Unity engine's UI, events and event-system types: texts, images, buttons and input fields
+// that hold what the scripts set; nothing is drawn.
+using System.Collections.Generic;
+
+namespace UnityEngine.Events
+{
+    public delegate void UnityAction();
+
+    public abstract class UnityEventBase
+    {
+        protected List<UnityAction> listeners = new List<UnityAction>();
+        public void RemoveAllListeners() => listeners.Clear();
+        internal UnityEventBase Copy()
+        {
+            var c = (UnityEventBase)MemberwiseClone();
+            c.listeners = new List<UnityAction>(listeners);
+            return c;
+        }
+    }
+
+    public class UnityEvent : UnityEventBase
+    {
+        public void AddListener(UnityAction call) => listeners.Add(call);
+        public void RemoveListener(UnityAction call) => listeners.Remove(call);
+        public void Invoke()
+        {
+            foreach (UnityAction a in listeners.ToArray())
+            {
+                try { a(); }
+                catch (System.Exception e) { Debug.LogException(e); }
+            }
+        }
+    }
+}
+
+namespace UnityEngine.EventSystems
+{
+    public interface IEventSystemHandler { }
+    public class BaseEventData { }
+    public class UIBehaviour : MonoBehaviour { }
+}
+
+namespace UnityEngine.UI
+{
+    public class Graphic : EventSystems.UIBehaviour
+    {
+        float fromAlpha = 1, toAlpha = 1, fadeStart, fadeSeconds;
+        bool fadeUnscaled;
+
+        public Color color { get; set; } = Color.white;
+        public RectTransform rectTransform => transform as RectTransform;
+
+        /// <summary>Moves the drawn alpha (not color.a) to the target over the duration.</summary>
+        public void CrossFadeAlpha(float alpha, float duration, bool ignoreTimeScale)
+        {
+            fromAlpha = CurrentAlpha;
+            toAlpha = alpha;
+            fadeUnscaled = ignoreTimeScale;
+            fadeStart = Now;
+            fadeSeconds = duration;
+        }
+
+        float Now => fadeUnscaled ? Engine.Current.unscaledTime : Engine.Current.time;
+
+        /// <summary>The alpha the fade has reached now.</summary>
+        public float CurrentAlpha => fadeSeconds <= 0 ? toAlpha : Mathf.Lerp(fromAlpha, toAlpha, (Now - fadeStart) / fadeSeconds);
+    }
+
+    public class MaskableGraphic : Graphic { }
+
+    public class Text : MaskableGraphic
+    {
+        public string text { get; set; } = "";
+    }
+
+    public class Image : MaskableGraphic
+    {
+        public Sprite sprite { get; set; }
+        public float fillAmount { get; set; } = 1;
+    }
+
+    public class Selectable : EventSystems.UIBehaviour
+    {
+        Image img;
+        public bool interactable { get; set; } = true;
+        public Image image { get => img ?? (img = GetComponent<Image>()); set => img = value; }
+    }
+
+    public class Button : Selectable
+    {
+        public class ButtonClickedEvent : Events.UnityEvent { }
+        public ButtonClickedEvent onClick { get; set; } = new ButtonClickedEvent();
+    }
+
+    public class InputField : Selectable
+    {
+        public string text { get; set; } = "";
+    }
+}
