@@ -64,19 +64,24 @@ namespace Example
             for (int i = 0; i < n; i++) Engine.Step();
         }
 
-        /// <summary>The named active object, or an error.</summary>
+        /// <summary>The named object, an active one first, or an error.</summary>
         public GameObject Find(string name)
         {
             GameObject go = null;
-            Within(() => go = GameObject.Find(name));
-            return go ?? throw new ArgumentException("no active object named " + name);
+            Within(() => go = GameObject.Find(name) ?? Engine.AllObjects().FirstOrDefault(g => g.name == name));
+            return go ?? throw new ArgumentException("no object named " + name);
         }
 
         /// <summary>What a button wired in the scene does: calls the method on the object's scripts, the argument
-        /// read as the method's int, float or string.</summary>
+        /// read as the method's int, float or string; SetActive true|false opens or closes the object itself.</summary>
         public void Click(string objectName, string method, string arg = null)
         {
             GameObject go = Find(objectName);
+            if (method == "SetActive")
+            {
+                Within(() => go.SetActive(bool.Parse(arg)));
+                return;
+            }
             bool any = false;
             foreach (MonoBehaviour mb in go.GetComponents<MonoBehaviour>())
             {

@@ -6,6 +6,18 @@ public class Ads : MonoBehaviour {
 
 	public static int lastAdPlayed = 1;
 	public static int lastRewardAdPlayed = 1;
+	static bool configured;
+
+	/// <summary>
+	/// The first Ads object to wake configures the networks, once per run.
+	/// </summary>
+	void Awake ()
+	{
+		if (!configured) {
+			configured = true;
+			Config ();
+		}
+	}
 
 
 	/// <summary>

@@ -95,6 +95,8 @@ public class MenuManager : MonoBehaviour
         // Subscribe and unsubscribe in pairs so a disabled menu gets no reward callbacks and is
         // not subscribed twice.
         DailyRewards.onClaimPrize += OnClaimPrizeDailyRewards;
+        IAPManager.purchaseSucceededEvent += new System.Action<string>(HandleSuccessfulPurchase);
+        IAPManager.purchaseFailedEvent += new System.Action<string>(HandleFailedPurchase);
     }
 
     void OnDisable() {
@@ -213,7 +215,7 @@ public class MenuManager : MonoBehaviour
         }
         else LoadingScreen.GetComponent<LoadingScreen>().sceneName = "Outside" + PlayerPrefs.GetInt("Scene");
         // Purchase handlers are removed before leaving, so a purchase finishing during loading is
-        // not handled here. Nothing in this class adds them.
+        // not handled here. OnEnable adds them.
         IAPManager.purchaseSucceededEvent -= new System.Action<string>(HandleSuccessfulPurchase);
         IAPManager.purchaseFailedEvent -= new System.Action<string>(HandleFailedPurchase);
     }

@@ -56,12 +56,22 @@ public class SkinPanel : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Subscribes to static purchase events; nothing shown removes these handlers.
+	/// Subscribes to static purchase events; OnDestroy removes these handlers.
 	/// </summary>
 	private void Start()
 	{
 		IAPManager.purchaseSucceededEvent += HandleSuccessfulPurchase;
 		IAPManager.purchaseFailedEvent += HandleFailedPurchase;
+	}
+
+	/// <summary>
+	/// Removes the handlers with the panel, so a purchase made after leaving the menu does not
+	/// equip a skin.
+	/// </summary>
+	private void OnDestroy()
+	{
+		IAPManager.purchaseSucceededEvent -= HandleSuccessfulPurchase;
+		IAPManager.purchaseFailedEvent -= HandleFailedPurchase;
 	}
 
 	/// <summary>
@@ -220,19 +230,6 @@ public class SkinPanel : MonoBehaviour
 		// Equipping the skin already worn is blocked.
 		if (c == currentCharacter)
 		{
-			((Selectable)EquipButton).interactable = false;
-		}
-		// This block runs for every skin and overrides the Buy, Equip and price state set above,
-		// based only on the "dude2" purchase.
-		if (DBManager.isPurchased("dude2"))
-		{
-			((Selectable)BuyButton).interactable = false;
-			((Selectable)EquipButton).interactable = true;
-			((Component)PriceText).gameObject.SetActive(false);
-		}
-		else
-		{
-			((Selectable)BuyButton).interactable = true;
 			((Selectable)EquipButton).interactable = false;
 		}
 	}

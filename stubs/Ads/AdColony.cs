@@ -58,6 +58,7 @@ namespace AdColony
         {
             if (!fillNext)
             {
+                UnityEngine.Debug.Log("AdColony: no fill for zone " + zoneId);
                 OnRequestInterstitialFailedWithZone?.Invoke(zoneId);
                 OnRequestInterstitialFailed?.Invoke();
                 return;

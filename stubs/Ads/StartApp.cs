@@ -14,6 +14,10 @@ namespace StartApp
         public void ShowSplash() { }
 
         /// <summary>Nothing fills: the returned ad is never shown.</summary>
-        public InterstitialAd ShowDefaultAd(InterstitialAd.AdType adType, string adTag) => new InterstitialAd();
+        public InterstitialAd ShowDefaultAd(InterstitialAd.AdType adType, string adTag)
+        {
+            UnityEngine.Debug.Log("StartApp: no ad to show");
+            return new InterstitialAd();
+        }
     }
 }

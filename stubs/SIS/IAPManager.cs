@@ -42,7 +42,7 @@ namespace SIS
             if (p.consumable) DBManager.SetPlayerData(id, new JSONData(DBManager.GetPlayerData(id).AsInt + 1));
             else DBManager.SetToPurchased(id);
             Debug.Log("IAPManager: bought " + id + " for " + p.price + " " + p.currency);
-            purchaseSucceededEvent?.Invoke(id);
+            Raise(purchaseSucceededEvent, id);
         }
 
         /// <summary>The billing stand-in holds no purchases, so nothing is restored.</summary>
@@ -54,7 +54,18 @@ namespace SIS
         static void Fail(string id, string reason)
         {
             Debug.Log("IAPManager: purchase of " + id + " failed: " + reason);
-            purchaseFailedEvent?.Invoke(id);
+            Raise(purchaseFailedEvent, id);
+        }
+
+        /// <summary>The store answers on its own, not inside the caller: each handler runs apart, its exception logged.</summary>
+        static void Raise(Action<string> handlers, string id)
+        {
+            if (handlers == null) return;
+            foreach (Action<string> h in handlers.GetInvocationList())
+            {
+                try { h(id); }
+                catch (Exception e) { Debug.LogException(e); }
+            }
         }
 
         /// <summary>Reads the list once. A line: id, kind (consumable or non-consumable), price, currency (Gold, Diamonds or real).</summary>
