@@ -44,6 +44,9 @@ namespace Example
                 case "stay": Stay(string.Join(" ", w.Skip(1).Take(w.Length - 2)), float.Parse(w[w.Length - 1], CultureInfo.InvariantCulture)); return "";
                 case "exit": Exit(rest(1)); return "";
                 case "key": Key((KeyCode)Enum.Parse(typeof(KeyCode), w[1], true)); return "";
+                case "axis": Engine.SetAxis(w[1], float.Parse(w[2], CultureInfo.InvariantCulture)); return "";
+                case "press": Press(rest(1)); return "";
+                case "collide": Collide(w[1], w[2]); return "";
                 case "screen": return Screen();
                 case "prefs": return string.Join("\n", w.Skip(1).Select(k => k + " = " + Pref(k)));
                 default: return "unknown command: " + w[0];
@@ -126,6 +129,25 @@ namespace Example
         }
 
         public void Key(KeyCode key) => Engine.PressKey(key);
+
+        /// <summary>A tap on a shown button: the listeners that the scripts added to its onClick run.</summary>
+        public void Press(string button)
+        {
+            Button b = Find(button).GetComponent<Button>() ?? throw new ArgumentException(button + " is no button");
+            if (!b.gameObject.activeInHierarchy || !b.interactable) throw new InvalidOperationException(button + " is not shown or not interactable");
+            Within(() => b.onClick.Invoke());
+        }
+
+        /// <summary>Two objects run into each other (a thrown ball hits its target): OnCollisionEnter on both.</summary>
+        public void Collide(string a, string b) => Engine.CollisionEnter(Find(a), Find(b));
+
+        /// <summary>Runs several game instances side by side, one frame of each in turn, for that long.</summary>
+        public static void WaitAll(float seconds, IEnumerable<Session> sessions)
+        {
+            int n = Math.Max(1, (int)Math.Round(seconds / Engine.StepSeconds));
+            for (int i = 0; i < n; i++)
+                foreach (Session s in sessions) s.Engine.Step();
+        }
 
         /// <summary>The active scene's name and every active text with something in it.</summary>
         public string Screen()

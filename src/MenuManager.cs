@@ -110,7 +110,7 @@ public class MenuManager : MonoBehaviour
     {
         Reward gift = DailyRewards.instance.GetReward(day);
 
-        // Days 1-13 give gold, 14-19 give diamonds and day 20 unlocks "mew" instead of adding
+        // Days 1-13 give gold, 14-19 give diamonds and day 20 unlocks Mew ("mew_") instead of adding
         // funds. Any other day grants nothing, yet still plays the splash and sound below.
         switch (day)
         {
@@ -172,7 +172,7 @@ public class MenuManager : MonoBehaviour
                 SIS.DBManager.IncreaseFunds("Diamonds", gift.reward);
                 break;
             case 20:
-                SIS.DBManager.SetToPurchased("mew");
+                SIS.DBManager.SetToPurchased("mew_");
                 break;
         }
 

@@ -143,7 +143,7 @@ public class NetworkPlayer : Photon.MonoBehaviour {
 	{
 		if(i==1)
 		{
-			switch (transform.name)
+			switch (transform.name.Replace ("(Clone)", ""))
 			{
 			case "Bulbasaur":
 				audioSource.PlayOneShot (ui.smack);
@@ -200,7 +200,7 @@ public class NetworkPlayer : Photon.MonoBehaviour {
 		}
 		if(i==2)
 		{
-			switch (transform.name)
+			switch (transform.name.Replace ("(Clone)", ""))
 			{
 			case "Charizard":
 				audioSource.PlayOneShot (ui.fire);

@@ -127,7 +127,7 @@ public class RoomManager : Photon.MonoBehaviour {
 	}
 	/// <summary>
 	/// Set by PaySelection to a lowercase key; PayWithMoney maps it to a product id, while
-	/// PayWithDiamonds passes it unchanged.
+	/// PayWithDiamonds buys the diamond id, the key with the trailing underscore.
 	/// </summary>
 	string BuyableCharacter;
 	public void PayWithMoney()
@@ -156,7 +156,7 @@ public class RoomManager : Photon.MonoBehaviour {
     }
 	public void PayWithDiamonds()
 	{
-		IAPManager.PurchaseProduct (BuyableCharacter);
+		IAPManager.PurchaseProduct (BuyableCharacter + "_");
 		ui.BuyPrompt.SetActive (false);
 	}
 	public void PaySelection(string pkm)

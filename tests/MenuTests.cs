@@ -76,7 +76,7 @@ public class MenuTests : IDisposable
         Assert.Equal("5", Menu.diamondsTxt.text);
 
         Within(() => Menu.OnClaimPrizeDailyRewards(20));
-        Within(() => Assert.True(DBManager.isPurchased("mew")));
+        Within(() => Assert.True(DBManager.isPurchased("mew_")));
     }
 
     [Fact]

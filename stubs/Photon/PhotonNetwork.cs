@@ -151,9 +151,9 @@ internal sealed class PhotonClient
 
     public void Join(Room r)
     {
-        Prune();
         player.ID = r.nextActor++;
         r.players.Add(player);
+        Prune();
         room = r;
         state = ClientState.Joined;
         Post("OnJoinedRoom");
@@ -216,10 +216,11 @@ internal sealed class PhotonClient
         });
     }
 
-    /// <summary>Each frame: the waiting messages, then OnPhotonSerializeView from this player's copies to the others'.</summary>
+    /// <summary>Each frame: the messages waiting when it began (what they cause answers a frame later, as over a
+    /// network), then OnPhotonSerializeView from this player's copies to the others'.</summary>
     void Dispatch()
     {
-        while (inbox.Count > 0) inbox.Dequeue()();
+        for (int n = inbox.Count; n > 0; n--) inbox.Dequeue()();
         if (room == null) return;
         List<PhotonClient> others = Others().ToList();
         if (others.Count == 0) return;
