@@ -105,10 +105,11 @@ namespace Example
             if (!any) throw new ArgumentException($"{objectName} has no public {method}");
         }
 
+        /// <summary>This game's player: the first object tagged "Player" that is not another player's networked copy.</summary>
         GameObject Player()
         {
             GameObject p = null;
-            Within(() => p = GameObject.FindWithTag("Player"));
+            Within(() => p = GameObject.FindGameObjectsWithTag("Player").FirstOrDefault(g => g.GetComponent<PhotonView>()?.isMine != false));
             return p ?? throw new InvalidOperationException("no player in the scene");
         }
 

@@ -3,7 +3,6 @@ using System.Linq;
 using Example;
 using SIS;
 using UnityEngine;
-using UnityEngine.UI;
 using Xunit;
 
 /// <summary>The online jobs (O1-O6) from the start, two game instances in one room where a job needs a second
@@ -121,7 +120,11 @@ public class OnlineTests : IDisposable
         Assert.False(ui.BuyPrompt.activeSelf);
         g.Click("RoomManager", "PaySelection", "Zapdos");
         g.Click("RoomManager", "PayWithMoney");
-        In(g, () => { Assert.Equal(229, DBManager.GetFunds("Diamonds")); Assert.False(DBManager.isPurchased("zapdos_") || DBManager.isPurchased("z")); return 0; });
+        g.Engine.Within(() =>
+        {
+            Assert.Equal(229, DBManager.GetFunds("Diamonds"));
+            Assert.False(DBManager.isPurchased("zapdos_") || DBManager.isPurchased("z"));
+        });
         Assert.Equal("Bulbasaur", g.Pref("Current"));
     }
 
@@ -211,22 +214,28 @@ public class OnlineTests : IDisposable
     public void O5_LeavingOrFallingOutLeadsBackToTheMenu()
     {
         ToWorld(g);
+        ToWorld(Second());
+        g2.Click("RoomManager", "Play");
         g.Click("RoomManager", "Play");
+        Wait(0.1f);
+        Assert.True(g2.Find("Bulbasaur(Clone)").activeSelf);
         g.Click("RoomManager", "Leave");
         Wait(0.2f);
         Assert.Equal("Menu", g.Engine.SceneName);
         Assert.False(In(g, () => PhotonNetwork.connected));
+        Assert.Throws<ArgumentException>(() => g2.Find("Bulbasaur(Clone)"));
 
         g.Click("Menu", "Peace", "1");
         Wait(0.3f);
         g.Click("RoomManager", "Play");
-        ToWorld(Second());
-        Assert.True(g2.Find("Bulbasaur(Clone)").activeSelf);
+        Wait(0.1f);
         g.Enter("DeadZone");
         Wait(0.2f);
         Assert.Equal("Menu", g.Engine.SceneName);
         Assert.Throws<ArgumentException>(() => g2.Find("Bulbasaur(Clone)"));
+        Assert.True(g2.Find("Bulbasaur").activeSelf);
         Assert.Equal(1, In(g2, () => PhotonNetwork.room.playerCount));
+        Assert.DoesNotContain(g.Engine.Log.Concat(g2.Engine.Log), l => l.StartsWith("Exception") || l.StartsWith("Error"));
     }
 
     [Fact]

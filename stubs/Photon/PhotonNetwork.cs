@@ -216,8 +216,8 @@ internal sealed class PhotonClient
         });
     }
 
-    /// <summary>Each frame: the messages waiting when it began (what they cause answers a frame later, as over a
-    /// network), then OnPhotonSerializeView from this player's copies to the others'.</summary>
+    /// <summary>Each frame: the messages that were waiting when it began (the answers they cause come the next frame,
+    /// as over a network), then OnPhotonSerializeView from this player's copies to the others'.</summary>
     void Dispatch()
     {
         for (int n = inbox.Count; n > 0; n--) inbox.Dequeue()();
