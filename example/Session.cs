@@ -46,6 +46,8 @@ namespace Example
                 case "key": Key((KeyCode)Enum.Parse(typeof(KeyCode), w[1], true)); return "";
                 case "screen": return Screen();
                 case "prefs": return string.Join("\n", w.Skip(1).Select(k => k + " = " + Pref(k)));
+                case "set": Set(w[1], rest(2)); return "";
+                case "collide": Collide(w[1], w.Length > 2 ? w[2] : null); return "";
                 default: return "unknown command: " + w[0];
             }
         }
@@ -126,6 +128,19 @@ namespace Example
         }
 
         public void Key(KeyCode key) => Engine.PressKey(key);
+
+        /// <summary>The object bumps into another one (by default the player walks into it): OnCollisionEnter on both.</summary>
+        public void Collide(string objectName, string other = null) =>
+            Engine.CollisionEnter(Find(objectName), other == null ? Player() : Find(other));
+
+        /// <summary>Writes a saved value that another area of the game would have left (a starter, funds, levels):
+        /// a whole number is stored as an int, a number with a point as a float, anything else as a string.</summary>
+        public void Set(string key, string value) => Within(() =>
+        {
+            if (int.TryParse(value, NumberStyles.Integer, CultureInfo.InvariantCulture, out int i)) PlayerPrefs.SetInt(key, i);
+            else if (float.TryParse(value, NumberStyles.Float, CultureInfo.InvariantCulture, out float f)) PlayerPrefs.SetFloat(key, f);
+            else PlayerPrefs.SetString(key, value);
+        });
 
         /// <summary>The active scene's name and every active text with something in it.</summary>
         public string Screen()

@@ -1006,30 +1006,59 @@ public class Manager : MonoBehaviour
     }
 
     /// <summary>
-    /// Only slots 1 to 6 start an evolution. Any other number does nothing.
+    /// Only slots 1 to 6 start an evolution, into the next form of the slot's species. Any other
+    /// number does nothing.
     /// </summary>
     public void CheckEvolution(int slot)
     {
         switch (slot)
         {
             case 1:
-                StartCoroutine(Evolve(p.Slot1, slot));
+                StartCoroutine(Evolve(NextForm(p.Slot1), slot));
                 break;
             case 2:
-                StartCoroutine(Evolve(p.Slot2, slot));
+                StartCoroutine(Evolve(NextForm(p.Slot2), slot));
                 break;
             case 3:
-                StartCoroutine(Evolve(p.Slot3, slot));
+                StartCoroutine(Evolve(NextForm(p.Slot3), slot));
                 break;
             case 4:
-                StartCoroutine(Evolve(p.Slot4, slot));
+                StartCoroutine(Evolve(NextForm(p.Slot4), slot));
                 break;
             case 5:
-                StartCoroutine(Evolve(p.Slot5, slot));
+                StartCoroutine(Evolve(NextForm(p.Slot5), slot));
                 break;
             case 6:
-                StartCoroutine(Evolve(p.Slot6, slot));
+                StartCoroutine(Evolve(NextForm(p.Slot6), slot));
                 break;
+        }
+    }
+
+    /// <summary>
+    /// The next form in a species' line, for each species the evolution panel can enable. Any
+    /// other name is returned as it is.
+    /// </summary>
+    string NextForm(string PKM)
+    {
+        switch (PKM)
+        {
+            case "Bulbasaur": return "Ivysaur";
+            case "Ivysaur": return "Venusaur";
+            case "Charmander": return "Charmeleon";
+            case "Charmeleon": return "Charizard";
+            case "Squirtle": return "Wartortle";
+            case "Wartortle": return "Blastoise";
+            case "Caterpie": return "Metapod";
+            case "Pidgey": return "Pidgeotto";
+            case "Pidgeotto": return "Pidgeot";
+            case "Rattata": return "Raticate";
+            case "Spearow": return "Fearow";
+            case "Ekans": return "Arbok";
+            case "Nidoran": return "Nidorina";
+            case "Zubat": return "Golbat";
+            case "Mankey": return "Primeape";
+            case "Geodude": return "Graveler";
+            default: return PKM;
         }
     }
 
@@ -1084,8 +1113,7 @@ public class Manager : MonoBehaviour
                     break;
             }
         
-        // The active member is set to the name passed in. Callers pass the slot's name as it stood
-        // when the evolution started.
+        // The active member is set to the name passed in, the slot's next form.
         p.currentPokemon = PKM;
         ui.blk.CrossFadeAlpha(0f, 1f, false);
         yield return new WaitForSeconds(1f);
