@@ -75,7 +75,7 @@ public class BattlePanel_Story : MonoBehaviour  {
 
     /// <summary>
     /// References are looked up here so that OnEnable, which runs before Start, can already use pl,
-    /// M, aS and mL.
+    /// M, aS and mL, and the potions can use e.
     /// </summary>
     private void Awake()
     {
@@ -89,6 +89,10 @@ public class BattlePanel_Story : MonoBehaviour  {
         if (mL == null)
         {
             mL = FindObjectOfType<MoveList_Story>();
+        }
+        if (e == null)
+        {
+            e = FindObjectOfType<Executer>();
         }
     }
 

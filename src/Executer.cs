@@ -2745,8 +2745,8 @@ public class Executer : MonoBehaviour
 
                 break;
             case PokemonType.Normal:
-                // Every hit type listed in the second branch is also multiplied by n_2 here, so
-                // against a Normal enemy each listed type lands at the 2x rate.
+                // Fighting lands at 2x; every hit type listed in the second branch lands at 1x, as
+                // in DealDamage.
                 if (T == PokemonType.Fighting)
                     HealthDealer("Enemy", "Subtract", Mathf.RoundToInt(n1 * n_2));
                 else if (T == PokemonType.Normal || T == PokemonType.Fighting || T == PokemonType.Ghost ||
@@ -2754,7 +2754,7 @@ public class Executer : MonoBehaviour
                     T == PokemonType.Metal || T == PokemonType.Fire || T == PokemonType.Water ||
                     T == PokemonType.Grass || T == PokemonType.Ground || T == PokemonType.Electric ||
                     T == PokemonType.Flying || T == PokemonType.Poison || T == PokemonType.Rock)
-                    HealthDealer("Enemy", "Subtract", Mathf.RoundToInt(n1 * n_2));
+                    HealthDealer("Enemy", "Subtract", Mathf.RoundToInt(n1 * n_1));
                 break;
 
             case PokemonType.Flying:

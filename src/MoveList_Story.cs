@@ -198,9 +198,10 @@ public class MoveList_Story : MonoBehaviour
         // exactly, including its capital letters.
         PokemonStats.instance.SendMessage("X" + CurrentEnemyPokemon + "Stats", CurrentEnemyPokemonClass);
         Stat_.bar_enemy = CurrentEnemyPokemonGO.GetComponentInChildren<HealthBar>().Bar;
+        EnemyBar = CurrentEnemyPokemonGO.GetComponentInChildren<HealthBar>();
         // Stat_.CH_E is given maxHealth after the stats message has run, so it receives the value
-        // set for the current level. Unlike the trainer version, this method leaves EnemyBar
-        // unchanged and does not move the creature back to its original spot.
+        // set for the current level. As in the trainer version, EnemyBar points at this creature's
+        // bar; unlike it, this method does not move the creature back to its original spot.
         Stat_.CH_E(CurrentEnemyPokemonGO.GetComponent<CurrentHealth>().maxHealth);
     }
     /// <summary>

@@ -296,7 +296,7 @@ namespace Example
         {
             GameObject holder = Build.Obj("PokemonHolder", null, typeof(PokemonHolder));
             var ph = holder.GetComponent<PokemonHolder>();
-            ph.pixelBallAnim = Build.Obj("PixelBall", holder, typeof(Animator)).GetComponent<Animator>();
+            ph.pixelBallAnim = Build.Obj("PixelBall", holder, typeof(Animator), typeof(PixelBall)).GetComponent<Animator>();
             Transform deadSpot = Build.Obj("DeadSpot", holder).transform, hitSpot = Build.Obj("HitSpot", holder).transform;
             foreach (FieldInfo f in typeof(PokemonHolder).GetFields())
             {
