@@ -418,9 +418,10 @@ public class StoryTests : IDisposable
     {
         Start();
         Vector3 follower = g.Find("Follower").transform.position, runner = g.Find("Runner").transform.position;
-        Player.transform.position = new Vector3(20, 0, 0);
+        Player.transform.position = new Vector3(8, 0, 0);
         g.Wait(2.1f);
         Assert.True(g.Find("Follower").transform.position.x > follower.x);
+        Assert.True(g.Find("Chaser").transform.position.x > 0);
         Assert.NotEqual(runner, g.Find("Runner").transform.position);
         Assert.NotEqual(Quaternion.identity, g.Find("Windmill").transform.rotation);
         Assert.NotEqual(Quaternion.identity, g.Find("Fan").transform.rotation);

@@ -1,7 +1,6 @@
 using System;
 using System.Reflection;
 using UnityEngine;
-using UnityEngine.AI;
 using UnityEngine.UI;
 
 namespace Example
@@ -140,7 +139,7 @@ namespace Example
             bp.pokemonPanel = Panel("SwitchPanel", bpo, typeof(Image), typeof(Button), typeof(Animator), typeof(SwitchPanel));
             Kids(bp.pokemonPanel);
 
-            // Player, manager, audio.
+            // The battle holder and the badge popup.
             p.cam = cam;
             p.encounterTime = 7;
             M.PH = Holder();
@@ -166,7 +165,7 @@ namespace Example
             GameObject martSpot = Build.Obj("MartSpot", M.MartGO);
             martSpot.transform.position = new Vector3(0, 0, -100);
             Door("MartDoor", world, martSpot, martReturn);
-            Door("MartExit", M.MartGO, martReturn, null);
+            Door("MartExit", M.MartGO, martReturn, martReturn);
             Message("Clerk", M.MartGO, manager, "Prompt", "PromptOff");
             M.MartGO.SetActive(false);
 
