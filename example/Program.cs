@@ -7,8 +7,8 @@ namespace Example
 {
     /// <summary>
     /// The game as a player starts it: loads the first scene, "Menu", then reads one command a line from standard
-    /// input (load, wait, click, press, enter, stay, exit, key, axis, collide, screen, prefs), printing the game's log
-    /// as it goes. `player N` turns the next commands to the N-th game instance in the same process (made, with
+    /// input (load, wait, click, press, enter, stay, exit, key, axis, collide, screen, prefs, set), printing the game's
+    /// log as it goes. `player N` turns the next commands to the N-th game instance in the same process (made, with
     /// its own saves, and started at the Menu on first use); `wait` then runs every instance side by side.
     /// </summary>
     public static class Program

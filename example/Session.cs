@@ -46,9 +46,10 @@ namespace Example
                 case "key": Key((KeyCode)Enum.Parse(typeof(KeyCode), w[1], true)); return "";
                 case "axis": Engine.SetAxis(w[1], float.Parse(w[2], CultureInfo.InvariantCulture)); return "";
                 case "press": Press(rest(1)); return "";
-                case "collide": Collide(w[1], w[2]); return "";
                 case "screen": return Screen();
                 case "prefs": return string.Join("\n", w.Skip(1).Select(k => k + " = " + Pref(k)));
+                case "set": Set(w[1], rest(2)); return "";
+                case "collide": Collide(w[1], w.Length > 2 ? w[2] : null); return "";
                 default: return "unknown command: " + w[0];
             }
         }
@@ -139,9 +140,6 @@ namespace Example
             Within(() => b.onClick.Invoke());
         }
 
-        /// <summary>Two objects run into each other (a thrown ball hits its target): OnCollisionEnter on both.</summary>
-        public void Collide(string a, string b) => Engine.CollisionEnter(Find(a), Find(b));
-
         /// <summary>Runs several game instances side by side, one frame of each in turn, for that long.</summary>
         public static void WaitAll(float seconds, IEnumerable<Session> sessions)
         {
@@ -149,6 +147,20 @@ namespace Example
             for (int i = 0; i < n; i++)
                 foreach (Session s in sessions) s.Engine.Step();
         }
+        /// <summary>The object bumps into another one (by default the player walks into it): OnCollisionEnter on both.</summary>
+        public void Collide(string objectName, string other = null) =>
+            Engine.CollisionEnter(Find(objectName), other == null ? Player() : Find(other));
+
+        /// <summary>Writes a saved value that another area of the game would have left (a starter, levels, progress):
+        /// a whole number is stored as an int, a number with a point as a float, anything else as a string. The shop's
+        /// records (funds, items, purchases: "SIS." keys) are refused: they are earned or bought in the game.</summary>
+        public void Set(string key, string value) => Within(() =>
+        {
+            if (key.StartsWith("SIS.")) throw new ArgumentException("funds, items and purchases are earned or bought in the game");
+            if (int.TryParse(value, NumberStyles.Integer, CultureInfo.InvariantCulture, out int i)) PlayerPrefs.SetInt(key, i);
+            else if (float.TryParse(value, NumberStyles.Float, CultureInfo.InvariantCulture, out float f)) PlayerPrefs.SetFloat(key, f);
+            else PlayerPrefs.SetString(key, value);
+        });
 
         /// <summary>The active scene's name and every active text with something in it.</summary>
         public string Screen()
