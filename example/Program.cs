@@ -4,7 +4,7 @@ namespace Example
 {
     /// <summary>
     /// The game as a player starts it: loads the first scene, "Menu", then reads one command a line from standard
-    /// input (load, wait, click, enter, stay, exit, key, screen, prefs), printing the game's log as it goes.
+    /// input (load, wait, click, enter, stay, exit, key, tap, screen, prefs), printing the game's log as it goes.
     /// </summary>
     public static class Program
     {

@@ -44,6 +44,7 @@ namespace Example
                 case "stay": Stay(string.Join(" ", w.Skip(1).Take(w.Length - 2)), float.Parse(w[w.Length - 1], CultureInfo.InvariantCulture)); return "";
                 case "exit": Exit(rest(1)); return "";
                 case "key": Key((KeyCode)Enum.Parse(typeof(KeyCode), w[1], true)); return "";
+                case "tap": Tap(rest(1)); return "";
                 case "screen": return Screen();
                 case "prefs": return string.Join("\n", w.Skip(1).Select(k => k + " = " + Pref(k)));
                 default: return "unknown command: " + w[0];
@@ -126,6 +127,13 @@ namespace Example
         }
 
         public void Key(KeyCode key) => Engine.PressKey(key);
+
+        /// <summary>A mouse click on the next frame, on the point of the screen where the main camera shows the object.</summary>
+        public void Tap(string objectName)
+        {
+            GameObject go = Find(objectName);
+            Within(() => Engine.ClickMouse((Camera.main ?? throw new InvalidOperationException("no main camera")).WorldToScreenPoint(go.transform.position)));
+        }
 
         /// <summary>The active scene's name and every active text with something in it.</summary>
         public string Screen()

@@ -3817,7 +3817,8 @@ public class One : MonoBehaviour
 
 		// Works only because CheckEnemyPokemon activates the enemy first, so its child HealthBar
 		// can be found.
-		Stat_.bar_enemy = CurrentEnemyPokemonGO.GetComponentInChildren<HealthBar>().Bar;
+		EnemyBar = CurrentEnemyPokemonGO.GetComponentInChildren<HealthBar>();
+		Stat_.bar_enemy = EnemyBar.Bar;
 
 		Stat_.CH_E(CurrentEnemyPokemonGO.GetComponent<CurrentHealth>().maxHealth);
 

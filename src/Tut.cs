@@ -109,6 +109,7 @@ public class Tut : MonoBehaviour
         yield return new WaitForSeconds(1);
 
         txt.gameObject.SetActive(true);
+        txt.CrossFadeAlpha(1, 0, false);
 
         txt.text = "A magnificant world lies ahead of you! Good luck and have fun!";
         yield return new WaitForSeconds(7);
