@@ -19,9 +19,10 @@ namespace Example
             var one = root.GetComponent<One>();
             one.audio_ = root.GetComponent<AudioSource>();
             one.Stat_ = new Stat();
-            one.Introtxt = Off(Build.Add<Text>("Introtxt", root).gameObject).GetComponent<Text>();
-            one.CC = Off(Build.Add<Text>("CC", root).gameObject).GetComponent<Text>();
-            one.bttleTxt = Off(Build.Add<Text>("bttleTxt", root).gameObject).GetComponent<Text>();
+            one.Introtxt = Build.Add<Text>("Introtxt", root);
+            one.CC = Build.Add<Text>("CC", root);
+            one.bttleTxt = Build.Add<Text>("bttleTxt", root);
+            foreach (Text t in new[] { one.Introtxt, one.CC, one.bttleTxt }) t.gameObject.SetActive(false);
             one.cam1 = Build.Obj("cam1", null, typeof(Camera));
             one.cam2 = Off(Build.Obj("cam2", null, typeof(Camera)));
             one.cam3 = Off(Build.Obj("cam3", null, typeof(Camera)));
@@ -47,6 +48,7 @@ namespace Example
             one.sq = Creature("RivalSquirtle", one.battle, typeof(EnemyPokemon));
             one.b = Creature("RivalBulbasaur", one.battle, typeof(EnemyPokemon));
             one.move1Txt = Build.Add<Text>("Move1", one.bp);
+            Bars(one.Stat_, one.mych, one.ch);
             Build.Fill(root);
             Build.Fill(one.battle);
         }
@@ -82,11 +84,12 @@ namespace Example
             Build.Fill(root);
         }
 
-        /// <summary>Episode 3: Three with its audio, the joystick ("Joystick" with the stick), the player, "CenterSpot",
-        /// "CenterReturn", the bar's "Diamonds", "Gold" and "Green", "Blocker" with its text, "InfoPanel" with the tips, the girl
-        /// ("LittleGirl": Look, animator, "Spot") and the thief ("HumanTR") whose triggers start Girl and Rocket,
-        /// "gpotion", the centre's door, exit and nurse (GoCenter, CenterLeave, Heal), and the battle: MoveList and
-        /// MoveExecuter on the fight scene with the starters, "Grimer" and the story battle panel.</summary>
+        /// <summary>Episode 3: Three with its audio, the joystick ("Joystick" with the stick), the player,
+        /// "CenterSpot", "CenterReturn", the bar's "Diamonds", "Gold" and "Green", "Blocker" with its text,
+        /// "InfoPanel" with the tips, the girl ("LittleGirl": Look, animator, "Spot") and the thief ("HumanTR") whose
+        /// triggers start Girl and Rocket, "gpotion", the centre's door, exit and nurse (GoCenter, CenterLeave, Heal),
+        /// and the battle: MoveList and MoveExecuter on the fight scene with the starters, "Grimer" and the story
+        /// battle panel.</summary>
         [Scene("3")]
         static void EpisodeThree()
         {
@@ -98,7 +101,7 @@ namespace Example
             Build.Obj("CenterSpot").transform.position = new Vector3(50, 0, 0);
             Build.Obj("CenterReturn").transform.position = new Vector3(0, 0, 10);
             GameObject hud = Build.Obj("HUD");
-            foreach (string item in new[] { "Diamonds", "Gold", "Green", "Name", "Level" }) Build.Obj(item, hud);
+            foreach (string item in new[] { "Diamonds", "Gold", "Green" }) Build.Obj(item, hud);
             Build.Add<Text>("TapText", Build.Obj("Blocker"));
             three.TipTxt = Build.Add<Text>("TipTxt", Build.Obj("InfoPanel"));
             three.TipTxt.text = "Health Potion : Used to restore health";
@@ -138,6 +141,7 @@ namespace Example
             three.bttleBulb = Creature("Bulbasaur", fight, typeof(Pokemon));
             GameObject grimer = Creature("Grimer", fight, typeof(EnemyPokemon));
             grimer.SetActive(true);
+            Bars(ml.Stat_, three.bttleChar, grimer);
             three.E = fight.GetComponent<MoveExecuter>();
             three.E.currentEnemyAnimation = grimer.GetComponent<Animator>();
             GameObject panel = Off(Build.Obj("BattlePanel", fight, typeof(BattlePanel_Story)));
@@ -168,6 +172,15 @@ namespace Example
             Cam("Main Camera", player, Vector3.zero);
             Build.Fill(player);
             return player;
+        }
+
+        /// <summary>The bars a Stat starts with, as set in the inspector: the first of the player's creatures and of
+        /// the opponents; each battle hands on its own.</summary>
+        static void Bars(Stat stat, GameObject mine, GameObject enemy)
+        {
+            stat.bar = mine.GetComponentInChildren<HealthBar>(true).Bar;
+            stat.xpBar = mine.GetComponentInChildren<HealthBar>(true).XPBar;
+            stat.bar_enemy = enemy.GetComponentInChildren<HealthBar>(true).Bar;
         }
 
         /// <summary>A battle creature, off until its battle: its body first (CurrentHealth takes child 0), then its
