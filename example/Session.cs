@@ -46,6 +46,7 @@ namespace Example
                 case "key": Key((KeyCode)Enum.Parse(typeof(KeyCode), w[1], true)); return "";
                 case "axis": Engine.SetAxis(w[1], float.Parse(w[2], CultureInfo.InvariantCulture)); return "";
                 case "press": Press(rest(1)); return "";
+                case "tap": Tap(rest(1)); return "";
                 case "screen": return Screen();
                 case "prefs": return string.Join("\n", w.Skip(1).Select(k => k + " = " + Pref(k)));
                 case "set": Set(w[1], rest(2)); return "";
@@ -147,6 +148,7 @@ namespace Example
             for (int i = 0; i < n; i++)
                 foreach (Session s in sessions) s.Engine.Step();
         }
+
         /// <summary>The object bumps into another one (by default the player walks into it): OnCollisionEnter on both.</summary>
         public void Collide(string objectName, string other = null) =>
             Engine.CollisionEnter(Find(objectName), other == null ? Player() : Find(other));
@@ -161,6 +163,13 @@ namespace Example
             else if (float.TryParse(value, NumberStyles.Float, CultureInfo.InvariantCulture, out float f)) PlayerPrefs.SetFloat(key, f);
             else PlayerPrefs.SetString(key, value);
         });
+
+        /// <summary>A mouse click on the next frame, on the point of the screen where the main camera shows the object.</summary>
+        public void Tap(string objectName)
+        {
+            GameObject go = Find(objectName);
+            Within(() => Engine.ClickMouse((Camera.main ?? throw new InvalidOperationException("no main camera")).WorldToScreenPoint(go.transform.position)));
+        }
 
         /// <summary>The active scene's name and every active text with something in it.</summary>
         public string Screen()
