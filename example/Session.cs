@@ -17,13 +17,35 @@ namespace Example
     public class Session : IDisposable
     {
         public readonly Engine Engine;
+        /// <summary>The players' games of this process, player 1 first: each frame runs a frame of each in turn, so that
+        /// they go on together over the network stand-in.</summary>
+        public readonly List<Session> Players;
+        readonly string prefsFolder;
+        readonly TextWriter output;
 
         /// <param name="prefsFolder">Where this game keeps its saves; null for the PREFS_DIR folder.</param>
-        public Session(string prefsFolder = null, string prefsName = "PlayerPrefs", TextWriter output = null)
+        public Session(string prefsFolder = null, string prefsName = "PlayerPrefs", TextWriter output = null, List<Session> players = null)
         {
             Scenes.RegisterAll();
             Engine = new Engine(prefsFolder, prefsName) { Output = output };
             Engine.Current = Engine;
+            this.prefsFolder = prefsFolder;
+            this.output = output;
+            Players = players ?? new List<Session>();
+            Players.Add(this);
+        }
+
+        /// <summary>Player n's game (the `player N` command): made on first use, with saves of its own ("Player" + n),
+        /// at the menu.</summary>
+        public Session Peer(int n)
+        {
+            while (Players.Count < n) new Session(prefsFolder, "Player" + (Players.Count + 1), output, Players).Load("Menu");
+            return Players[n - 1];
+        }
+
+        void Step()
+        {
+            foreach (Session s in Players.ToList()) s.Engine.Step();
         }
 
         /// <summary>Quits this game: its objects are destroyed and its saves written.</summary>
@@ -55,13 +77,13 @@ namespace Example
         public void Load(string scene)
         {
             Within(() => SceneManager.LoadScene(scene));
-            Engine.Step();
+            Step();
         }
 
         public void Wait(float seconds)
         {
             int n = Math.Max(1, (int)Math.Round(seconds / Engine.StepSeconds));
-            for (int i = 0; i < n; i++) Engine.Step();
+            for (int i = 0; i < n; i++) Step();
         }
 
         /// <summary>The named object, an active one first, or an error.</summary>
@@ -73,13 +95,19 @@ namespace Example
         }
 
         /// <summary>What a button wired in the scene does: calls the method on the object's scripts, the argument
-        /// read as the method's int, float or string; SetActive true|false opens or closes the object itself.</summary>
+        /// read as the method's int, float or string; SetActive true|false opens or closes the object itself; onClick presses
+        /// the object's Button, running the listeners the scripts added to it.</summary>
         public void Click(string objectName, string method, string arg = null)
         {
             GameObject go = Find(objectName);
             if (method == "SetActive")
             {
                 Within(() => go.SetActive(bool.Parse(arg)));
+                return;
+            }
+            if (method == "onClick")
+            {
+                Within(() => go.GetComponent<Button>().onClick.Invoke());
                 return;
             }
             bool any = false;
@@ -121,7 +149,7 @@ namespace Example
             {
                 if (t == null || !t.activeInHierarchy) break;
                 Engine.TriggerStay(t, p);
-                Engine.Step();
+                Step();
             }
         }
 

@@ -56,7 +56,7 @@ public partial class BattleExecuter : MonoBehaviour
     /// <summary>
     /// i is 1 for own creature and 2 for the enemy; other values do nothing. A surviving own
     /// creature reopens the panel and clears Ready and Potion so the next turn waits for a fresh
-    /// choice.
+    /// choice; an own faint was already started by HealthDealer when the hit landed.
     /// </summary>
     public void CheckHealth(int i)
     {
@@ -64,7 +64,6 @@ public partial class BattleExecuter : MonoBehaviour
         {
             if (cH.currentHealth <= 0)
             {
-                StartCoroutine(Die(1));
             }
             else
             {

@@ -106,17 +106,17 @@ public class BattleMoveList : Photon.MonoBehaviour
             else if (p.currentPokemonClass.Level == CurrentEnemyPokemonClass.Level)
             {
 
-                // With equal levels, the opponent's Damage is compared with your Attack. A higher
-                // enemy Damage again lets you go first.
-                if (CurrentEnemyPokemonClass.Damage > p.currentPokemonClass.Attack)
+                // With equal levels, the opponent's Attack is compared with your Attack. A higher
+                // enemy Attack again lets you go first.
+                if (CurrentEnemyPokemonClass.Attack > p.currentPokemonClass.Attack)
                 {
                     UseMove(id);
                 }
-                else if (CurrentEnemyPokemonClass.Damage < p.currentPokemonClass.Attack)
+                else if (CurrentEnemyPokemonClass.Attack < p.currentPokemonClass.Attack)
                 {
                     StartCoroutine(WaitAttack2(id));
                 }
-                else if (CurrentEnemyPokemonClass.Damage == p.currentPokemonClass.Attack)
+                else if (CurrentEnemyPokemonClass.Attack == p.currentPokemonClass.Attack)
                 {
                     // A full tie is settled by the local player's "First" custom property. Only
                     // the key's presence counts, not its value, so one of the two clients should
@@ -147,11 +147,10 @@ public class BattleMoveList : Photon.MonoBehaviour
         bttleTxt.text = p.EnemyPV.owner.name + " used " + currentMove;
         E.EnemyExecuteMove(currentMove);
         yield return new WaitForSeconds(2f);
-        // If the opponent's attack brought your health to zero or below, Die(1) runs and your
-        // chosen attack is never played this turn.
+        // If the opponent's attack brought your health to zero or below, the faint that
+        // HealthDealer started runs and your chosen attack is never played this turn.
         if (E.cH.currentHealth <= 0)
         {
-            StartCoroutine(E.Die(1));
         }
         else
         {
@@ -299,11 +298,10 @@ public class BattleMoveList : Photon.MonoBehaviour
     public IEnumerator EnemyAttack(int seconds)
     {
         yield return new WaitForSeconds(seconds);
-        // If your attack already knocked the opponent out, Die(2) runs and their attack is
-        // skipped.
+        // If your attack already knocked the opponent out, the faint that HealthDealer started
+        // runs and their attack is skipped.
         if (E.enemyCH.currentHealth <= 0)
         {
-            StartCoroutine(E.Die(2));
         }
         else
         {

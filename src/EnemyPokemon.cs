@@ -21,11 +21,11 @@ public class EnemyPokemon : MonoBehaviour {
 
     void Awake() {
 
+        sceneName = Loader.SceneName();
         thisName = transform.name;
 
         CH = GetComponent<CurrentHealth>();
 
-        // sceneName is never assigned here, so it stays null and this branch always picks One.
         if (sceneName != "Multicraft")
             ml = FindObjectOfType<One>();
         else{

@@ -368,7 +368,7 @@ public class MenuManager : MonoBehaviour
         IAPManager.purchaseSucceededEvent -= new System.Action<string>(HandleSuccessfulPurchase);
         IAPManager.purchaseFailedEvent -= new System.Action<string>(HandleFailedPurchase);
         yield return new WaitForSeconds(1);
-        Loader.Load("Battle");
+        Loader.Load("Multicraft");
     }
     #endregion
 

@@ -166,7 +166,7 @@ public class MenuTests : IDisposable
         Within(() => DBManager.SetToPurchased("battle"));
         g.Click("Menu", "CheckBattleBought");
         g.Wait(1.1f);
-        Assert.Equal("Battle", g.Engine.SceneName);
+        Assert.Equal("Multicraft", g.Engine.SceneName);
     }
 
     [Fact]

@@ -151,9 +151,9 @@ internal sealed class PhotonClient
 
     public void Join(Room r)
     {
-        Prune();
         player.ID = r.nextActor++;
         r.players.Add(player);
+        Prune();
         room = r;
         state = ClientState.Joined;
         Post("OnJoinedRoom");

@@ -13,7 +13,7 @@ namespace UnityEngine
     {
         static Engine current;
         /// <summary>The engine that the static API (Time, PlayerPrefs, GameObject.Find...) works on.</summary>
-        public static Engine Current { get => current ?? (current = new Engine()); set => current = value; }
+        public static Engine Current { get => current ?? (current = new Engine()); set => Switch(value); }
         /// <summary>Game time of one frame at time scale 1.</summary>
         public static float StepSeconds = 1f / 30f;
 
@@ -138,8 +138,26 @@ namespace UnityEngine
         public void Within(Action a)
         {
             Engine prev = current;
-            current = this;
-            try { a(); } finally { current = prev; }
+            Switch(this);
+            try { a(); } finally { Switch(prev); }
+        }
+
+        /// <summary>The static fields of the game's scripts (an instance pointer, the moves learned): each game instance
+        /// keeps its own values, as each player's game runs in a process of its own. A new instance starts from the
+        /// values it finds.</summary>
+        static FieldInfo[] gameStatics;
+        readonly Dictionary<FieldInfo, object> statics = new Dictionary<FieldInfo, object>();
+
+        static void Switch(Engine to)
+        {
+            if (current == to) return;
+            gameStatics = gameStatics ?? typeof(Engine).Assembly.GetTypes()
+                .Where(t => t.Namespace == null && !t.ContainsGenericParameters && typeof(Object).IsAssignableFrom(t))
+                .SelectMany(t => t.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+                .Where(f => !f.IsInitOnly && !f.IsLiteral).ToArray();
+            if (current != null) foreach (FieldInfo f in gameStatics) current.statics[f] = f.GetValue(null);
+            current = to;
+            if (to != null) foreach (FieldInfo f in gameStatics) if (to.statics.TryGetValue(f, out object v)) f.SetValue(null, v);
         }
 
         // ---- the frame ----
