@@ -196,7 +196,7 @@ public partial class BattleExecuter : MonoBehaviour {
 
 			case "Rapid Spin":
 				EnemyHitType = PokemonType.Normal;
-				EnemyBase = 30;
+				EnemyBase = 20;
 				M.SFX.PlayOneShot(aS.Hit1);
 				if(mL.CurrentEnemyPokemon == "Wartortle")
 				{currentEnemyAnimation.Play("wartortle_rapidspin",-1,0f);}
@@ -363,14 +363,14 @@ public partial class BattleExecuter : MonoBehaviour {
 			case "Confusion":
 				// The enum member is spelled Physic. Use that spelling when matching on this type.
 				EnemyHitType = PokemonType.Physic;
-				EnemyBase = 40;
+				EnemyBase = 50;
 				M.SFX.PlayOneShot(aS.Hit1);
 				mL.CurrentEnemyPokemonGO.SendMessage("Tackle");
 				break;
 
 			case "Sludge":
 				EnemyHitType = PokemonType.Poison;
-				EnemyBase = 50;
+				EnemyBase = 65;
 				M.SFX.PlayOneShot(aS.Hit1);
 				mL.CurrentEnemyPokemonGO.SendMessage("Tackle");
 				break;

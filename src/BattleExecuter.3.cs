@@ -69,21 +69,21 @@ public partial class BattleExecuter : MonoBehaviour
 			if(T == PokemonType.Fighting)
 				HealthDealer("Me","Subtract",Mathf.RoundToInt(b * StrongMultiplier));
 			else
-				if(T == PokemonType.Normal || T == PokemonType.Fighting || T == PokemonType.Ghost || T == PokemonType.Dragon || T == PokemonType.Bug || T == PokemonType.Physic || T == PokemonType.Metal || T == PokemonType.None || T == PokemonType.Water || T == PokemonType.Grass || T == PokemonType.Ground || T == PokemonType.Electric || T == PokemonType.Flying || T == PokemonType.Poison || T == PokemonType.Rock)
+				if(T == PokemonType.Normal || T == PokemonType.Fighting || T == PokemonType.Ghost || T == PokemonType.Dragon || T == PokemonType.Bug || T == PokemonType.Physic || T == PokemonType.Metal || T == PokemonType.Fire || T == PokemonType.Water || T == PokemonType.Grass || T == PokemonType.Ground || T == PokemonType.Electric || T == PokemonType.Flying || T == PokemonType.Poison || T == PokemonType.Rock)
 				HealthDealer("Me","Subtract",Mathf.RoundToInt(b * NormalMultiplier));
 			break;
 		case PokemonType.Flying:
 			if(T == PokemonType.Electric || T == PokemonType.Ice || T == PokemonType.Rock)
 				HealthDealer("Me","Subtract",Mathf.RoundToInt(b * StrongMultiplier));
 			else
-				if(T == PokemonType.Normal || T == PokemonType.Ghost || T == PokemonType.Dragon || T == PokemonType.Dark || T == PokemonType.Physic || T == PokemonType.Metal || T == PokemonType.Poison || T == PokemonType.Water || T == PokemonType.Bug || T == PokemonType.None || T == PokemonType.Flying)
+				if(T == PokemonType.Normal || T == PokemonType.Ghost || T == PokemonType.Dragon || T == PokemonType.Dark || T == PokemonType.Physic || T == PokemonType.Metal || T == PokemonType.Poison || T == PokemonType.Water || T == PokemonType.Bug || T == PokemonType.Fire || T == PokemonType.Flying)
 				HealthDealer("Me","Subtract",Mathf.RoundToInt(b * NormalMultiplier));
 			else
 				if(T == PokemonType.Grass || T == PokemonType.Ground || T == PokemonType.Fighting)
 				HealthDealer("Me","Subtract",Mathf.RoundToInt(b * WeakMultiplier));
 			break;
 		case PokemonType.Bug:
-			if(T == PokemonType.Flying || T == PokemonType.Rock || T == PokemonType.None)
+			if(T == PokemonType.Flying || T == PokemonType.Rock || T == PokemonType.Fire)
 				HealthDealer("Me","Subtract",Mathf.RoundToInt(b * StrongMultiplier));
 			else
 				if(T == PokemonType.Normal || T == PokemonType.Ghost || T == PokemonType.Dragon || T == PokemonType.Dark || T == PokemonType.Physic || T == PokemonType.Metal || T == PokemonType.Poison || T == PokemonType.Water || T == PokemonType.Bug)
@@ -101,7 +101,7 @@ public partial class BattleExecuter : MonoBehaviour
 				if(T == PokemonType.Ghost || T == PokemonType.Dragon || T == PokemonType.Dark || T == PokemonType.Physic || T == PokemonType.Poison || T == PokemonType.Bug || T == PokemonType.Ice)
 				HealthDealer("Me","Subtract",Mathf.RoundToInt(b * NormalMultiplier));
 			else
-				if(T == PokemonType.Normal || T == PokemonType.Flying || T == PokemonType.Poison || T == PokemonType.None || T == PokemonType.Rock)
+				if(T == PokemonType.Normal || T == PokemonType.Flying || T == PokemonType.Poison || T == PokemonType.Fire || T == PokemonType.Rock)
 				HealthDealer("Me","Subtract",Mathf.RoundToInt(b * WeakMultiplier));
 			break;
 		case PokemonType.Poison:
@@ -122,7 +122,7 @@ public partial class BattleExecuter : MonoBehaviour
 				HealthDealer("Me","Subtract",Mathf.RoundToInt(b * NormalMultiplier));
 			else
 				if(T == PokemonType.Rock || T == PokemonType.Bug || T == PokemonType.Dark)
-				HealthDealer("Enemy","Subtract",Mathf.RoundToInt(b * WeakMultiplier));
+				HealthDealer("Me","Subtract",Mathf.RoundToInt(b * WeakMultiplier));
 			break;
 		case PokemonType.Metal:
 			if(T == PokemonType.Fire || T == PokemonType.Fighting || T == PokemonType.Ground)
@@ -138,7 +138,7 @@ public partial class BattleExecuter : MonoBehaviour
 			if(T == PokemonType.Ground)
 				HealthDealer("Me","Subtract",Mathf.RoundToInt(b * StrongMultiplier));
 			else
-				if(T == PokemonType.Ghost || T == PokemonType.Dark || T == PokemonType.Water || T == PokemonType.Poison || T == PokemonType.Bug || T == PokemonType.Rock || T == PokemonType.Dragon || T == PokemonType.Metal || T == PokemonType.Normal || T == PokemonType.Grass || T == PokemonType.Ice || T == PokemonType.Physic || T == PokemonType.None || T == PokemonType.Fighting)
+				if(T == PokemonType.Ghost || T == PokemonType.Dark || T == PokemonType.Water || T == PokemonType.Poison || T == PokemonType.Bug || T == PokemonType.Rock || T == PokemonType.Dragon || T == PokemonType.Metal || T == PokemonType.Normal || T == PokemonType.Grass || T == PokemonType.Ice || T == PokemonType.Physic || T == PokemonType.Fire || T == PokemonType.Fighting)
 				HealthDealer("Me","Subtract",Mathf.RoundToInt(b * NormalMultiplier));
 			else
 				if(T == PokemonType.Flying || T == PokemonType.Electric)
@@ -148,7 +148,7 @@ public partial class BattleExecuter : MonoBehaviour
 			if(T == PokemonType.Ghost || T == PokemonType.Dark)
 				HealthDealer("Me","Subtract",Mathf.RoundToInt(b * StrongMultiplier));
 			else
-				if(T == PokemonType.Water || T == PokemonType.Electric || T == PokemonType.Rock || T == PokemonType.Ground || T == PokemonType.Dragon || T == PokemonType.Metal || T == PokemonType.Grass || T == PokemonType.Ice || T == PokemonType.Physic || T == PokemonType.None)
+				if(T == PokemonType.Water || T == PokemonType.Electric || T == PokemonType.Rock || T == PokemonType.Ground || T == PokemonType.Dragon || T == PokemonType.Metal || T == PokemonType.Grass || T == PokemonType.Ice || T == PokemonType.Physic || T == PokemonType.Fire)
 				HealthDealer("Me","Subtract",Mathf.RoundToInt(b * NormalMultiplier));
 			else
 				if(T == PokemonType.Bug || T == PokemonType.Poison)

@@ -164,9 +164,8 @@ public partial class BattleExecuter : MonoBehaviour
 
                     break;
 
-                // In the Normal table, both the Fighting case and every type in the if list use
-                // EFF2, so each listed type takes the double multiplier. Types outside both, such
-                // as Dark and Ice, deal nothing.
+                // In the Normal table only the Fighting case takes EFF2; every type in the if list
+                // takes EFF. Types outside both, such as Dark and Ice, deal nothing.
                 case PokemonType.Normal:
 
                     switch (T)
@@ -193,7 +192,7 @@ public partial class BattleExecuter : MonoBehaviour
                                 T == PokemonType.Poison ||
                                 T == PokemonType.Rock
                             )
-                                HealthDealer("Enemy", "Subtract", Mathf.RoundToInt(Att2 * EFF2));
+                                HealthDealer("Enemy", "Subtract", Mathf.RoundToInt(Att2 * EFF));
 
                             break;
                     }

@@ -1055,7 +1055,7 @@ public partial class BattleExecuter : MonoBehaviour {
 
 				case "Sludge":
 
-					MyHitType = PokemonType.Physic;
+					MyHitType = PokemonType.Poison;
 
 					Base = 65;
 

@@ -227,9 +227,8 @@ public class BattlePanel_ : Photon.MonoBehaviour {
         // Waits one frame before reading stock, so the bag sound from Inc plays before the fade
         // starts.
         yield return null;
-        // Max health comes from player prefs under the creature's name plus "MaxHealth"; every
-        // heal below is clamped to it.
-        float mx = ZPlayerPrefs.GetFloat(pl.currentPokemon + "MaxHealth");
+        // Max health is the current creature's own maximum; every heal below is clamped to it.
+        float mx = e.cH.maxHealth;
         int pot = DBManager.GetPlayerData("potion").AsInt;
         int suppot = DBManager.GetPlayerData("superpotion").AsInt;
 

@@ -661,7 +661,7 @@ public class BattlePlayer : Photon.MonoBehaviour
         yield return new WaitForSeconds(3f);
 
         ExitGames.Client.Photon.Hashtable status = new ExitGames.Client.Photon.Hashtable() { { "Battling", false } , { "Changing", false },
-            { "First", false }, { "Ready", false } };
+            { "First", null }, { "Ready", false } };
         PhotonNetwork.player.SetCustomProperties(status);
     }
 
@@ -753,7 +753,7 @@ public class BattlePlayer : Photon.MonoBehaviour
 
         CheckPokemon(PH);
 
-        ExitGames.Client.Photon.Hashtable status = new ExitGames.Client.Photon.Hashtable() { { "Changing", false }, { "Ready", true } };
+        ExitGames.Client.Photon.Hashtable status = new ExitGames.Client.Photon.Hashtable() { { "Changing", false }, { "Ready", true }, { "Potion", true } };
         PhotonNetwork.player.SetCustomProperties(status);
 
         bp.Close();

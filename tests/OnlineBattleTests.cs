@@ -1,50 +1,21 @@
 using System;
-using System.Linq;
 using Example;
 using SIS;
 using UnityEngine;
 using Xunit;
-using Xunit.Abstractions;
 
+/// <summary>The online trainer battle (O7) between two players, each a game of its own over the network stand-in,
+/// and the rules it rests on. Player 1 (a) asks, player 2 (b) answers.</summary>
 public class OnlineBattleTests : IDisposable
 {
     readonly Session a = TestGame.New();
     readonly Session b;
-    readonly ITestOutputHelper o;
 
-    public OnlineBattleTests(ITestOutputHelper o)
+    public OnlineBattleTests()
     {
-        this.o = o;
         a.Load("Menu");
         b = a.Peer(2);
-        Team(a, "Ash", "Charmander", "Squirtle");
-        Team(b, "Gary", "Bulbasaur", "Pikachu");
-        a.Load("Multicraft");
-        R("after a load");
-        b.Load("Multicraft");
-        R("after b load");
-        a.Wait(0.04f);
-        R("after 1 frame");
-        a.Wait(1);
     }
-
-    void R(string w)
-    {
-        var rooms = (System.Collections.IList)typeof(PhotonNetwork).Assembly.GetType("PhotonClient").GetField("rooms", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).GetValue(null);
-        foreach (Room r in rooms) o.WriteLine($"  room {r.name} {r.open} {r.playerCount} {r.maxPlayers} {typeof(Room).GetField("version", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(r)}");
-        a.Engine.Within(() => o.WriteLine(w + " A room " + PhotonNetwork.room?.name + " " + PhotonNetwork.connectionStateDetailed + " " + a.Engine.SceneName));
-        b.Engine.Within(() => o.WriteLine(w + " B room " + PhotonNetwork.room?.name + " " + PhotonNetwork.connectionStateDetailed + " " + b.Engine.SceneName));
-    }
-
-    static void Team(Session g, string name, string one, string two) => g.Engine.Within(() =>
-    {
-        g.Click("Menu", "OnEdit2", name);
-        ZPlayerPrefs.SetString("Slot1", one);
-        ZPlayerPrefs.SetString("Slot2", two);
-        ZPlayerPrefs.SetInt(one + "Level", 5);
-        ZPlayerPrefs.SetInt(two + "Level", 5);
-        DBManager.SetPlayerData("potion", new SimpleJSON.JSONData(2));
-    });
 
     public void Dispose()
     {
@@ -52,47 +23,258 @@ public class OnlineBattleTests : IDisposable
         a.Dispose();
     }
 
-    void Dump(string what)
+    /// <summary>A player's saves: name, the party at level 5 and one potion.</summary>
+    static void Saves(Session g, string name, params string[] party)
     {
-        o.WriteLine("== " + what);
-        o.WriteLine("A: " + a.Screen().Replace("\n", " | "));
-        o.WriteLine("B: " + b.Screen().Replace("\n", " | "));
-        foreach (var (n, g) in new[] { ("A", a), ("B", b) })
+        g.Click("Menu", "OnEdit2", name);
+        g.Engine.Within(() =>
         {
-            var ml = g.Get<BattleMoveList>("BattleManager"); var ex = g.Get<BattleExecuter>("BattleManager");
-            o.WriteLine($"{n} stat me {ml.Stat_.CurrentVal}/{ml.Stat_.MaxVal} ch {ex.cH?.currentHealth} enemy {ml.Stat_.CurrentVal_E}/{ml.Stat_.MaxVal_E} ech {ex.enemyCH?.currentHealth} cur {ex.p?.currentPokemon} ecur {ml.CurrentEnemyPokemon}");
-            foreach (var l in g.Engine.Log.Where(l => l.StartsWith("Exception") || l.StartsWith("Error")).Distinct()) o.WriteLine(n + " log: " + l);
+            for (int i = 0; i < party.Length; i++)
+            {
+                ZPlayerPrefs.SetString("Slot" + (i + 1), party[i]);
+                ZPlayerPrefs.SetInt(party[i] + "Level", 5);
+            }
+            DBManager.SetPlayerData("potion", new SimpleJSON.JSONData(1));
+        });
+    }
+
+    void EnterBattleScene()
+    {
+        a.Load("Multicraft");
+        b.Load("Multicraft");
+        a.Wait(0.5f);
+    }
+
+    /// <summary>a asks, b accepts, both are sent into the battle.</summary>
+    void Battle()
+    {
+        a.Click("BattleUI", "xXX");
+        a.Wait(0.2f);
+        b.Click("AcceptButton", "onClick");
+        a.Wait(6);
+    }
+
+    static void Hurt(Session g, string creature, float health) => g.Engine.Within(() => ZPlayerPrefs.SetFloat(creature + "Health", health));
+    static void Move(Session g, int slot) => g.Click("BattlePanel", "Fight", slot.ToString());
+    static Stat Bars(Session g) => g.Get<BattleMoveList>("BattleManager").Stat_;
+    static bool Shown(Session g, string name) => g.Find(name).activeInHierarchy;
+    static object Prop(Session g, string key) { object v = null; g.Engine.Within(() => v = PhotonNetwork.player.customProperties[key]); return v; }
+    static int Gold(Session g) { int v = 0; g.Engine.Within(() => v = DBManager.GetFunds("Gold")); return v; }
+
+    /// <summary>b acts, a answers with its first move when b's screen shows it.</summary>
+    void Turn(Action bActs)
+    {
+        bActs();
+        a.Wait(2);
+        Move(a, 1);
+        a.Wait(3);
+    }
+
+    /// <summary>Each screen shows its own creature's health as the other screen shows the enemy's.</summary>
+    void Agree()
+    {
+        Assert.Equal(Bars(a).CurrentVal, Bars(b).CurrentVal_E);
+        Assert.Equal(Bars(b).CurrentVal, Bars(a).CurrentVal_E);
+    }
+
+    [Fact]
+    public void O7_TwoPlayersAskFightWithMovesPotionAndSwitchTillOneTeamFaintsThenReturnAndHeal()
+    {
+        foreach (Session g in new[] { a, b }) g.Engine.Within(() => DBManager.SetToPurchased("battle"));
+        Saves(a, "Ash", "Charmander", "Squirtle");
+        Saves(b, "Gary", "Rattata", "Bulbasaur");
+        a.Click("Menu", "CheckBattleBought");
+        b.Click("Menu", "CheckBattleBought");
+        a.Wait(1.5f);
+        Assert.Equal("Multicraft", b.Engine.SceneName);
+        Hurt(b, "Rattata", 8);
+        Hurt(b, "Bulbasaur", 8);
+        Assert.True(Shown(a, "SendRequest"));
+
+        a.Click("BattleUI", "xXX");
+        a.Wait(0.2f);
+        Assert.Contains("RequesterName: Ash wants to battle!", b.Screen());
+        b.Click("DenyButton", "onClick");
+        a.Wait(0.2f);
+        Assert.Contains("WaitingTxt: Denied!", a.Screen());
+        a.Wait(3);
+        Battle();
+        Assert.True(Shown(a, "BattlePanel") && Shown(b, "BattlePanel"));
+        Assert.Equal(8, Bars(a).CurrentVal_E);
+        Agree();
+
+        Move(a, 1);
+        Move(b, 1);
+        a.Wait(5);
+        Agree();
+        Assert.True(Bars(a).CurrentVal < 18);
+
+        a.Click("BattlePanel", "Bag", "1");
+        a.Wait(0.6f);
+        a.Click("BattlePanel", "Inc", "1");
+        Move(b, 1);
+        a.Wait(5);
+        Agree();
+        a.Engine.Within(() => Assert.Equal(0, DBManager.GetPlayerData("potion").AsInt));
+
+        Turn(() => Move(b, 1));
+        Assert.True(Shown(b, "PokemonPanel"));
+        Turn(() => b.Click("BattlePanel", "ChangePokemon", "2"));
+        Agree();
+        Turn(() => Move(b, 1));
+        Assert.Equal("Bulbasaur", b.Get<BattleExecuter>("BattleManager").p.currentPokemon);
+        a.Wait(9);
+
+        Assert.Contains("Wins: 1", a.Screen());
+        Assert.Equal("1", a.Pref("Wins"));
+        Assert.Equal(15, Gold(a));
+        Assert.Equal("1", b.Pref("Loss"));
+        Assert.Equal("(none)", b.Pref("Wins"));
+        foreach (Session g in new[] { a, b })
+        {
+            Assert.True(Shown(g, "RegularScreen"));
+            Assert.False(Shown(g, "BattleScreen"));
+            Assert.Equal(false, Prop(g, "Battling"));
+            g.Engine.Within(() => Assert.Null(UnityEngine.Object.FindObjectOfType<PokemonHolder>()));
+        }
+        Assert.Equal(true, Prop(b, "Lost"));
+
+        b.Enter("HealthRestore");
+        Assert.Contains("HText1: 18/18", b.Screen());
+        Assert.Contains("HText2: 19/19", b.Screen());
+        Assert.Equal(false, Prop(b, "Lost"));
+    }
+
+    [Fact]
+    public void TurnOrder_AFullTieGoesToTheOneWhoAskedOnBothScreensInEveryBattle()
+    {
+        Saves(a, "Ash", "Pikachu");
+        Saves(b, "Gary", "Pikachu");
+        EnterBattleScene();
+        for (int battle = 1; battle <= 2; battle++)
+        {
+            Hurt(b, "Pikachu", 3);
+            Battle();
+            Move(b, 1);
+            Move(a, 1);
+            a.Wait(1);
+            Assert.Equal(0, Bars(a).CurrentVal_E);
+            Assert.Equal(18, Bars(a).CurrentVal);
+            Agree();
+            a.Wait(12);
+            b.Enter("HealthRestore");
         }
     }
 
     [Fact]
-    public void Explore()
+    public void DeniedRequest_FreesBothPlayersAndTheAskerMayAskAgain()
     {
-        Dump("start");
-        a.Engine.Within(() => o.WriteLine("A room " + PhotonNetwork.room?.name + " " + PhotonNetwork.room?.playerCount+ " " + PhotonNetwork.connectionStateDetailed));
-        b.Engine.Within(() => o.WriteLine("B room " + PhotonNetwork.room?.name + " " + PhotonNetwork.room?.playerCount+ " " + PhotonNetwork.connectionStateDetailed));
-        a.Engine.Within(() => { foreach (var pv in UnityEngine.Object.FindObjectsOfType<PhotonView>()) o.WriteLine($"A pv {pv.name} {pv.viewID} {pv.ownerId} {pv.isMine} {pv.transform.position} {pv.GetComponent<BattlePlayer>()?.enabled}"); });
-        b.Engine.Within(() => { foreach (var pv in UnityEngine.Object.FindObjectsOfType<PhotonView>()) o.WriteLine($"B pv {pv.name} {pv.viewID} {pv.ownerId} {pv.isMine} {pv.transform.position} {pv.GetComponent<BattlePlayer>()?.enabled}"); });
+        Saves(a, "Ash", "Pikachu");
+        Saves(b, "Gary", "Pikachu");
+        EnterBattleScene();
         a.Click("BattleUI", "xXX");
-        a.Wait(0.5f);
-        Dump("requested");
+        a.Wait(0.2f);
+        Assert.Equal(true, Prop(b, "Battling"));
+        b.Click("DenyButton", "onClick");
+        a.Wait(0.2f);
+        Assert.False(Shown(b, "RequestPanel"));
+        Assert.Equal(Color.red, a.Get<UnityEngine.UI.Text>("WaitingTxt").color);
+        a.Wait(3);
+        Assert.False(Shown(a, "WaitingTxt"));
+        Assert.Equal("", Prop(b, "RequestSent"));
+        Assert.Equal(false, Prop(b, "Battling"));
+        Assert.True(Shown(a, "SendRequest"));
+
         b.Click("AcceptButton", "onClick");
-        a.Wait(6);
-        Dump("battle");
-        for (int t = 1; t <= 13; t++)
-        {
-            foreach (var g in new[] { a, b })
+        a.Wait(1);
+        Assert.Equal(false, Prop(a, "Battling"));
+    }
+
+    [Fact]
+    public void PotionOrSwitch_SpendsTheTurnAndTheOtherScreenFollows()
+    {
+        Saves(a, "Ash", "Bulbasaur");
+        Saves(b, "Gary", "Charmander", "Squirtle");
+        EnterBattleScene();
+        Hurt(b, "Charmander", 5);
+        Battle();
+
+        b.Click("BattlePanel", "Bag", "1");
+        b.Wait(0.6f);
+        b.Click("BattlePanel", "Inc", "1");
+        a.Wait(1);
+        Assert.Equal(15, Bars(b).CurrentVal);
+        Assert.Equal(15, Bars(a).CurrentVal_E);
+        b.Engine.Within(() => Assert.Equal(0, DBManager.GetPlayerData("potion").AsInt));
+        Move(a, 1);
+        a.Wait(5);
+        Agree();
+        Assert.Equal(19, Bars(a).CurrentVal);
+
+        b.Click("BattlePanel", "SwitchPokemon");
+        b.Click("BattlePanel", "ChangePokemon", "2");
+        a.Wait(2);
+        Assert.Equal(19, Bars(a).CurrentVal_E);
+        Move(a, 1);
+        a.Wait(5);
+        Agree();
+        Assert.Equal(19, Bars(a).CurrentVal);
+        Assert.True(Bars(b).CurrentVal < 19);
+    }
+
+    [Fact]
+    public void Win_PaysFifteenGoldAndOneWinOnceAndTheLoserWaitsForAHeal()
+    {
+        Saves(a, "Ash", "Pikachu");
+        Saves(b, "Gary", "Pikachu");
+        EnterBattleScene();
+        Hurt(b, "Pikachu", 3);
+        Battle();
+        Move(b, 1);
+        Move(a, 1);
+        a.Wait(12);
+
+        Assert.Equal(15, Gold(a));
+        Assert.Equal("1", a.Pref("Wins"));
+        Assert.True(a.Get<BattleExecuter>("BattleManager").p.currentPokemonClass.curXP > 0);
+        Assert.Equal("1", b.Pref("Loss"));
+        Assert.Equal(0, Gold(b));
+        Assert.False(Shown(a, "SendRequest"));
+        b.Enter("HealthRestore");
+        a.Wait(0.2f);
+        Assert.True(Shown(a, "SendRequest"));
+    }
+
+    [Fact]
+    public void Damage_TheAttackerAndTheDefenderComputeTheSameForEveryMoveAndType()
+    {
+        Saves(a, "Ash", "Charmander");
+        Saves(b, "Gary", "Charmander");
+        EnterBattleScene();
+        Battle();
+        BattleExecuter ea = a.Get<BattleExecuter>("BattleManager"), eb = b.Get<BattleExecuter>("BattleManager");
+        foreach (string move in new[] { "Tackle", "Bite", "Scratch", "Low Kick", "Karate Chop", "Ember", "Metal Claw", "Wing Attack", "Slash",
+            "Attack", "Flamethrower", "Vine Whip", "Razor Leaf", "Bubble", "Water Gun", "Rapid Spin", "Skull Bash", "Hydro Pump", "Poison Sting",
+            "Solar Beam", "Rock Throw", "Gust", "Slam", "Thunderbolt", "Pound", "Super Fang", "Aerial Ace", "Rollout", "Body Slam", "Poison Fang",
+            "Lick", "Night Shade", "Headbutt", "Bone Club", "Take Down", "Confusion", "Acid", "Poison Gas", "Sludge" })
+            foreach (BattleExecuter.PokemonType type in Enum.GetValues(typeof(BattleExecuter.PokemonType)))
             {
-                if (g.Find("PokemonPanel").activeInHierarchy) { g.Click("BattlePanel", "ChangePokemon", "2"); o.WriteLine("switch " + (g == a ? "A" : "B")); }
-                else if (g.Find("BattlePanel").activeInHierarchy) g.Click("BattlePanel", "Fight", "1");
+                float dealt = 0, taken = 0;
+                a.Engine.Within(() =>
+                {
+                    ea.EnemyType = type;
+                    ea.enemyCH.currentHealth = 1000;
+                    ea.ExecuteMove(move);
+                    dealt = 1000 - ea.enemyCH.currentHealth;
+                });
+                b.Engine.Within(() =>
+                {
+                    eb.MyType = type;
+                    eb.cH.currentHealth = 1000;
+                    eb.EnemyExecuteMove(move);
+                    taken = 1000 - eb.cH.currentHealth;
+                });
+                Assert.True(dealt == taken, $"{move} on {type}: the attacker deals {dealt}, the defender takes {taken}");
             }
-            a.Wait(5);
-            Dump("turn" + t);
-        }
-        o.WriteLine($"A wins {a.Pref("Wins")} loss {a.Pref("Loss")} gold {a.Pref("Gold")}; B wins {b.Pref("Wins")} loss {b.Pref("Loss")}");
-        a.Engine.Within(() => o.WriteLine("A gold " + DBManager.GetFunds("Gold") + " lost " + PhotonNetwork.player.customProperties["Lost"] + " battling " + PhotonNetwork.player.customProperties["Battling"]));
-        b.Engine.Within(() => o.WriteLine("B gold " + DBManager.GetFunds("Gold") + " lost " + PhotonNetwork.player.customProperties["Lost"] + " battling " + PhotonNetwork.player.customProperties["Battling"]));
-        foreach (var l in a.Engine.Log.Where(l => l.StartsWith("Exception") || l.StartsWith("Error")).Distinct()) o.WriteLine("A log: " + l);
-        foreach (var l in b.Engine.Log.Where(l => l.StartsWith("Exception") || l.StartsWith("Error")).Distinct()) o.WriteLine("B log: " + l);
     }
 }

@@ -93,6 +93,8 @@ namespace Example
             for (int i = 1; i <= 4; i++)
                 typeof(BattlePanel_).GetField("move" + i + "Txt").SetValue(bp, Build.Add<Text>("Move" + i + "Text", Build.Obj("Move" + i, panel, typeof(Button))));
             bp.bagPanel = Build.Obj("BagPanel", panel);
+            foreach (string t in new[] { "potionTxt", "superpotionTxt", "extremepotionTxt", "maxpotionTxt" })
+                typeof(BattlePanel_).GetField(t).SetValue(bp, Build.Add<Text>(t, bp.bagPanel));
             bp.bagPanel.SetActive(false);
             bp.pokemonPanel = Build.Obj("PokemonPanel", panel, typeof(Animator), typeof(Button), typeof(SwitchPanel));
             var sw = bp.pokemonPanel.GetComponent<SwitchPanel>();
