@@ -660,6 +660,7 @@ public class BattlePlayer : Photon.MonoBehaviour
 
         yield return new WaitForSeconds(3f);
 
+        // A null value removes "First", so that only the next battle's asker holds it.
         ExitGames.Client.Photon.Hashtable status = new ExitGames.Client.Photon.Hashtable() { { "Battling", false } , { "Changing", false },
             { "First", null }, { "Ready", false } };
         PhotonNetwork.player.SetCustomProperties(status);
@@ -753,6 +754,7 @@ public class BattlePlayer : Photon.MonoBehaviour
 
         CheckPokemon(PH);
 
+        // The switch is this turn's action, as a potion is: Ready goes with Potion and no move.
         ExitGames.Client.Photon.Hashtable status = new ExitGames.Client.Photon.Hashtable() { { "Changing", false }, { "Ready", true }, { "Potion", true } };
         PhotonNetwork.player.SetCustomProperties(status);
 

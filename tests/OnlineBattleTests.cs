@@ -54,6 +54,8 @@ public class OnlineBattleTests : IDisposable
         a.Wait(6);
     }
 
+    /// <summary>A creature hurt before the battle: its saved health, which the answering player (b) reads and sends
+    /// when asked.</summary>
     static void Hurt(Session g, string creature, float health) => g.Engine.Within(() => ZPlayerPrefs.SetFloat(creature + "Health", health));
     static void Move(Session g, int slot) => g.Click("BattlePanel", "Fight", slot.ToString());
     static Stat Bars(Session g) => g.Get<BattleMoveList>("BattleManager").Stat_;

@@ -36,6 +36,7 @@ namespace Example
             Build.Prefab("Attacked");
             PlayerPrefab();
 
+            // Two spots 5 apart, facing each other: within the 7 that BattlePlayer looks ahead.
             var spots = new Transform[2];
             GameObject net = Build.Obj("Network", null, typeof(BattleConnect));
             for (int i = 0; i < 2; i++)
