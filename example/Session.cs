@@ -17,17 +17,42 @@ namespace Example
     public class Session : IDisposable
     {
         public readonly Engine Engine;
+        /// <summary>The players' games of this process, player 1 first: each frame runs a frame of each in turn, so that
+        /// they go on together over the network stand-in.</summary>
+        public readonly List<Session> Players;
+        readonly string prefsFolder;
+        readonly TextWriter output;
 
         /// <param name="prefsFolder">Where this game keeps its saves; null for the PREFS_DIR folder.</param>
-        public Session(string prefsFolder = null, string prefsName = "PlayerPrefs", TextWriter output = null)
+        public Session(string prefsFolder = null, string prefsName = "PlayerPrefs", TextWriter output = null, List<Session> players = null)
         {
             Scenes.RegisterAll();
             Engine = new Engine(prefsFolder, prefsName) { Output = output };
             Engine.Current = Engine;
+            this.prefsFolder = prefsFolder;
+            this.output = output;
+            Players = players ?? new List<Session>();
+            Players.Add(this);
         }
 
-        /// <summary>Quits this game: its objects are destroyed and its saves written.</summary>
-        public void Dispose() => Engine.Shutdown();
+        /// <summary>Player n's game (the `player N` command): made on first use, with saves of its own ("Player" + n),
+        /// at the menu.</summary>
+        public Session Peer(int n)
+        {
+            while (Players.Count < n) new Session(prefsFolder, "Player" + (Players.Count + 1), output, Players).Load("Menu");
+            return Players[n - 1];
+        }
+
+        void Step()
+        {
+            foreach (Session s in Players.ToList()) s.Engine.Step();
+        }
+
+        /// <summary>Quits this process's games: their objects are destroyed and their saves written.</summary>
+        public void Dispose()
+        {
+            foreach (Session s in Players.ToList()) s.Engine.Shutdown();
+        }
 
         /// <summary>Runs one command line; returns what it prints.</summary>
         public string Run(string line)
@@ -59,14 +84,18 @@ namespace Example
 
         public void Load(string scene)
         {
+            bool bought = false;
+            Within(() => bought = SIS.DBManager.isPurchased("battle"));
+            if (scene == "Multicraft" && !bought)
+                throw new InvalidOperationException("the online battle is entered from the menu, behind the \"battle\" purchase");
             Within(() => SceneManager.LoadScene(scene));
-            Engine.Step();
+            Step();
         }
 
         public void Wait(float seconds)
         {
             int n = Math.Max(1, (int)Math.Round(seconds / Engine.StepSeconds));
-            for (int i = 0; i < n; i++) Engine.Step();
+            for (int i = 0; i < n; i++) Step();
         }
 
         /// <summary>The named object, an active one first, or an error.</summary>
@@ -94,6 +123,8 @@ namespace Example
                     .FirstOrDefault(x => x.Name == method && x.GetParameters().Length == (arg == null ? 0 : 1));
                 if (m == null) continue;
                 any = true;
+                string gate = Gate(mb, method, arg);
+                if (gate != null) throw new InvalidOperationException(gate);
                 object[] args = arg == null ? null : new[] { Convert.ChangeType(arg, m.GetParameters()[0].ParameterType, CultureInfo.InvariantCulture) };
                 Within(() =>
                 {
@@ -108,6 +139,19 @@ namespace Example
         }
 
         /// <summary>This game's player: the first object tagged "Player" that is not another player's networked copy.</summary>
+        /// <summary>Calls that the game's buttons reach only behind a purchase (or the daily calendar): the start refuses
+        /// them, so that no typed command passes a purchase. A test may mark a purchase with its own call.</summary>
+        static string Gate(MonoBehaviour target, string method, string arg)
+        {
+            if (method == "HandleSuccessfulPurchase" || method == "OnClaimPrizeDailyRewards")
+                return method + " is the store's or the calendar's answer, not a button";
+            if (target is RoomManager && method == "ChangePKM" && new[] { "Zapdos", "Moltres", "Articuno", "Mew" }.Contains(arg))
+                return "a legendary is picked through PaySelection, behind its purchase";
+            if (target is SkinPanel sp && method == "EquipPerson" && !sp.EquipButton.interactable)
+                return "the Equip button is off";
+            return null;
+        }
+
         GameObject Player()
         {
             GameObject p = null;
@@ -127,7 +171,7 @@ namespace Example
             {
                 if (t == null || !t.activeInHierarchy) break;
                 Engine.TriggerStay(t, p);
-                Engine.Step();
+                Step();
             }
         }
 
@@ -139,14 +183,6 @@ namespace Example
             Button b = Find(button).GetComponent<Button>() ?? throw new ArgumentException(button + " is no button");
             if (!b.gameObject.activeInHierarchy || !b.interactable) throw new InvalidOperationException(button + " is not shown or not interactable");
             Within(() => b.onClick.Invoke());
-        }
-
-        /// <summary>Runs several game instances side by side, one frame of each in turn, for that long.</summary>
-        public static void WaitAll(float seconds, IEnumerable<Session> sessions)
-        {
-            int n = Math.Max(1, (int)Math.Round(seconds / Engine.StepSeconds));
-            for (int i = 0; i < n; i++)
-                foreach (Session s in sessions) s.Engine.Step();
         }
 
         /// <summary>The object bumps into another one (by default the player walks into it): OnCollisionEnter on both.</summary>

@@ -660,8 +660,9 @@ public class BattlePlayer : Photon.MonoBehaviour
 
         yield return new WaitForSeconds(3f);
 
+        // A null value removes "First", so that only the next battle's asker holds it.
         ExitGames.Client.Photon.Hashtable status = new ExitGames.Client.Photon.Hashtable() { { "Battling", false } , { "Changing", false },
-            { "First", false }, { "Ready", false } };
+            { "First", null }, { "Ready", false } };
         PhotonNetwork.player.SetCustomProperties(status);
     }
 
@@ -753,7 +754,8 @@ public class BattlePlayer : Photon.MonoBehaviour
 
         CheckPokemon(PH);
 
-        ExitGames.Client.Photon.Hashtable status = new ExitGames.Client.Photon.Hashtable() { { "Changing", false }, { "Ready", true } };
+        // The switch is this turn's action, as a potion is: Ready goes with Potion and no move.
+        ExitGames.Client.Photon.Hashtable status = new ExitGames.Client.Photon.Hashtable() { { "Changing", false }, { "Ready", true }, { "Potion", true } };
         PhotonNetwork.player.SetCustomProperties(status);
 
         bp.Close();

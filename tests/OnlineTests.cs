@@ -12,17 +12,13 @@ public class OnlineTests : IDisposable
     readonly Session g = TestGame.New();
     Session g2;
 
-    public void Dispose()
-    {
-        g2?.Dispose();
-        g.Dispose();
-    }
+    public void Dispose() => g.Dispose();
 
     /// <summary>The second player's game, in the same process.</summary>
-    Session Second() => g2 = TestGame.New("Player2");
+    Session Second() => g2 = g.Peer(2);
 
     /// <summary>Runs every player's game side by side.</summary>
-    void Wait(float seconds) => Session.WaitAll(seconds, new[] { g, g2 }.Where(s => s != null));
+    void Wait(float seconds) => g.Wait(seconds);
 
     /// <summary>From the menu into the world, as the menu's Peace button does.</summary>
     void ToWorld(Session s, int world = 1)
