@@ -60,8 +60,7 @@ public class OnlineBattleTests : IDisposable
     static void Move(Session g, int slot) => g.Click("BattlePanel", "Fight", slot.ToString());
     static Stat Bars(Session g) => g.Get<BattleMoveList>("BattleManager").Stat_;
     static bool Shown(Session g, string name) => g.Find(name).activeInHierarchy;
-    static object Prop(Session g, string key) { object v = null; g.Engine.Within(() => v = PhotonNetwork.player.customProperties[key]); return v; }
-    static int Gold(Session g) { int v = 0; g.Engine.Within(() => v = DBManager.GetFunds("Gold")); return v; }
+    static object Prop(Session g, string key) => g.In(() => PhotonNetwork.player.customProperties[key]);
 
     /// <summary>b acts, a answers with its first move when b's screen shows it.</summary>
     void Turn(Action bActs)
@@ -130,7 +129,7 @@ public class OnlineBattleTests : IDisposable
 
         Assert.Contains("Wins: 1", a.Screen());
         Assert.Equal("1", a.Pref("Wins"));
-        Assert.Equal(15, Gold(a));
+        Assert.Equal(15, a.Funds("Gold"));
         Assert.Equal("1", b.Pref("Loss"));
         Assert.Equal("(none)", b.Pref("Wins"));
         foreach (Session g in new[] { a, b })
@@ -233,11 +232,11 @@ public class OnlineBattleTests : IDisposable
         Move(a, 1);
         a.Wait(12);
 
-        Assert.Equal(15, Gold(a));
+        Assert.Equal(15, a.Funds("Gold"));
         Assert.Equal("1", a.Pref("Wins"));
         Assert.True(a.Get<BattleExecuter>("BattleManager").p.currentPokemonClass.curXP > 0);
         Assert.Equal("1", b.Pref("Loss"));
-        Assert.Equal(0, Gold(b));
+        Assert.Equal(0, b.Funds("Gold"));
         Assert.False(Shown(a, "SendRequest"));
         b.Enter("HealthRestore");
         a.Wait(0.2f);

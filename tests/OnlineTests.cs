@@ -28,13 +28,6 @@ public class OnlineTests : IDisposable
         Wait(0.3f);
     }
 
-    static T In<T>(Session s, Func<T> f)
-    {
-        T v = default;
-        s.Engine.Within(() => v = f());
-        return v;
-    }
-
     static UI Ui(Session s) => s.Get<UI>("UI");
 
     [Fact]
@@ -53,12 +46,12 @@ public class OnlineTests : IDisposable
         Assert.Equal("bulbasaur", Ui(g).CurBttn.image.sprite.name);
         Assert.Equal("Bulbasaur", g.Pref("Current"));
         Assert.Throws<ArgumentException>(() => g.Find("HoldOn"));
-        Assert.True(In(g, () => PhotonNetwork.isMasterClient));
+        Assert.True(g.In(() => PhotonNetwork.isMasterClient));
 
         ToWorld(Second());
-        Assert.True(In(g2, () => PhotonNetwork.inRoom));
-        Assert.False(In(g2, () => PhotonNetwork.isMasterClient));
-        Assert.Equal(2, In(g, () => PhotonNetwork.room.playerCount));
+        Assert.True(g2.In(() => PhotonNetwork.inRoom));
+        Assert.False(g2.In(() => PhotonNetwork.isMasterClient));
+        Assert.Equal(2, g.In(() => PhotonNetwork.room.playerCount));
     }
 
     [Fact]
@@ -67,8 +60,8 @@ public class OnlineTests : IDisposable
         ToWorld(g, 1);
         ToWorld(Second(), 2);
         Assert.Equal("World2", g2.Engine.SceneName);
-        Assert.True(In(g2, () => PhotonNetwork.isMasterClient));
-        Assert.Equal(1, In(g, () => PhotonNetwork.room.playerCount));
+        Assert.True(g2.In(() => PhotonNetwork.isMasterClient));
+        Assert.Equal(1, g.In(() => PhotonNetwork.room.playerCount));
     }
 
     [Fact]
@@ -95,7 +88,7 @@ public class OnlineTests : IDisposable
         g.Wait(0.1f);
         GameObject mon = g.Find("Charmander");
         Assert.True(mon.GetComponent<NetworkPlayer>().enabled && mon.GetComponent<Controller>().enabled);
-        Assert.True(In(g, () => mon.GetComponent<PhotonView>().isMine));
+        Assert.True(g.In(() => mon.GetComponent<PhotonView>().isMine));
         Assert.True(mon.GetComponent<NetworkPlayer>().cam.activeSelf);
         Assert.False(g.Find("StandbyCam").activeSelf);
         Assert.True(ui.JoystickCanv.activeSelf && ui.RegScreen.activeSelf && !ui.MenuScreen.activeSelf);
@@ -132,7 +125,7 @@ public class OnlineTests : IDisposable
         g.Click("RoomManager", "PaySelection", "Moltres");
         Assert.True(Ui(g).BuyPromptDiamonds.interactable);
         g.Click("RoomManager", "PayWithDiamonds");
-        Assert.Equal(0, In(g, () => DBManager.GetFunds("Diamonds")));
+        Assert.Equal(0, g.In(() => DBManager.GetFunds("Diamonds")));
         g.Click("RoomManager", "PaySelection", "Moltres");
         Assert.Equal("Moltres", g.Pref("Current"));
         Assert.False(Ui(g).BuyPrompt.activeSelf);
@@ -218,7 +211,7 @@ public class OnlineTests : IDisposable
         g.Click("RoomManager", "Leave");
         Wait(0.2f);
         Assert.Equal("Menu", g.Engine.SceneName);
-        Assert.False(In(g, () => PhotonNetwork.connected));
+        Assert.False(g.In(() => PhotonNetwork.connected));
         Assert.Throws<ArgumentException>(() => g2.Find("Bulbasaur(Clone)"));
 
         g.Click("Menu", "Peace", "1");
@@ -230,7 +223,7 @@ public class OnlineTests : IDisposable
         Assert.Equal("Menu", g.Engine.SceneName);
         Assert.Throws<ArgumentException>(() => g2.Find("Bulbasaur(Clone)"));
         Assert.True(g2.Find("Bulbasaur").activeSelf);
-        Assert.Equal(1, In(g2, () => PhotonNetwork.room.playerCount));
+        Assert.Equal(1, g2.In(() => PhotonNetwork.room.playerCount));
         Assert.DoesNotContain(g.Engine.Log.Concat(g2.Engine.Log), l => l.StartsWith("Exception") || l.StartsWith("Error"));
     }
 
@@ -239,7 +232,7 @@ public class OnlineTests : IDisposable
     {
         g.Load("Real");
         Wait(0.2f);
-        Assert.True(In(g, () => PhotonNetwork.isMasterClient));
+        Assert.True(g.In(() => PhotonNetwork.isMasterClient));
         Assert.True(g.Find("Real(Clone)").GetComponent<MoveReal>().enabled);
         Assert.True(g.Find("OrangeMonster(Clone)").activeSelf);
 

@@ -19,21 +19,13 @@ public class StoryBattleTests : IDisposable
     public void Dispose() => g.Dispose();
 
     void Within(Action a) => g.Engine.Within(a);
-    void Save(string key, object value) => Within(() =>
-    {
-        if (value is int i) PlayerPrefs.SetInt(key, i);
-        else if (value is float f) PlayerPrefs.SetFloat(key, f);
-        else PlayerPrefs.SetString(key, (string)value);
-    });
     float Health(string species) => float.Parse(g.Pref(species + "Health"), System.Globalization.CultureInfo.InvariantCulture);
-    int Count(string item) { int n = 0; Within(() => n = DBManager.GetPlayerData(item).AsInt); return n; }
-    void Give(string item, int n) => Within(() => DBManager.SetPlayerData(item, new SimpleJSON.JSONData(n)));
     string Screen => g.Run("screen");
 
     /// <summary>The saved starter walks into the grass of its area until the species meets it at that level.</summary>
     void Wild(string species, int level)
     {
-        Save("Slot1", "Charmander");
+        g.Save("Slot1", "Charmander");
         g.Load("Outside");
         g.Wait(0.1f);
         var grass = g.Get<WildPokemonTrigger>("Grass");
@@ -47,7 +39,7 @@ public class StoryBattleTests : IDisposable
     /// <summary>The same against the bug catcher (Caterpie 3, then Weedle 4).</summary>
     void TrainerBattle()
     {
-        Save("Slot1", "Charmander");
+        g.Save("Slot1", "Charmander");
         g.Load("Outside");
         g.Wait(0.1f);
         g.Enter("BugCatcher");
@@ -78,9 +70,9 @@ public class StoryBattleTests : IDisposable
     [Fact]
     public void B2_AWildWinGivesXpALevelAndANewMoveThenTheWorldAndTheNextBattle()
     {
-        Save("CharmanderLevel", 12);
-        Save("Charmander (Charmander)Move2", "Ember");
-        Save("CharmanderCURXP", 460f);
+        g.Save("CharmanderLevel", 12);
+        g.Save("Charmander (Charmander)Move2", "Ember");
+        g.Save("CharmanderCURXP", 460f);
         Wild("Caterpie", 2);
         Assert.Contains("Move2: Ember", Screen);
         g.Click("BattlePanel", "Fight", "2");
@@ -109,9 +101,9 @@ public class StoryBattleTests : IDisposable
     [Fact]
     public void B3_AFaintedMonsterMakesWayForTheNextSlot()
     {
-        Save("Slot2", "Pidgey");
-        Save("PidgeyHealth", 19f);
-        Save("CharmanderHealth", 1f);
+        g.Save("Slot2", "Pidgey");
+        g.Save("PidgeyHealth", 19f);
+        g.Save("CharmanderHealth", 1f);
         Wild("Rattata", 5);
         g.Click("BattlePanel", "Fight", "1");
         g.Wait(4.2f);
@@ -133,7 +125,7 @@ public class StoryBattleTests : IDisposable
     [Fact]
     public void B3_AWipedPartyEndsInTheMenuAndIsHealedOnReturn()
     {
-        Save("CharmanderHealth", 1f);
+        g.Save("CharmanderHealth", 1f);
         Wild("Rattata", 5);
         g.Click("BattlePanel", "Fight", "1");
         g.Wait(6.5f);
@@ -149,8 +141,8 @@ public class StoryBattleTests : IDisposable
     [Fact]
     public void B4_SwitchingCostsTheTurn()
     {
-        Save("Slot2", "Pidgey");
-        Save("PidgeyHealth", 19f);
+        g.Save("Slot2", "Pidgey");
+        g.Save("PidgeyHealth", 19f);
         Wild("Rattata", 5);
         g.Click("BattlePanel", "SwitchPokemon");
         g.Wait(0.1f);
@@ -169,8 +161,8 @@ public class StoryBattleTests : IDisposable
     [Fact]
     public void B5_APotionHealsUpToTheMaximumAndTheEnemyMovesNext()
     {
-        Save("CharmanderHealth", 10f);
-        Give("potion", 2);
+        g.Save("CharmanderHealth", 10f);
+        g.Give("potion", 2);
         Wild("Rattata", 5);
         g.Click("BattlePanel", "Bag", "1");
         g.Wait(0.6f);
@@ -179,7 +171,7 @@ public class StoryBattleTests : IDisposable
         Assert.True(Ui.PotionBttn.interactable);
         g.Click("BattlePanel", "Inc", "1");
         g.Wait(0.6f);
-        Assert.Equal(1, Count("potion"));
+        Assert.Equal(1, g.Count("potion"));
         Assert.Equal(18, Health("Charmander"));
         Assert.Equal(18, E.cH.currentHealth);
         Assert.Equal(18, ML.Stat_.CurrentVal);
@@ -191,8 +183,8 @@ public class StoryBattleTests : IDisposable
     [Fact]
     public void B6_ACaughtMonsterJoinsTheFirstEmptySlot()
     {
-        Save("Slot2", "Pidgey");
-        Give("extremeball", 1);
+        g.Save("Slot2", "Pidgey");
+        g.Give("extremeball", 1);
         Wild("Rattata", 4);
         g.Click("BattlePanel", "Bag", "1");
         g.Wait(0.6f);
@@ -200,7 +192,7 @@ public class StoryBattleTests : IDisposable
         Assert.False(Ui.PixelBallBttn.interactable);
         g.Click("BattlePanel", "UseBall", "Extreme Pixel Ball");
         g.Wait(0.6f);
-        Assert.Equal(0, Count("extremeball"));
+        Assert.Equal(0, g.Count("extremeball"));
         Assert.Equal("Extreme Pixel Ball", g.Get<PixelBall>("PixelBall").ball);
         Assert.Contains("Pixelball", g.Find("PixelBall").GetComponent<Animator>().Played);
         g.Wait(5.1f);
@@ -229,7 +221,7 @@ public class StoryBattleTests : IDisposable
     [Fact]
     public void DamageFollowsTypesAndLevels()
     {
-        Save("CharmanderLevel", 12);
+        g.Save("CharmanderLevel", 12);
         Wild("Caterpie", 5);
         int Hit(string move, Executer.PokemonType type, Executer.PokemonType type2 = Executer.PokemonType.None)
         {
@@ -254,7 +246,7 @@ public class StoryBattleTests : IDisposable
         Assert.InRange(Hit("Ember", Executer.PokemonType.Grass, Executer.PokemonType.Poison), 23, 27);
         Assert.InRange(Hit("Ember", Executer.PokemonType.Flying, Executer.PokemonType.Bug), 23, 27);
 
-        Save("CharmanderLevel", 24);
+        g.Save("CharmanderLevel", 24);
         Wild("Caterpie", 5);
         // Level 24 (Attack 29): (58 / 250) * (29 / 8) * 40 + 2 = 35.64.
         Assert.InRange(Hit("Scratch", Executer.PokemonType.Bug), 30, 36);
@@ -263,14 +255,14 @@ public class StoryBattleTests : IDisposable
     [Fact]
     public void CatchingIsARoll()
     {
-        Give("pixelball", 2);
+        g.Give("pixelball", 2);
         Wild("Onix", 10);
         UnityEngine.Random.InitState(1);
         Assert.Equal(0, Player.Chance("Pixel Ball"));
         g.Click("BattlePanel", "UseBall", "Pixel Ball");
         g.Wait(5.2f);
         Assert.Contains("BattleText: Aargh, maybe next time", Screen);
-        Assert.Equal(1, Count("pixelball"));
+        Assert.Equal(1, g.Count("pixelball"));
         Assert.Equal("", Player.Slot2);
         Assert.Equal("(none)", g.Pref("OnixLevel"));
 
@@ -286,12 +278,12 @@ public class StoryBattleTests : IDisposable
     [Fact]
     public void TrainerBattlesRefuseBallsAndRunning()
     {
-        Give("pixelball", 1);
+        g.Give("pixelball", 1);
         TrainerBattle();
         Assert.False(Panel.RunButton.interactable);
         g.Click("BattlePanel", "UseBall", "Pixel Ball");
         g.Wait(6);
-        Assert.Equal(1, Count("pixelball"));
+        Assert.Equal(1, g.Count("pixelball"));
         Assert.Equal("Caterpie", ML.CurrentEnemyPokemon);
         Assert.True(Player.trainerBattle);
     }
@@ -299,8 +291,8 @@ public class StoryBattleTests : IDisposable
     [Fact]
     public void XpAboveTheLevelIsDroppedAndTheNextLevelNeedsMore()
     {
-        Save("CharmanderLevel", 6);
-        Save("CharmanderCURXP", 100f);
+        g.Save("CharmanderLevel", 6);
+        g.Save("CharmanderCURXP", 100f);
         Wild("Rattata", 5);
         Pokemon mon = Player.currentPokemonClass;
         Assert.Equal(127, mon.maxXP);

@@ -21,20 +21,12 @@ public class StoryTests : IDisposable
     }
 
     void Within(Action a) => g.Engine.Within(a);
-    void Save(string key, object value) => Within(() =>
-    {
-        if (value is int i) PlayerPrefs.SetInt(key, i);
-        else if (value is float f) PlayerPrefs.SetFloat(key, f);
-        else PlayerPrefs.SetString(key, (string)value);
-    });
-    int Funds(string currency) { int f = 0; Within(() => f = DBManager.GetFunds(currency)); return f; }
-    int Count(string item) { int n = 0; Within(() => n = DBManager.GetPlayerData(item).AsInt); return n; }
     string Screen => g.Run("screen");
 
     /// <summary>A saved game with a starter, loaded in its area.</summary>
     void Start(string scene = "Outside")
     {
-        Save("Slot1", "Charmander");
+        g.Save("Slot1", "Charmander");
         g.Load(scene);
         g.Wait(0.1f);
     }
@@ -42,9 +34,9 @@ public class StoryTests : IDisposable
     [Fact]
     public void S1_ContinueRestoresPositionBadgesAndSavesTheWalk()
     {
-        Save("Slot1", "Charmander");
-        Save("PlayerX", 4f); Save("PlayerY", 1f); Save("PlayerZ", 7f);
-        Save("Badge1", 1);
+        g.Save("Slot1", "Charmander");
+        g.Save("PlayerX", 4f); g.Save("PlayerY", 1f); g.Save("PlayerZ", 7f);
+        g.Save("Badge1", 1);
         g.Load("Menu");
         g.Click("Menu", "TurnOn");
         g.Wait(0.2f);
@@ -64,10 +56,10 @@ public class StoryTests : IDisposable
     [Fact]
     public void S1_AfterAWipeTheGameResumesAtTheLastCenterWithTheTeamHealed()
     {
-        Save("Slot1", "Charmander");
-        Save("CharmanderHealth", -100f);
-        Save("LastCenter2", "CenterReturn");
-        Save("Scene", 2);
+        g.Save("Slot1", "Charmander");
+        g.Save("CharmanderHealth", -100f);
+        g.Save("LastCenter2", "CenterReturn");
+        g.Save("Scene", 2);
         g.Load("Outside2");
         g.Wait(0.1f);
         Assert.Equal(new Vector3(10, 0, 5), Player.transform.position);
@@ -105,7 +97,7 @@ public class StoryTests : IDisposable
 
         Within(() => DBManager.SetPlayerData("repel", new SimpleJSON.JSONData(1)));
         g.Click("Canvas", "UseRepel", "1");
-        Assert.Equal(0, Count("repel"));
+        Assert.Equal(0, g.Count("repel"));
         Assert.Equal(60, Player.RepelTime);
         Assert.Equal("x 0", g.Get<CanvasHolder>("Canvas").RepelText.text);
         g.Stay("Grass", 8);
@@ -126,7 +118,7 @@ public class StoryTests : IDisposable
     [Fact]
     public void S3_TrainerFightsWithItsSlotsPaysGoldAndStaysBeaten()
     {
-        Save("CharmanderLevel", 30);
+        g.Save("CharmanderLevel", 30);
         Start();
         g.Enter("BugCatcher");
         Assert.Contains("GuiderText: Bug Catcher : You can't beat me!", Screen);
@@ -143,7 +135,7 @@ public class StoryTests : IDisposable
         g.Click("BattlePanel", "Fight", "1");
         g.Wait(3.1f);
         Assert.Contains("BattleText: Gained 10 Gold!", Screen);
-        Assert.Equal(10, Funds("Gold"));
+        Assert.Equal(10, g.Funds("Gold"));
         g.Wait(3);
         Assert.Equal("1", g.Pref("BugCatcherBeat"));
         Assert.True(Ui.regScreen.activeSelf);
@@ -163,14 +155,14 @@ public class StoryTests : IDisposable
     [Fact]
     public void S3_GymLeaderGivesItsBadge()
     {
-        Save("CharmanderLevel", 100);
+        g.Save("CharmanderLevel", 100);
         Start();
         g.Enter("Brock");
         g.Wait(4.1f);
         Assert.Contains("SlideText: Rock Gym Leader", Screen);
         g.Wait(6.8f);
         FightUntil(() => !Player.trainerBattle, 4);
-        Assert.Equal(50, Funds("Gold"));
+        Assert.Equal(50, g.Funds("Gold"));
         g.Wait(1.1f);
         Assert.Contains("Text: You earned the Rock Badge!", Screen);
         g.Wait(7);
@@ -183,9 +175,9 @@ public class StoryTests : IDisposable
     [Fact]
     public void S4_TheCenterRemembersItselfAndHealsTheTeam()
     {
-        Save("Slot2", "Pidgey");
-        Save("CharmanderHealth", 5f);
-        Save("PidgeyHealth", -100f);
+        g.Save("Slot2", "Pidgey");
+        g.Save("CharmanderHealth", 5f);
+        g.Save("PidgeyHealth", -100f);
         Start();
         g.Enter("CenterDoor");
         g.Wait(1.1f);
@@ -275,7 +267,7 @@ public class StoryTests : IDisposable
     [Fact]
     public void S7_TheMarketSellsForGold()
     {
-        Save("SIS.Funds.Gold", 30);
+        g.Save("SIS.Funds.Gold", 30);
         Start();
         g.Enter("MartDoor");
         g.Wait(1.1f);
@@ -287,13 +279,13 @@ public class StoryTests : IDisposable
         Assert.True(market.repelBttn.interactable);
         Assert.False(market.extremepotionBttn.interactable);
         g.Click("MarketScreen", "Buy", "Potion");
-        Assert.Equal(25, Funds("Gold"));
-        Assert.Equal(1, Count("potion"));
+        Assert.Equal(25, g.Funds("Gold"));
+        Assert.Equal(1, g.Count("potion"));
         Assert.Contains("PotionTxt: 1", Screen);
         g.Click("MarketScreen", "Buy", "Repel");
         g.Wait(1.1f);
         Assert.Contains("goldTxt: 15", Screen);
-        Assert.Equal(1, Count("repel"));
+        Assert.Equal(1, g.Count("repel"));
         g.Exit("Clerk");
         g.Wait(1.6f);
         Assert.False(Ui.marketScreen.activeSelf);
@@ -303,24 +295,24 @@ public class StoryTests : IDisposable
     [Fact]
     public void S7_APurchaseWithTooLittleGoldBuysNothing()
     {
-        Save("SIS.Funds.Gold", 7);
+        g.Save("SIS.Funds.Gold", 7);
         Start();
         g.Click("Clerk", "SetActive", "true");
         g.Click("MarketScreen", "SetActive", "true");
         var market = g.Get<Updater>("MarketScreen");
         Assert.False(market.greatballBttn.interactable);
         g.Click("MarketScreen", "Buy", "Great Ball");
-        Assert.Equal(7, Funds("Gold"));
-        Assert.Equal(0, Count("greatball"));
+        Assert.Equal(7, g.Funds("Gold"));
+        Assert.Equal(0, g.Count("greatball"));
     }
 
     [Fact]
     public void S8_ThePcSwapsAnOwnedMonsterIntoTheParty()
     {
-        Save("Slot2", "Pidgey");
-        Save("PidgeyLevel", 5); Save("PidgeyHealth", 3f);
-        Save("RattataLevel", 4);
-        Save("CharmanderLevel", 6);
+        g.Save("Slot2", "Pidgey");
+        g.Save("PidgeyLevel", 5); g.Save("PidgeyHealth", 3f);
+        g.Save("RattataLevel", 4);
+        g.Save("CharmanderLevel", 6);
         Start();
         g.Enter("CenterDoor");
         g.Wait(1.1f);
@@ -348,15 +340,15 @@ public class StoryTests : IDisposable
     [Fact]
     public void S9_TheWizardEvolvesASlotIntoItsNextForm()
     {
-        Save("SIS.Funds.Diamonds", 30);
-        Save("CharmanderLevel", 16);
+        g.Save("SIS.Funds.Diamonds", 30);
+        g.Save("CharmanderLevel", 16);
         Start();
         g.Enter("Wizard");
         g.Wait(1.1f);
         Assert.True(Ui.evoPanel.activeSelf);
         Assert.True(Ui.evolveBttn1.interactable);
         g.Click("Manager", "CheckEvolution", "1");
-        Assert.Equal(20, Funds("Diamonds"));
+        Assert.Equal(20, g.Funds("Diamonds"));
         g.Wait(8.1f);
         Assert.Equal("Charmeleon", Player.Slot1);
         Assert.Equal("Charmeleon", g.Pref("Slot1"));
@@ -367,8 +359,8 @@ public class StoryTests : IDisposable
     [Fact]
     public void S9_TheWizardWantsTwentyDiamonds()
     {
-        Save("SIS.Funds.Diamonds", 19);
-        Save("CharmanderLevel", 16);
+        g.Save("SIS.Funds.Diamonds", 19);
+        g.Save("CharmanderLevel", 16);
         Start();
         g.Enter("Wizard");
         g.Wait(1.1f);
@@ -379,11 +371,11 @@ public class StoryTests : IDisposable
     [Fact]
     public void S10_Extras()
     {
-        Save("SIS.Funds.Diamonds", 20);
+        g.Save("SIS.Funds.Diamonds", 20);
         Start();
         g.Enter("Assistant");
         Assert.Contains("Beat the first gym!", Screen);
-        Save("Badge1", 1);
+        g.Save("Badge1", 1);
         g.Enter("Assistant");
         g.Wait(2.1f);
         Assert.True(Ui.runButton.gameObject.activeSelf);
@@ -395,7 +387,7 @@ public class StoryTests : IDisposable
         Assert.True(Ui.debrisPanel.transform.Find("Popup/Yes").GetComponent<Button>().interactable);
         g.Click("Debris", "V");
         g.Wait(0.1f);
-        Assert.Equal(0, Funds("Diamonds"));
+        Assert.Equal(0, g.Funds("Diamonds"));
         Assert.Equal("1", g.Pref("Debris1"));
 
         g.Enter("BikeShop");
@@ -435,7 +427,7 @@ public class StoryTests : IDisposable
         Assert.Equal(1, g.Find("Icons").transform.childCount);
         Assert.Equal(0, g.Find("FadeImage").GetComponent<Image>().CurrentAlpha);
         Assert.InRange(g.Get<Scaler>("Scaler").cT.localScale.x, 0.9f, 0.99f);
-        Save("CharmanderHealth", 12f);
+        g.Save("CharmanderHealth", 12f);
         g.Wait(0.9f);
         Assert.Equal(12, Player.GetComponent<Slots>().Slot1Health);
         g.Collide("Bumper");
