@@ -44,6 +44,7 @@ public class Pokemon : MonoBehaviour
     void Awake()
     {
         leveledUp = false;
+        sceneName = Loader.SceneName();
         thisName = transform.name;
         CH = GetComponent<CurrentHealth>();
 
