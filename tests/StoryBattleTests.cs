@@ -85,6 +85,7 @@ public class StoryBattleTests : IDisposable
         Assert.False(g.Find("PokemonHolder").activeSelf);
         Assert.True(Player.FP.enabled);
         Assert.Contains("LText1: Lvl : 13", Screen);
+        Assert.EndsWith("/33", Screen.Split('\n').First(l => l.StartsWith("HText1:")));
 
         g.Get<WildPokemonTrigger>("Grass").PossiblePokemon = new[] { "Pidgey" };
         g.Get<WildPokemonTrigger>("Grass").lowestPossibleLevel = g.Get<WildPokemonTrigger>("Grass").highestPossibleLevel = 10;
