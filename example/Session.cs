@@ -84,9 +84,9 @@ namespace Example
 
         public void Load(string scene)
         {
-            bool bought = false;
-            Within(() => bought = SIS.DBManager.isPurchased("battle"));
-            if (scene == "Multicraft" && !bought)
+            bool bought = scene != "Multicraft";
+            if (!bought) Within(() => bought = SIS.DBManager.isPurchased("battle"));
+            if (!bought)
                 throw new InvalidOperationException("the online battle is entered from the menu, behind the \"battle\" purchase");
             Within(() => SceneManager.LoadScene(scene));
             Step();
@@ -94,8 +94,7 @@ namespace Example
 
         public void Wait(float seconds)
         {
-            int n = Math.Max(1, (int)Math.Round(seconds / Engine.StepSeconds));
-            for (int i = 0; i < n; i++) Step();
+            for (int i = Engine.Frames(seconds); i > 0; i--) Step();
         }
 
         /// <summary>The named object, an active one first, or an error.</summary>
@@ -166,8 +165,7 @@ namespace Example
         public void Stay(string trigger, float seconds)
         {
             GameObject t = Find(trigger), p = Player();
-            int n = Math.Max(1, (int)Math.Round(seconds / Engine.StepSeconds));
-            for (int i = 0; i < n; i++)
+            for (int i = Engine.Frames(seconds); i > 0; i--)
             {
                 if (t == null || !t.activeInHierarchy) break;
                 Engine.TriggerStay(t, p);

@@ -67,9 +67,11 @@ namespace UnityEngine
         /// <summary>Runs as many frames as the seconds take at StepSeconds each.</summary>
         public static void Run(float seconds)
         {
-            int n = Math.Max(1, (int)Math.Round(seconds / StepSeconds));
-            for (int i = 0; i < n; i++) Current.Step();
+            for (int i = Frames(seconds); i > 0; i--) Current.Step();
         }
+
+        /// <summary>How many frames the seconds take, at least one.</summary>
+        public static int Frames(float seconds) => Math.Max(1, (int)Math.Round(seconds / StepSeconds));
 
         public void PressKey(KeyCode key) => nextKeys.Add(key);
         public void PressButton(string button) => nextButtons.Add(button);
