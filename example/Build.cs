@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using System.Reflection;
 using UnityEngine;
+using UnityEngine.UI;
 
 namespace Example
 {
@@ -19,6 +20,14 @@ namespace Example
 
         public static T Add<T>(string name, GameObject parent = null) where T : Component =>
             Obj(name, parent, typeof(T)).GetComponent<T>();
+
+        /// <summary>Wires the button as the inspector would: a press calls the method of the target (one of its scripts, or
+        /// the object itself for SetActive and SendMessage) with no argument or the one given.</summary>
+        public static Button Wire(Button button, UnityEngine.Object target, string method, object arg = null)
+        {
+            button.onClick.PersistentCalls.Add((target, method, arg));
+            return button;
+        }
 
         /// <summary>A prefab that Resources.Load finds under that path.</summary>
         public static GameObject Prefab(string path, params Type[] components)

@@ -28,7 +28,7 @@ namespace Example
                     string shown = session.Run(line);
                     if (shown != "") Console.WriteLine(shown);
                 }
-                catch (Exception e) when (e is ArgumentException || e is FormatException || e is InvalidOperationException || e is IndexOutOfRangeException)
+                catch (Exception e)
                 {
                     Console.WriteLine("error: " + e.Message);
                 }

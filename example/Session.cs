@@ -105,25 +105,46 @@ namespace Example
             return go ?? throw new ArgumentException("no object named " + name);
         }
 
-        /// <summary>What a button wired in the scene does: calls the method on the object's scripts, the argument
-        /// read as the method's int, float or string; SetActive true|false opens or closes the object itself.</summary>
+        /// <summary>What a button wired in the scene could do: a public method of the object's scripts (the argument read
+        /// as its int, float, bool or string), the object's SetActive true|false, or its SendMessage, whose argument
+        /// then counts as the method. A call that buttons of the scene are wired to runs only while one of them is
+        /// shown and interactable; SendMessage reaches a method that is not public only as such a button does, and
+        /// SetActive true shows wired buttons only so.</summary>
         public void Click(string objectName, string method, string arg = null)
         {
             GameObject go = Find(objectName);
+            bool send = method == "SendMessage";
+            string called = send ? arg : method, calledArg = send ? null : arg;
+            if (called == null) throw new ArgumentException("SendMessage takes the name of the method");
+            var calls = new List<(MonoBehaviour mb, MethodInfo m)>();
+            if (method != "SetActive")
+                foreach (MonoBehaviour mb in go.GetComponents<MonoBehaviour>())
+                {
+                    MethodInfo m = mb.GetType().GetMethods(BindingFlags.Instance | BindingFlags.Public)
+                        .FirstOrDefault(x => x.Name == called && Clickable(x, calledArg == null ? 0 : 1));
+                    if (m != null) calls.Add((mb, m));
+                }
+            List<Button> wired = WiredTo(go, called, calledArg);
+            if (Gate(go, called, calledArg) is string gate) throw new InvalidOperationException(gate);
+            if (wired.Count > 0 && !wired.Any(Shown))
+                throw new InvalidOperationException($"the buttons that call {called} are hidden or turned off");
             if (method == "SetActive")
             {
-                Within(() => go.SetActive(bool.Parse(arg)));
+                bool active = bool.Parse(arg);
+                if (active && wired.Count == 0 && HoldsWiredButtons(go))
+                    throw new InvalidOperationException(objectName + " holds buttons that the game shows itself");
+                Within(() => go.SetActive(active));
                 return;
             }
-            bool any = false;
-            foreach (MonoBehaviour mb in go.GetComponents<MonoBehaviour>())
+            if (calls.Count == 0 && !(send && wired.Count > 0))
+                throw new ArgumentException($"{objectName} has no public {called}" + (calledArg == null ? "" : " taking an int, float, bool or string"));
+            if (send)
             {
-                MethodInfo m = mb.GetType().GetMethods(BindingFlags.Instance | BindingFlags.Public)
-                    .FirstOrDefault(x => x.Name == method && x.GetParameters().Length == (arg == null ? 0 : 1));
-                if (m == null) continue;
-                any = true;
-                string gate = Gate(mb, method, arg);
-                if (gate != null) throw new InvalidOperationException(gate);
+                Within(() => go.SendMessage(called));
+                return;
+            }
+            foreach (var (mb, m) in calls)
+            {
                 object[] args = arg == null ? null : new[] { Convert.ChangeType(arg, m.GetParameters()[0].ParameterType, CultureInfo.InvariantCulture) };
                 Within(() =>
                 {
@@ -134,23 +155,55 @@ namespace Example
                     catch (TargetInvocationException e) { Debug.LogException(e.InnerException); }
                 });
             }
-            if (!any) throw new ArgumentException($"{objectName} has no public {method}");
         }
 
-        /// <summary>This game's player: the first object tagged "Player" that is not another player's networked copy.</summary>
-        /// <summary>Calls that the game's buttons reach only behind a purchase (or the daily calendar): the start refuses
-        /// them, so that no typed command passes a purchase. A test may mark a purchase with its own call.</summary>
-        static string Gate(MonoBehaviour target, string method, string arg)
+        /// <summary>A method of the game's own scripts that the inspector offers a button: no engine member, no property,
+        /// at most one int, float, bool or string.</summary>
+        static bool Clickable(MethodInfo m, int args) =>
+            !m.IsSpecialName && m.DeclaringType != typeof(object) && m.DeclaringType != typeof(PhotonView)
+            && !(m.DeclaringType.Namespace ?? "").StartsWith("UnityEngine") && m.DeclaringType.Namespace != "Photon"
+            && m.GetParameters().Length == args
+            && (args == 0 || new[] { typeof(int), typeof(float), typeof(bool), typeof(string) }.Contains(m.GetParameters()[0].ParameterType));
+
+        static bool Shown(Button b) => b.gameObject.activeInHierarchy && b.interactable;
+
+        /// <summary>The buttons of the scene whose inspector calls come down to this method (and argument, where some of
+        /// them pass that one) on the object: SendMessage counts as the method it names.</summary>
+        List<Button> WiredTo(GameObject go, string method, string arg)
+        {
+            var found = new List<(Button b, bool sameArg)>();
+            Within(() =>
+            {
+                foreach (Button b in Engine.AllObjects().SelectMany(o => o.GetComponents<Button>()))
+                    foreach (var (target, m, a) in b.onClick.PersistentCalls)
+                    {
+                        bool send = m == "SendMessage";
+                        if ((target as GameObject ?? (target as Component)?.gameObject) == go && (send ? (string)a : m) == method)
+                            found.Add((b, string.Equals(send ? null : Convert.ToString(a, CultureInfo.InvariantCulture), arg, StringComparison.OrdinalIgnoreCase)));
+                    }
+            });
+            return found.Where(f => f.sameArg || !found.Any(x => x.sameArg)).Select(f => f.b).ToList();
+        }
+
+        bool HoldsWiredButtons(GameObject go)
+        {
+            bool holds = false;
+            Within(() => holds = go.GetComponentsInChildren<Button>(true).Any(b => b.onClick.PersistentCalls.Count > 0));
+            return holds;
+        }
+
+        /// <summary>Calls that the game makes only behind a purchase (or as the daily calendar's answer): the start
+        /// refuses them, so that no typed command passes a purchase. A test may mark a purchase with its own call.</summary>
+        static string Gate(GameObject go, string method, string arg)
         {
             if (method == "HandleSuccessfulPurchase" || method == "OnClaimPrizeDailyRewards")
                 return method + " is the store's or the calendar's answer, not a button";
-            if (target is RoomManager && method == "ChangePKM" && new[] { "Zapdos", "Moltres", "Articuno", "Mew" }.Contains(arg))
+            if (go.GetComponent<RoomManager>() != null && method == "ChangePKM" && new[] { "Zapdos", "Moltres", "Articuno", "Mew" }.Contains(arg))
                 return "a legendary is picked through PaySelection, behind its purchase";
-            if (target is SkinPanel sp && method == "EquipPerson" && !sp.EquipButton.interactable)
-                return "the Equip button is off";
             return null;
         }
 
+        /// <summary>This game's player: the first object tagged "Player" that is not another player's networked copy.</summary>
         GameObject Player()
         {
             GameObject p = null;
@@ -187,16 +240,22 @@ namespace Example
         public void Collide(string objectName, string other = null) =>
             Engine.CollisionEnter(Find(objectName), other == null ? Player() : Find(other));
 
-        /// <summary>Writes a saved value that another area of the game would have left (a starter, levels, progress):
-        /// a whole number is stored as an int, a number with a point as a float, anything else as a string. The shop's
-        /// records (funds, items, purchases: "SIS." keys) are refused: they are earned or bought in the game.</summary>
-        public void Set(string key, string value) => Within(() =>
+        /// <summary>Writes a saved value that another part of the game would have left: a party slot, a creature's level,
+        /// health or XP, story progress (the area, badges) or episode progress. A whole number is stored as an int, a
+        /// number with a point as a float, anything else as a string. The rest is refused: funds, items and purchases,
+        /// the daily calendar, the worn skin, the online pick, the first-launch flag, beaten trainers, the debris are
+        /// earned, bought or done in the game.</summary>
+        public void Set(string key, string value)
         {
-            if (key.StartsWith("SIS.")) throw new ArgumentException("funds, items and purchases are earned or bought in the game");
-            if (int.TryParse(value, NumberStyles.Integer, CultureInfo.InvariantCulture, out int i)) PlayerPrefs.SetInt(key, i);
-            else if (float.TryParse(value, NumberStyles.Float, CultureInfo.InvariantCulture, out float f)) PlayerPrefs.SetFloat(key, f);
-            else PlayerPrefs.SetString(key, value);
-        });
+            if (!System.Text.RegularExpressions.Regex.IsMatch(key, "^(Slot[1-6]|[A-Z][a-z]+(Level|Health|CURXP)|Scene|Badge[1-8]|Completed|SecondEpisode)$"))
+                throw new ArgumentException($"{key} is not a party slot, a creature's level, health or XP, or story or episode progress");
+            Within(() =>
+            {
+                if (int.TryParse(value, NumberStyles.Integer, CultureInfo.InvariantCulture, out int i)) PlayerPrefs.SetInt(key, i);
+                else if (float.TryParse(value, NumberStyles.Float, CultureInfo.InvariantCulture, out float f)) PlayerPrefs.SetFloat(key, f);
+                else PlayerPrefs.SetString(key, value);
+            });
+        }
 
         /// <summary>A mouse click on the next frame, on the point of the screen where the main camera shows the object.</summary>
         public void Tap(string objectName)

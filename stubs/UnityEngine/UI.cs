@@ -1,6 +1,7 @@
 // Stand-in for the Unity engine's UI, events and event-system types: texts, images, buttons and input fields
 // that hold what the scripts set; nothing is drawn.
 using System.Collections.Generic;
+using System.Linq;
 
 namespace UnityEngine.Events
 {
@@ -10,11 +11,28 @@ namespace UnityEngine.Events
     {
         protected List<UnityAction> listeners = new List<UnityAction>();
         public void RemoveAllListeners() => listeners.Clear();
+
+        /// <summary>The calls set in the inspector (here the host's scene builders set them): a public method of the
+        /// target, with no argument or the one given. They run before the listeners that scripts add.</summary>
+        public List<(Object Target, string Method, object Argument)> PersistentCalls { get; private set; } = new List<(Object, string, object)>();
+
         internal UnityEventBase Copy()
         {
             var c = (UnityEventBase)MemberwiseClone();
             c.listeners = new List<UnityAction>(listeners);
+            c.PersistentCalls = new List<(Object, string, object)>(PersistentCalls);
             return c;
+        }
+
+        protected void InvokePersistent()
+        {
+            foreach (var (target, method, argument) in PersistentCalls.ToArray())
+            {
+                var m = target.GetType().GetMethods().First(x => x.Name == method && x.GetParameters().Length == (argument == null ? 0 : 1)
+                    && (argument == null || x.GetParameters()[0].ParameterType.IsInstanceOfType(argument)));
+                try { m.Invoke(target, argument == null ? null : new[] { argument }); }
+                catch (System.Reflection.TargetInvocationException e) { Debug.LogException(e.InnerException); }
+            }
         }
     }
 
@@ -24,6 +42,7 @@ namespace UnityEngine.Events
         public void RemoveListener(UnityAction call) => listeners.Remove(call);
         public void Invoke()
         {
+            InvokePersistent();
             foreach (UnityAction a in listeners.ToArray())
             {
                 try { a(); }
