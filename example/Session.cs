@@ -69,7 +69,7 @@ namespace Example
                 case "stay": Stay(string.Join(" ", w.Skip(1).Take(w.Length - 2)), float.Parse(w[w.Length - 1], CultureInfo.InvariantCulture)); return "";
                 case "exit": Exit(rest(1)); return "";
                 case "key": Key((KeyCode)Enum.Parse(typeof(KeyCode), w[1], true)); return "";
-                case "axis": Engine.SetAxis(w[1], float.Parse(w[2], CultureInfo.InvariantCulture)); return "";
+                case "axis": Engine.SetAxis(string.Join(" ", w.Skip(1).Take(w.Length - 2)), float.Parse(w[w.Length - 1], CultureInfo.InvariantCulture)); return "";
                 case "press": Press(rest(1)); return "";
                 case "tap": Tap(rest(1)); return "";
                 case "screen": return Screen();

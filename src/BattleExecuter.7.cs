@@ -158,6 +158,8 @@ public partial class BattleExecuter : MonoBehaviour
     /// </summary>
     private IEnumerator EnemyCheck()
     {
+        // The experience is worked out from the fainted enemy, before its replacement arrives.
+        float exp = mL.SummedExperience();
         yield return new WaitForSeconds(1f);
         // The cast throws if the enemy has never set "Lost", so both players must initialise it
         // before battle.
@@ -184,7 +186,6 @@ public partial class BattleExecuter : MonoBehaviour
 
             // Experience is granted only after the enemy has finished switching, so the gain is
             // applied once per fainted enemy.
-            float exp = mL.SummedExperience();
             p.currentPokemonClass.AddXP(exp);
             mL.Stat_.CurrentValXP += exp;
             mL.MyBar.XPText.gameObject.SetActive(true);

@@ -41,6 +41,11 @@ public class MenuManager : MonoBehaviour
     /// until the six seconds have passed.
     /// </summary>
     IEnumerator Start() {
+        // The name saved by OnEdit2 is shown and used on the network again.
+        if (PlayerPrefs.HasKey("Name")) {
+            nameText.text = PlayerPrefs.GetString("Name");
+            PhotonNetwork.player.name = nameText.text;
+        }
         // "Safe" is set to 1 before the wait, so leaving the scene during the delay skips the 5
         // starter gold for good.
         if(PlayerPrefs.GetInt("Safe") == 0) {
@@ -101,6 +106,8 @@ public class MenuManager : MonoBehaviour
 
     void OnDisable() {
         DailyRewards.onClaimPrize -= OnClaimPrizeDailyRewards;
+        IAPManager.purchaseSucceededEvent -= new System.Action<string>(HandleSuccessfulPurchase);
+        IAPManager.purchaseFailedEvent -= new System.Action<string>(HandleFailedPurchase);
     }
 
     # region DailyRewards

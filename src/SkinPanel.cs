@@ -56,22 +56,12 @@ public class SkinPanel : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Subscribes to static purchase events; OnDestroy removes these handlers.
+	/// Subscribes to static purchase events; nothing shown removes these handlers.
 	/// </summary>
 	private void Start()
 	{
 		IAPManager.purchaseSucceededEvent += HandleSuccessfulPurchase;
 		IAPManager.purchaseFailedEvent += HandleFailedPurchase;
-	}
-
-	/// <summary>
-	/// Removes the handlers with the panel, so a purchase made after leaving the menu does not
-	/// equip a skin.
-	/// </summary>
-	private void OnDestroy()
-	{
-		IAPManager.purchaseSucceededEvent -= HandleSuccessfulPurchase;
-		IAPManager.purchaseFailedEvent -= HandleFailedPurchase;
 	}
 
 	/// <summary>
@@ -309,12 +299,15 @@ public class SkinPanel : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Equips whatever skin is selected, not the purchased id; toggling off then on restarts the
+	/// Equips the selected skin when the purchased id is its own; toggling off then on restarts the
 	/// diamond animation.
 	/// </summary>
 	public void HandleSuccessfulPurchase(string id)
 	{
-		EquipPerson();
+		if (CharacterToBuy != null && id == CharacterToBuy.ToLower())
+		{
+			EquipPerson();
+		}
 		DiamondAnim.SetActive(false);
 		DiamondAnim.SetActive(true);
 	}

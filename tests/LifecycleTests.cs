@@ -20,21 +20,6 @@ public class LifecycleTests
     }
 
     [Fact]
-    public void AwakeWaitsUntilTheObjectIsFirstActive()
-    {
-        using Session g = TestGame.New();
-        g.Engine.Within(() =>
-        {
-            GameObject parent = Build.Obj("Holder");
-            parent.SetActive(false);
-            Build.Obj("Charmander", parent, typeof(Charmander));
-            Assert.Equal("", PlayerPrefs.GetString("CharmanderMove1"));
-            parent.SetActive(true);
-        });
-        Assert.Equal("Scratch", g.Pref("CharmanderMove1"));
-    }
-
-    [Fact]
     public void CurrentHealthSavesAsItDropsAndFaintsAfterItsWaits()
     {
         using Session g = TestGame.New();

@@ -47,7 +47,6 @@ public static class PhotonNetwork
         if (!me.connected || me.room != null) return false;
         var r = new Room { name = roomName ?? Guid.NewGuid().ToString(), version = me.version, maxPlayers = options.MaxPlayers, open = options.IsOpen };
         PhotonClient.rooms.Add(r);
-        me.Post("OnCreatedRoom");
         me.Join(r);
         return true;
     }
@@ -94,7 +93,6 @@ public static class PhotonNetwork
         if (me.room != null) me.Leave();
         me.connected = false;
         me.state = ClientState.Disconnected;
-        me.Post("OnDisconnectedFromPhoton");
     }
 }
 
@@ -159,7 +157,6 @@ internal sealed class PhotonClient
         Post("OnJoinedRoom");
         foreach (NetworkObject no in r.objects.ToList()) inbox.Enqueue(() => Spawn(no));
         foreach (Action<PhotonClient> call in r.buffered.ToList()) inbox.Enqueue(() => call(this));
-        foreach (PhotonClient other in Others()) other.Post("OnPhotonPlayerConnected", player);
     }
 
     public void Leave()
@@ -174,7 +171,6 @@ internal sealed class PhotonClient
             UnityEngine.Object.Destroy(v.gameObject);
         r.players.Remove(player);
         if (r.players.Count == 0) rooms.Remove(r);
-        foreach (PhotonClient other in r.players.Select(p => p.client).ToList()) other.Post("OnPhotonPlayerDisconnected", player);
         room = null;
         player.ID = -1;
         state = ClientState.JoinedLobby;

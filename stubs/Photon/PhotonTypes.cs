@@ -32,7 +32,7 @@ namespace Photon
 [AttributeUsage(AttributeTargets.Method)]
 public class PunRPC : Attribute { }
 
-public enum PhotonTargets { All, Others, MasterClient, AllBuffered, OthersBuffered }
+public enum PhotonTargets { All, AllBuffered }
 
 public enum ClientState { PeerCreated, ConnectingToMasterserver, JoinedLobby, Joining, Joined, Leaving, Disconnected }
 
@@ -134,9 +134,7 @@ public class PhotonView : Photon.MonoBehaviour
         int id = viewID;
         Action<PhotonClient> call = c => c.Deliver(id, methodName, parameters, me.player);
         IEnumerable<PhotonClient> to = me.room == null ? new[] { me } : me.room.players.Select(p => p.client).ToList();
-        if (target == PhotonTargets.Others || target == PhotonTargets.OthersBuffered) to = to.Where(c => c != me);
-        if (target == PhotonTargets.MasterClient) to = to.Take(1);
-        if ((target == PhotonTargets.AllBuffered || target == PhotonTargets.OthersBuffered) && me.room != null) me.room.buffered.Add(call);
+        if (target == PhotonTargets.AllBuffered && me.room != null) me.room.buffered.Add(call);
         foreach (PhotonClient c in to.ToList()) c.Send(call);
     }
 
@@ -162,7 +160,7 @@ public class PhotonView : Photon.MonoBehaviour
                     : ps[i].ParameterType == typeof(PhotonMessageInfo) ? new PhotonMessageInfo { sender = sender, photonView = this } : null;
             object result;
             try { result = m.Invoke(mb, args); }
-            catch (TargetInvocationException e) { Debug.LogException(e.InnerException); continue; }
+            catch (TargetInvocationException e) { Debug.LogException(e.InnerException); return; }
             if (result is System.Collections.IEnumerator routine) mb.StartCoroutine(routine);
             return;
         }

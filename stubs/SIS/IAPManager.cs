@@ -12,7 +12,7 @@ namespace SIS
     public static class IAPManager
     {
         /// <summary>The product list: SIS/products.txt beside the game's assembly (copied there from stubs/SIS/products.txt).</summary>
-        public static readonly string ProductsFile = Path.Combine(AppContext.BaseDirectory, "SIS", "products.txt");
+        static readonly string ProductsFile = Path.Combine(AppContext.BaseDirectory, "SIS", "products.txt");
 
         public static event Action<string> purchaseSucceededEvent;
         public static event Action<string> purchaseFailedEvent;

@@ -1,5 +1,5 @@
 // Stand-in for the Unity engine: the engine instance that holds a game's objects and runs its frames.
-// The host (example/, tests/) drives it: Engine.Frame(), Engine.Run(seconds), scene builders, input, triggers.
+// The host (example/, tests/) drives it: Step(), scene builders, input, triggers.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -41,6 +41,8 @@ namespace UnityEngine
         readonly List<KeyValuePair<Object, float>> doomed = new List<KeyValuePair<Object, float>>();
         string pendingScene;
         internal readonly Prefs prefs;
+        /// <summary>The saves' folder.</summary>
+        internal readonly string folder;
 
         internal float time, unscaledTime, deltaTime, timeScale = 1;
         internal int frameCount;
@@ -59,22 +61,15 @@ namespace UnityEngine
         {
             prefsFolder = prefsFolder ?? Environment.GetEnvironmentVariable("PREFS_DIR") ?? Path.Combine(Environment.CurrentDirectory, "prefs");
             prefs = new Prefs(Path.Combine(prefsFolder, prefsName + ".txt"));
+            folder = prefsFolder;
         }
 
         // ---- host side ----
-
-        public static void Frame() => Current.Step();
-        /// <summary>Runs as many frames as the seconds take at StepSeconds each.</summary>
-        public static void Run(float seconds)
-        {
-            for (int i = Frames(seconds); i > 0; i--) Current.Step();
-        }
 
         /// <summary>How many frames the seconds take, at least one.</summary>
         public static int Frames(float seconds) => Math.Max(1, (int)Math.Round(seconds / StepSeconds));
 
         public void PressKey(KeyCode key) => nextKeys.Add(key);
-        public void PressButton(string button) => nextButtons.Add(button);
         public void ClickMouse(Vector3 position, int button = 0) { mousePosition = position; nextMouse[button] = true; }
         public void SetAxis(string axis, float value) => axes[axis] = value;
 
@@ -92,6 +87,7 @@ namespace UnityEngine
         public void TriggerExit(GameObject trigger, GameObject other) => Touch(trigger, other, "OnTriggerExit");
         public void CollisionEnter(GameObject a, GameObject b)
         {
+            if (!Touchable(a) || !Touchable(b)) return;
             Within(() =>
             {
                 CallAll(a, "OnCollisionEnter", new Collision(b));
@@ -100,12 +96,16 @@ namespace UnityEngine
         }
         void Touch(GameObject trigger, GameObject other, string message)
         {
+            if (!Touchable(trigger) || !Touchable(other)) return;
             Within(() =>
             {
                 CallAll(trigger, message, other.GetComponent<Collider>());
                 CallAll(other, message, trigger.GetComponent<Collider>());
             });
         }
+        /// <summary>A disabled collider gets no trigger or collision message.</summary>
+        static bool Touchable(GameObject go) => go == null || !go.components.OfType<Collider>().Any() || go.components.OfType<Collider>().Any(c => c.enabled);
+
         /// <summary>Sends a message to every script on the active objects of the scene.</summary>
         public void Broadcast(string message, object arg = null)
         {
@@ -148,6 +148,11 @@ namespace UnityEngine
         /// keeps its own values, as each player's game runs in a process of its own. A new instance starts from the
         /// values it finds.</summary>
         static FieldInfo[] gameStatics;
+        /// <summary>The libraries' statics that hold a game's objects and handlers: each game instance has its own,
+        /// starting empty.</summary>
+        static readonly FieldInfo[] libraryStatics = new[] { "instance", "onClaimPrize" }.Select(n => typeof(NiobiumStudios.DailyRewards).GetField(n))
+            .Concat(new[] { "purchaseSucceededEvent", "purchaseFailedEvent" }.Select(n => typeof(SIS.IAPManager).GetField(n, BindingFlags.Static | BindingFlags.NonPublic)))
+            .ToArray();
         readonly Dictionary<FieldInfo, object> statics = new Dictionary<FieldInfo, object>();
 
         static void Switch(Engine to)
@@ -157,9 +162,10 @@ namespace UnityEngine
                 .Where(t => t.Namespace == null && !t.ContainsGenericParameters && typeof(Object).IsAssignableFrom(t))
                 .SelectMany(t => t.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
                 .Where(f => !f.IsInitOnly && !f.IsLiteral).ToArray();
-            if (current != null) foreach (FieldInfo f in gameStatics) current.statics[f] = f.GetValue(null);
+            if (current != null) foreach (FieldInfo f in gameStatics.Concat(libraryStatics)) current.statics[f] = f.GetValue(null);
             current = to;
             if (to != null) foreach (FieldInfo f in gameStatics) if (to.statics.TryGetValue(f, out object v)) f.SetValue(null, v);
+            if (to != null) foreach (FieldInfo f in libraryStatics) f.SetValue(null, to.statics.TryGetValue(f, out object v) ? v : null);
         }
 
         // ---- the frame ----

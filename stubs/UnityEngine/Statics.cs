@@ -120,13 +120,43 @@ namespace UnityEngine
         public static float fogDensity { get; set; }
     }
 
-    /// <summary>No remote service here: every flag answers its default and Updated is never raised.</summary>
+    /// <summary>The remote settings service, replaced by a local file: "RemoteSettings.txt" in the saves' folder, one
+    /// key=value a line (no file: every value answers its default). The game's values are read on the frame after a
+    /// handler of Updated is added, then Updated is raised.</summary>
     public static class RemoteSettings
     {
         public delegate void UpdatedEventHandler();
-        public static event UpdatedEventHandler Updated { add { } remove { } }
+        static readonly Dictionary<Engine, UpdatedEventHandler> handlers = new Dictionary<Engine, UpdatedEventHandler>();
+        static readonly Dictionary<Engine, Dictionary<string, string>> values = new Dictionary<Engine, Dictionary<string, string>>();
+
+        public static event UpdatedEventHandler Updated
+        {
+            add
+            {
+                Engine e = Engine.Current;
+                handlers.TryGetValue(e, out UpdatedEventHandler h);
+                handlers[e] = h + value;
+                if (!e.Services.Contains(Fetch)) e.Services.Add(Fetch);
+            }
+            remove
+            {
+                if (handlers.TryGetValue(Engine.Current, out UpdatedEventHandler h)) handlers[Engine.Current] = h - value;
+            }
+        }
+
+        static readonly System.Action Fetch = () =>
+        {
+            Engine e = Engine.Current;
+            e.Services.Remove(Fetch);
+            string file = System.IO.Path.Combine(e.folder, "RemoteSettings.txt");
+            values[e] = !System.IO.File.Exists(file) ? new Dictionary<string, string>() : System.IO.File.ReadAllLines(file)
+                .Select(l => l.Split('=', 2)).Where(kv => kv.Length == 2).ToDictionary(kv => kv[0].Trim(), kv => kv[1].Trim());
+            handlers[e]?.Invoke();
+        };
+
         public static bool GetBool(string key) => GetBool(key, false);
-        public static bool GetBool(string key, bool defaultValue) => defaultValue;
+        public static bool GetBool(string key, bool defaultValue) =>
+            values.TryGetValue(Engine.Current, out var v) && v.TryGetValue(key, out string s) && bool.TryParse(s, out bool b) ? b : defaultValue;
     }
 
     public class YieldInstruction { }
