@@ -170,6 +170,15 @@ public class MenuTests : IDisposable
     }
 
     [Fact]
+    public void M7_TypedCallsDoNotReachTheBattleBehindThePurchase()
+    {
+        Assert.Throws<ArgumentException>(() => g.Run("click Menu SendMessage Battle"));
+        Assert.Throws<ArgumentException>(() => g.Run("click Menu StartCoroutine Battle"));
+        g.Wait(1.1f);
+        Assert.Equal("Menu", g.Engine.SceneName);
+    }
+
+    [Fact]
     public void M8_RealMoneyPackIsNotPaidAndAFilledRewardedVideoPaysGold()
     {
         g.Click("Menu", "Buy", "d50");
@@ -216,6 +225,25 @@ public class MenuTests : IDisposable
         Assert.True(sp.EquipButton.interactable);
         g.Click("SkinPanel", "EquipPerson");
         Assert.Equal("Oak", g.Pref("Character"));
+    }
+
+    [Fact]
+    public void M9_AnUnboughtSkinIsNeitherEquippedNorAnsweredAsBought()
+    {
+        g.Run("click SkinPanel SetActive true");
+        g.Run("click SkinPanel ChangeCharacter Gary");
+        Assert.Throws<ArgumentException>(() => g.Run("click EquipButton set_interactable true"));
+        Assert.Throws<InvalidOperationException>(() => g.Run("click SkinPanel EquipPerson"));
+        Assert.Throws<InvalidOperationException>(() => g.Run("click SkinPanel SendMessage HandleSuccessfulPurchase"));
+        Assert.Equal("(none)", g.Pref("Character"));
+    }
+
+    [Fact]
+    public void SetRefusesTheSkinTheFirstLaunchTheCalendarAndTheOnlinePick()
+    {
+        foreach (string line in new[] { "set Character Gary", "set Safe 0", "set DailyRewards.LastDay 19", "set Current Mew" })
+            Assert.Throws<ArgumentException>(() => g.Run(line));
+        Assert.Equal("(none) 1 (none) (none)", string.Join(" ", new[] { "Character", "Safe", "DailyRewards.LastDay", "Current" }.Select(g.Pref)));
     }
 
     [Fact]

@@ -7,7 +7,8 @@ namespace Example
     public static partial class Scenes
     {
         /// <summary>The menu: MenuManager with MenuLanguage on the "Menu" object, the regular and multiplayer
-        /// screens, the loading screen, the NoAds button, the skin panel and the daily rewards.</summary>
+        /// screens, the loading screen, the NoAds button, the skin panel (opened from the regular screen; its Buy and Equip
+        /// buttons wired to BuyPerson and EquipPerson) and the daily rewards.</summary>
         [Scene("Menu")]
         static void Menu()
         {
@@ -43,9 +44,10 @@ namespace Example
             var sp = skins.GetComponent<SkinPanel>();
             sp.PriceText = Build.Add<Text>("PriceText", skins);
             sp.PriceText.gameObject.AddComponent<Animator>();
-            sp.BuyButton = Build.Add<Button>("BuyButton", skins);
-            sp.EquipButton = Build.Add<Button>("EquipButton", skins);
+            sp.BuyButton = Build.Wire(Btn("BuyButton", skins), sp, "BuyPerson");
+            sp.EquipButton = Build.Wire(Btn("EquipButton", skins), sp, "EquipPerson");
             skins.SetActive(false);
+            Build.Wire(Btn("Skins", regular), skins, "SetActive", true);
 
             Build.Obj("DailyRewards", null, typeof(DailyRewards));
             Build.Fill(menu);
