@@ -293,17 +293,22 @@ public class StoryTests : IDisposable
     }
 
     [Fact]
-    public void S7_APurchaseWithTooLittleGoldBuysNothing()
+    public void S7_TheMarketSellsOnlyThroughItsShownButtonsThatTheGoldTurnsOn()
     {
         g.Save("SIS.Funds.Gold", 7);
         Start();
-        g.Click("Clerk", "SetActive", "true");
-        g.Click("MarketScreen", "SetActive", "true");
+        Assert.Throws<InvalidOperationException>(() => g.Click("MarketScreen", "Buy", "Pixel Ball"));
+        Assert.Throws<InvalidOperationException>(() => g.Click("MarketScreen", "SetActive", "true"));
+        g.Enter("MartDoor");
+        g.Wait(1.1f);
+        g.Enter("Clerk");
+        g.Wait(1.6f);
         var market = g.Get<Updater>("MarketScreen");
         Assert.False(market.greatballBttn.interactable);
-        g.Click("MarketScreen", "Buy", "Great Ball");
+        Assert.Throws<InvalidOperationException>(() => g.Click("MarketScreen", "Buy", "Great Ball"));
         Assert.Equal(7, g.Funds("Gold"));
         Assert.Equal(0, g.Count("greatball"));
+        Assert.Equal(0, g.Count("pixelball"));
     }
 
     [Fact]
@@ -366,6 +371,28 @@ public class StoryTests : IDisposable
         g.Wait(1.1f);
         Assert.False(Ui.evoPanel.activeSelf);
         Assert.Contains("GuiderText: You need at least 20 Diamonds to evolve a Pixel Monster!", Screen);
+    }
+
+    [Fact]
+    public void S9_S10_WithoutDiamondsNeitherEvolutionNorTheDebrisCanBeReached()
+    {
+        g.Save("CharmanderLevel", 16);
+        Start();
+        Assert.Throws<InvalidOperationException>(() => g.Click("Manager", "CheckEvolution", "1"));
+        g.Enter("Wizard");
+        g.Wait(1.1f);
+        Assert.Throws<InvalidOperationException>(() => g.Click("Manager", "CheckEvolution", "1"));
+        Assert.Throws<InvalidOperationException>(() => g.Click("EvoPanel", "SetActive", "true"));
+        g.Enter("Debris");
+        Assert.Throws<InvalidOperationException>(() => g.Click("Debris", "V"));
+        Assert.Throws<ArgumentException>(() => g.Set("BugCatcherBeat", "0"));
+        Assert.Throws<ArgumentException>(() => g.Set("Debris1", "1"));
+        g.Wait(8.1f);
+        Assert.Equal(0, g.Funds("Diamonds"));
+        Assert.Equal("Charmander", Player.Slot1);
+        Assert.Equal("(none)", g.Pref("Debris1"));
+        Assert.Equal("(none)", g.Pref("BugCatcherBeat"));
+        Assert.True(g.Find("Debris").activeInHierarchy);
     }
 
     [Fact]

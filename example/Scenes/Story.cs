@@ -59,7 +59,7 @@ namespace Example
             p.ps = party.GetComponent<PanelSync>();
             Kids(party);
             Button[] slots = new Button[6];
-            for (int i = 0; i < 6; i++) slots[i] = Btn("Slot" + (i + 1) + "Button", party);
+            for (int i = 0; i < 6; i++) slots[i] = Build.Wire(Btn("Slot" + (i + 1) + "Button", party), p.ps, "ChangeCurrentPKM", i + 1);
             ui.oneButton = slots[0]; ui.twoButton = slots[1]; ui.threeButton = slots[2];
             ui.fourButton = slots[3]; ui.fiveButton = slots[4]; ui.sixButton = slots[5];
             GameObject badges = Build.Obj("BadgePanel", ui.regScreen, typeof(Animator));
@@ -94,21 +94,35 @@ namespace Example
             pc.two = Build.Obj("Page2", ui.computerScreen);
             pc.three = Build.Obj("Page3", ui.computerScreen);
             pc.sidePanelanim = Build.Obj("SidePanel", ui.computerScreen, typeof(Animator)).GetComponent<Animator>();
-            Kids(ui.computerScreen);
+            Kids(pc, pc.sidePanelanim.gameObject, "sidePanel");
+            Kids(pc, pc.one);
+            // A species button picks its species (metapad and jiggly by their species' names), a side panel slot takes it in.
+            foreach (FieldInfo f in typeof(ComputerHolder).GetFields())
+            {
+                string n = f.Name;
+                if (f.FieldType != typeof(Button) || n == "sidePanel1") continue;
+                if (n.StartsWith("sidePanel")) Build.Wire((Button)f.GetValue(pc), pc, "ChangePokemon", n[9] - '0');
+                else Build.Wire((Button)f.GetValue(pc), pc, "Current", n == "metapad" ? "Metapod" : n == "jiggly" ? "Jigglypuff" : char.ToUpper(n[0]) + n.Substring(1));
+            }
             ui.marketScreen = Panel("MarketScreen", canvas, typeof(Updater));
             var market = ui.marketScreen.GetComponent<Updater>();
             market.One = Build.Obj("MarketPage1", ui.marketScreen);
             market.Two = Build.Obj("MarketPage2", ui.marketScreen);
             Kids(ui.marketScreen);
             Kids(ui, ui.marketScreen, "Txt");
+            Button[] goods = { market.pixelballBttn, market.greatballBttn, market.superballBttn, market.extremeballBttn, market.potionBttn, market.superBttn,
+                market.extremepotionBttn, market.maxPotionBttn, market.repelBttn, market.SRepelBttn, market.QRepelBttn };
+            string[] labels = { "Pixel Ball", "Great Ball", "Super Ball", "Extreme Ball", "Potion", "Super Potion", "ePotion", "mxPotion", "Repel", "SRepel", "QRepel" };
+            for (int i = 0; i < goods.Length; i++) Build.Wire(goods[i], market, "Buy", labels[i]);
             ui.TopSlide = Panel("TopSlide", canvas);
             Build.Add<Text>("SlideText", ui.TopSlide);
             Build.Add<Image>("PersonIMG", ui.TopSlide);
             ui.BottomSlide = Panel("BottomSlide", canvas);
             ui.evoPanel = Panel("EvoPanel", canvas);
             Kids(ui, ui.evoPanel, "evolve");
+            for (int i = 1; i <= 6; i++) Build.Wire((Button)typeof(UIHolder).GetField("evolveBttn" + i).GetValue(ui), M, "CheckEvolution", i);
             ui.debrisPanel = Panel("DebrisPanel", canvas);
-            Btn("Yes", Build.Obj("Popup", ui.debrisPanel));
+            Button debrisYes = Btn("Yes", Build.Obj("Popup", ui.debrisPanel));
             ui.ratePanel = Panel("RatePanel", canvas);
             C.BikeScreen = Panel("BikeScreen", canvas);
             C.StorePanel = Panel("StorePanel", canvas);
@@ -220,7 +234,7 @@ namespace Example
             agent.GetComponent<TriggerTalk>().person = "Assistant";
             agent.block = Build.Obj("Block", world);
             agent.body = Build.Obj("AssistantBody", agent.gameObject);
-            Build.Obj("Debris", world, typeof(BoxCollider), typeof(DebrisChecker));
+            Build.Wire(debrisYes, Build.Obj("Debris", world, typeof(BoxCollider), typeof(DebrisChecker)).GetComponent<DebrisChecker>(), "V");
             Build.Obj("Destroyer", world, typeof(BoxCollider), typeof(Destroyer));
             Build.Obj("AdPrompt", world, typeof(BoxCollider), typeof(AdPromptTrigger));
             Build.Obj("BikeStand", world, typeof(BoxCollider), typeof(TriggerBuy)).GetComponent<TriggerBuy>().product = "bike";
