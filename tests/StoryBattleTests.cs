@@ -258,6 +258,8 @@ public class StoryBattleTests : IDisposable
     {
         g.Give("pixelball", 2);
         Wild("Onix", 10);
+        g.Click("BattlePanel", "Bag", "1");
+        g.Wait(0.6f);
         UnityEngine.Random.InitState(1);
         Assert.Equal(0, Player.Chance("Pixel Ball"));
         g.Click("BattlePanel", "UseBall", "Pixel Ball");
@@ -282,11 +284,39 @@ public class StoryBattleTests : IDisposable
         g.Give("pixelball", 1);
         TrainerBattle();
         Assert.False(Panel.RunButton.interactable);
+        Assert.Throws<InvalidOperationException>(() => g.Click("BattlePanel", "Run"));
+        g.Click("BattlePanel", "Bag", "1");
+        g.Wait(0.6f);
         g.Click("BattlePanel", "UseBall", "Pixel Ball");
         g.Wait(6);
         Assert.Equal(1, g.Count("pixelball"));
         Assert.Equal("Caterpie", ML.CurrentEnemyPokemon);
         Assert.True(Player.trainerBattle);
+    }
+
+    [Fact]
+    public void AnEmptyBagRefusesPotionsAndBalls()
+    {
+        Wild("Rattata", 5);
+        g.Click("BattlePanel", "Bag", "1");
+        g.Wait(0.6f);
+        Assert.Throws<InvalidOperationException>(() => g.Click("BattlePanel", "Inc", "1"));
+        Assert.Throws<InvalidOperationException>(() => g.Click("BattlePanel", "UseBall", "Pixel Ball"));
+        g.Wait(1.2f);
+        Assert.Equal(0, g.Count("potion"));
+        Assert.Equal(0, g.Count("pixelball"));
+        Assert.True(Panel.bagPanel.activeSelf);
+    }
+
+    [Fact]
+    public void AMoveIsRefusedWhileTheTurnRunsAndTheXpIsPaidOnce()
+    {
+        g.Save("CharmanderLevel", 12);
+        Wild("Caterpie", 2);
+        g.Click("BattlePanel", "Fight", "1");
+        Assert.Throws<InvalidOperationException>(() => g.Click("BattlePanel", "Fight", "1"));
+        g.Wait(2.1f);
+        Assert.Equal("15", g.Pref("CharmanderCURXP"));
     }
 
     [Fact]

@@ -120,11 +120,11 @@ namespace Example
             p.BattlePanel = bpo;
             p.bp = bp;
             Text[] moves = new Text[4];
-            for (int i = 0; i < 4; i++) moves[i] = Build.Add<Text>("Move" + (i + 1), Btn("Fight" + (i + 1), bpo).gameObject);
+            for (int i = 0; i < 4; i++) moves[i] = Build.Add<Text>("Move" + (i + 1), Build.Wire(Btn("Fight" + (i + 1), bpo), bp, "Fight", i + 1).gameObject);
             bp.move1Txt = moves[0]; bp.move2Txt = moves[1]; bp.move3Txt = moves[2]; bp.move4Txt = moves[3];
-            bp.RunButton = Btn("RunButton", bpo);
-            bp.SwitchButton = Btn("SwitchButton", bpo);
-            bp.BagButton = Btn("BagButton", bpo);
+            bp.RunButton = Build.Wire(Btn("RunButton", bpo), bp, "Run");
+            bp.SwitchButton = Build.Wire(Btn("SwitchButton", bpo), bp, "SwitchPokemon");
+            bp.BagButton = Build.Wire(Btn("BagButton", bpo), bp, "Bag", 1);
             foreach (Button b in new[] { bp.RunButton, bp.SwitchButton, bp.BagButton }) Build.Add<Text>(b.name + "Text", b.gameObject);
             bp.guiderText = Build.Add<Text>("BattleGuider", canvas);
             bp.battleText = Build.Add<Text>("BattleInfo", canvas);
@@ -133,11 +133,19 @@ namespace Example
             Kids(bp, bp.bagPanel, "Txt");
             Kids(ui, bp.bagPanel, "Bttn");
             Kids(ui, bp.bagPanel, "otion");
+            Build.Wire(Btn("CloseBag", bp.bagPanel), bp, "Bag", 2);
+            Button[] potions = { ui.PotionBttn, ui.SuperPotion, ui.extremPotion, ui.Maxpotion }, balls = { ui.PixelBallBttn, ui.GreatPixelBttn, ui.SuperBttn, ui.ExtremeBttn };
+            string[] ball = { "Pixel Ball", "Great Pixel Ball", "Super Pixel Ball", "Extreme Pixel Ball" };
+            for (int i = 0; i < 4; i++) { Build.Wire(potions[i], bp, "Inc", i + 1); Build.Wire(balls[i], bp, "UseBall", ball[i]); }
             bp.enemyPanel = Build.Obj("EnemyPanel", bpo);
             Kids(bp, bp.enemyPanel);
             Kids(bpo.GetComponent<MoveImageUpdater>(), bpo);
             bp.pokemonPanel = Panel("SwitchPanel", bpo, typeof(Image), typeof(Button), typeof(Animator), typeof(SwitchPanel));
             Kids(bp.pokemonPanel);
+            var sw = bp.pokemonPanel.GetComponent<SwitchPanel>();
+            Build.Wire(bp.pokemonPanel.GetComponent<Button>(), sw, "TurnOff");
+            Button[] picks = { sw.b1, sw.b2, sw.b3, sw.b4, sw.b5, sw.b6 };
+            for (int i = 0; i < 6; i++) Build.Wire(picks[i], ui, "SwitchPokemon", "Slot" + (i + 1));
 
             // The battle holder and the badge popup.
             p.cam = cam;
