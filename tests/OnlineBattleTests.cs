@@ -165,6 +165,7 @@ public class OnlineBattleTests : IDisposable
             Agree();
             a.Wait(12);
             b.Enter("HealthRestore");
+            a.Wait(0.2f);
         }
     }
 
@@ -218,6 +219,27 @@ public class OnlineBattleTests : IDisposable
         Agree();
         Assert.Equal(19, Bars(a).CurrentVal);
         Assert.True(Bars(b).CurrentVal < 19);
+    }
+
+    [Fact]
+    public void HiddenOrOffButtons_RefuseMovesAndPotionsOutOfTurnAndEmptyMoves()
+    {
+        Saves(a, "Ash", "Pikachu");
+        Saves(b, "Gary", "Pikachu");
+        EnterBattleScene();
+        Hurt(a, "Pikachu", 10);
+        Assert.Throws<InvalidOperationException>(() => Move(a, 1));
+        Battle();
+        Assert.Throws<InvalidOperationException>(() => a.Click("BattlePanel", "Inc", "1"));
+        Assert.Throws<InvalidOperationException>(() => Move(a, 2));
+        a.Click("BattlePanel", "Bag", "1");
+        a.Wait(0.6f);
+        Move(a, 1);
+        Assert.Throws<InvalidOperationException>(() => Move(a, 1));
+        Assert.Throws<InvalidOperationException>(() => a.Click("BattlePanel", "Inc", "1"));
+        a.Wait(1);
+        Assert.Equal(1, a.Count("potion"));
+        Assert.Equal(10, Bars(a).CurrentVal);
     }
 
     [Fact]

@@ -105,13 +105,14 @@ public class OnlineTests : IDisposable
         Assert.True(ui.BuyPrompt.activeSelf);
         Assert.Equal("zapdos", ui.BuyPromptIMG.sprite.name);
         Assert.False(ui.BuyPromptDiamonds.interactable);
-        g.Click("RoomManager", "PayWithDiamonds");
-        Assert.False(ui.BuyPrompt.activeSelf);
-        g.Click("RoomManager", "PaySelection", "Zapdos");
+        Assert.Throws<InvalidOperationException>(() => g.Click("RoomManager", "PayWithDiamonds"));
         g.Click("RoomManager", "PayWithMoney");
+        Assert.False(ui.BuyPrompt.activeSelf);
+        g.Engine.Within(() => DBManager.IncreaseFunds("Diamonds", 1));
+        Assert.Throws<InvalidOperationException>(() => g.Click("RoomManager", "PayWithDiamonds"));
         g.Engine.Within(() =>
         {
-            Assert.Equal(229, DBManager.GetFunds("Diamonds"));
+            Assert.Equal(230, DBManager.GetFunds("Diamonds"));
             Assert.False(DBManager.isPurchased("zapdos_") || DBManager.isPurchased("z"));
         });
         Assert.Equal("Bulbasaur", g.Pref("Current"));
@@ -142,10 +143,24 @@ public class OnlineTests : IDisposable
     }
 
     [Fact]
+    public void Exploit_TypedSavesPickNoLegendaryAndPlayRunsOnlyFromTheShownMenu()
+    {
+        g.Load("Menu");
+        Assert.Throws<ArgumentException>(() => g.Run("set Current Mew"));
+        g.Click("Menu", "Peace", "1");
+        Wait(0.3f);
+        g.Click("RoomManager", "Play");
+        Assert.Throws<InvalidOperationException>(() => g.Click("RoomManager", "Play"));
+        Assert.Equal("Bulbasaur", g.Pref("Current"));
+        Assert.Equal("Bulbasaur", g.In(() => UnityEngine.Object.FindObjectOfType<Controller>().name));
+    }
+
+    [Fact]
     public void O3_TauntsCameraAndMovementReachTheOtherPlayer()
     {
         ToWorld(g);
         g.Engine.Within(() => DBManager.SetToPurchased("zapdos_"));
+        g.Click("UI", "T");
         g.Click("RoomManager", "PaySelection", "Zapdos");
         g.Click("RoomManager", "Play");
         ToWorld(Second());

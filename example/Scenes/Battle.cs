@@ -60,16 +60,19 @@ namespace Example
             var ui = uiGo.GetComponent<BattleUI>();
             ui.blk = Build.Add<Image>("Black", uiGo);
             ui.RegularScreen = Build.Obj("RegularScreen", uiGo);
-            ui.SendRequestBttn = Build.Add<Button>("SendRequest", ui.RegularScreen);
+            ui.SendRequestBttn = Build.Wire(Build.Add<Button>("SendRequest", ui.RegularScreen), ui, "xXX");
             ui.SendRequestBttn.gameObject.SetActive(false);
             ui.WaitingTxt = Build.Add<Text>("WaitingTxt", ui.RegularScreen);
             ui.WaitingTxt.gameObject.SetActive(false);
             foreach (string t in new[] { "Wins", "Losses", "GoldText", "DiamondsText" })
                 typeof(BattleUI).GetField(t).SetValue(ui, Build.Add<Text>(t, ui.RegularScreen));
-            GameObject party = Build.Obj("PartyPanel", ui.RegularScreen, typeof(BattlePanelSync));
+            GameObject party = Build.Obj("PartyPanel", ui.RegularScreen, typeof(Animator), typeof(BattlePanelSync));
             var pbs = party.GetComponent<BattlePanelSync>();
             foreach (FieldInfo f in typeof(BattlePanelSync).GetFields())
                 f.SetValue(pbs, f.FieldType == typeof(Text) ? Build.Add<Text>(f.Name, party) : (object)Build.Add<Image>(f.Name, party));
+            string[] slots = { "one", "two", "three", "four", "five", "six" };
+            for (int i = 0; i < 6; i++)
+                typeof(BattleUI).GetField(slots[i] + "Button").SetValue(ui, Build.Wire(Bttn("Slot" + (i + 1) + "Button", party), pbs, "ChangeCurrentPKM", i + 1));
 
             ui.RequestPanel = Build.Obj("RequestPanel", uiGo);
             foreach (string t in new[] { "RequesterName", "EnemyName2", "EnemyWins", "EnemyLoss", "RatioTxt" })
@@ -92,16 +95,23 @@ namespace Example
             bp.blk = ui.blk;
             bp.battleText = ml.bttleTxt;
             for (int i = 1; i <= 4; i++)
-                typeof(BattlePanel_).GetField("move" + i + "Txt").SetValue(bp, Build.Add<Text>("Move" + i + "Text", Build.Obj("Move" + i, panel, typeof(Button))));
+                typeof(BattlePanel_).GetField("move" + i + "Txt").SetValue(bp, Build.Add<Text>("Move" + i + "Text", Build.Wire(Bttn("Move" + i, panel), bp, "Fight", i).gameObject));
+            bp.SwitchButton = Build.Wire(Bttn("SwitchButton", panel), bp, "SwitchPokemon");
+            Build.Wire(Bttn("BagButton", panel), bp, "Bag", 1);
             bp.bagPanel = Build.Obj("BagPanel", panel);
+            Build.Wire(Bttn("BackButton", bp.bagPanel), bp, "Bag", 2);
             foreach (string t in new[] { "potionTxt", "superpotionTxt", "extremepotionTxt", "maxpotionTxt" })
                 typeof(BattlePanel_).GetField(t).SetValue(bp, Build.Add<Text>(t, bp.bagPanel));
+            string[] potions = { "PotionBttn", "SuperPotion", "extremPotion", "Maxpotion" };
+            for (int i = 0; i < 4; i++)
+                typeof(BattleUI).GetField(potions[i]).SetValue(ui, Build.Wire(Bttn(potions[i], bp.bagPanel), bp, "Inc", i + 1));
             bp.bagPanel.SetActive(false);
             bp.pokemonPanel = Build.Obj("PokemonPanel", panel, typeof(Animator), typeof(Button), typeof(SwitchPanel));
             var sw = bp.pokemonPanel.GetComponent<SwitchPanel>();
+            Build.Wire(bp.pokemonPanel.GetComponent<Button>(), sw, "TurnOff");
             for (int i = 1; i <= 6; i++)
             {
-                typeof(SwitchPanel).GetField("b" + i).SetValue(sw, Build.Obj("Slot" + i, bp.pokemonPanel, typeof(Image), typeof(Button)).GetComponent<Button>());
+                typeof(SwitchPanel).GetField("b" + i).SetValue(sw, Build.Wire(Bttn("Slot" + i, bp.pokemonPanel), bp, "ChangePokemon", i));
                 typeof(SwitchPanel).GetField("t" + i).SetValue(sw, Build.Add<Text>("SlotText" + i, bp.pokemonPanel));
             }
             bp.pokemonPanel.SetActive(false);

@@ -58,8 +58,8 @@ namespace Example
 
             ui.MenuScreen = Build.Obj("MenuScreen", canvas);
             ui.MenuPanel = Build.Obj("MenuPanel", ui.MenuScreen);
-            ui.CurBttn = Bttn("CurBttn", ui.MenuPanel);
-            ui.PlayBttn = Bttn("PlayBttn", ui.MenuPanel);
+            ui.CurBttn = Build.Wire(Bttn("CurBttn", ui.MenuPanel), ui, "T");
+            ui.PlayBttn = Build.Wire(Bttn("PlayBttn", ui.MenuPanel), rm, "Play");
             ui.CurrentPKMTxt = Build.Add<Text>("CurrentPKMTxt", ui.MenuPanel);
             ui.CurrentPKMTxt.text = "Current Pixel Monster";
             ui.chooseScreen = Build.Obj("ChooseScreen", ui.MenuScreen);
@@ -73,8 +73,8 @@ namespace Example
 
             ui.BuyPrompt = Build.Obj("BuyPrompt", canvas);
             ui.BuyPromptIMG = Build.Add<Image>("BuyPromptIMG", ui.BuyPrompt);
-            ui.BuyPromptDiamonds = Bttn("BuyPromptDiamonds", ui.BuyPrompt);
-            ui.BuyPromptMoney = Bttn("BuyPromptMoney", ui.BuyPrompt);
+            ui.BuyPromptDiamonds = Build.Wire(Bttn("BuyPromptDiamonds", ui.BuyPrompt), rm, "PayWithDiamonds");
+            ui.BuyPromptMoney = Build.Wire(Bttn("BuyPromptMoney", ui.BuyPrompt), rm, "PayWithMoney");
             ui.BuyPrompt.SetActive(false);
             Build.Fill(canvas);
 
