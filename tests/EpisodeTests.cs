@@ -114,6 +114,31 @@ public class EpisodeTests : IDisposable
     }
 
     [Fact]
+    public void T2_T3_AStepOrMoveWhoseButtonIsHiddenIsRefused()
+    {
+        g.Load("New");
+        g.Wait(1);
+        Assert.Throws<InvalidOperationException>(() => g.Click("NewAnim", "SendMessage", "Continue2"));
+        Assert.Throws<InvalidOperationException>(() => g.Click("Player", "Choose", "Charmander"));
+        Assert.Equal("(none)", g.Pref("Slot1"));
+
+        Starter("Charmander");
+        g.Load("1");
+        g.Wait(13.5f);
+        g.Enter("RivalTrigger");
+        g.Wait(4.2f);
+        Assert.Throws<InvalidOperationException>(() => g.Click("One", "UseMove", "1"));
+        g.Enter("Gary");
+        g.Wait(7.2f);
+        g.Click("One", "UseMove", "1");
+        float rival = g.Get<One>("One").Stat_.CurrentVal_E;
+        Assert.Throws<InvalidOperationException>(() => g.Click("One", "UseMove", "1"));
+        g.Wait(3);
+        Assert.Throws<InvalidOperationException>(() => g.Click("One", "UseMove", "1"));
+        Assert.Equal(rival, g.Get<One>("One").Stat_.CurrentVal_E);
+    }
+
+    [Fact]
     public void T4_PanelOpenedAndClosedThenFinishUnlocksTheThirdEpisode()
     {
         Starter("Squirtle");

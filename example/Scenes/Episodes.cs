@@ -9,8 +9,9 @@ namespace Example
     {
         /// <summary>Episode 1: One with its intro cameras, the player (tagged "Player", FirstPersonController,
         /// RotateCamera, the main camera), "Joystick", "AI2", the rival "Gary" (agent, capsule, "Spot", and the
-        /// trigger that ends the chase when he reaches the player), the trigger that starts the chase, and the
-        /// battle: the three starters as the player's (Pokemon) and as the rival's (EnemyPokemon).</summary>
+        /// trigger that ends the chase when he reaches the player), the trigger that starts the chase, the battle
+        /// panel with its move buttons (UseMove 1-4), and the battle: the three starters as the player's (Pokemon) and
+        /// as the rival's (EnemyPokemon).</summary>
         [Scene("1")]
         static void EpisodeOne()
         {
@@ -48,13 +49,14 @@ namespace Example
             one.sq = Creature("RivalSquirtle", one.battle, typeof(EnemyPokemon));
             one.b = Creature("RivalBulbasaur", one.battle, typeof(EnemyPokemon));
             one.move1Txt = Build.Add<Text>("Move1", one.bp);
+            for (int i = 1; i <= 4; i++) Build.Wire(Build.Add<Button>("Fight" + i, one.bp), one, "UseMove", i);
             Bars(one.Stat_, one.mych, one.ch);
             Build.Fill(root);
             Build.Fill(one.battle);
         }
 
         /// <summary>Episode 2: Two, "AnimPanel" (Animation, AudioSource), the player, "myscreen", the log panel
-        /// "PKMPanel" (its animator, the toggle image inside), "tap", "pxm", "Joystick" with the stick as child 0,
+        /// "PKMPanel" (its animator, the toggle button inside), "tap", "pxm", "Joystick" with the stick as child 0,
         /// "Blocker", "Arrow", "OakSpot", the starters' models, and the triggers: signing in (SignIn), the professor
         /// (One) and "EndTrigger" (Finish).</summary>
         [Scene("2")]
@@ -66,7 +68,9 @@ namespace Example
             Build.Obj("AnimPanel", null, typeof(Animation), typeof(AudioSource));
             Player(Build.Obj("Player"));
             Build.Obj("myscreen");
-            two.toggle = Build.Add<Image>("Toggle", Build.Obj("PKMPanel", null, typeof(Animator)));
+            GameObject toggle = Build.Obj("Toggle", Build.Obj("PKMPanel", null, typeof(Animator)), typeof(Image), typeof(Button));
+            two.toggle = toggle.GetComponent<Image>();
+            Build.Wire(toggle.GetComponent<Button>(), two, "TogglePanel");
             Build.Obj("tap");
             Build.Obj("pxm");
             Build.Add<UltimateJoystick>("Stick", Build.Obj("Joystick"));
@@ -85,11 +89,11 @@ namespace Example
         }
 
         /// <summary>Episode 3: Three with its audio, the joystick ("Joystick" with the stick), the player,
-        /// "CenterSpot", "CenterReturn", the bar's "Diamonds", "Gold" and "Green", "Blocker" with its text,
+        /// "CenterSpot", "CenterReturn", the bar's "Diamonds", "Gold", "Green", Pause and Quit, "Blocker" (Finish),
         /// "InfoPanel" with the tips, the girl ("LittleGirl": Look, animator, "Spot") and the thief ("HumanTR") whose
         /// triggers start Girl and Rocket, "gpotion", the centre's door, exit and nurse (GoCenter, CenterLeave, Heal),
         /// and the battle: MoveList and MoveExecuter on the fight scene with the starters, "Grimer" and the story
-        /// battle panel.</summary>
+        /// battle panel (Fight 1-4, Run, Switch, Bag).</summary>
         [Scene("3")]
         static void EpisodeThree()
         {
@@ -102,7 +106,9 @@ namespace Example
             Build.Obj("CenterReturn").transform.position = new Vector3(0, 0, 10);
             GameObject hud = Build.Obj("HUD");
             foreach (string item in new[] { "Diamonds", "Gold", "Green" }) Build.Obj(item, hud);
-            Build.Add<Text>("TapText", Build.Obj("Blocker"));
+            Build.Wire(Build.Add<Button>("Pause", hud), three, "Pause");
+            Build.Wire(Build.Add<Button>("Quit", hud), root, "SendMessage", "Quit");
+            Build.Add<Text>("TapText", Build.Wire(Build.Add<Button>("Blocker"), three, "Finish").gameObject);
             three.TipTxt = Build.Add<Text>("TipTxt", Build.Obj("InfoPanel"));
             three.TipTxt.text = "Health Potion : Used to restore health";
             three.cc = Build.Add<Text>("cc", root);
@@ -146,10 +152,14 @@ namespace Example
             three.E.currentEnemyAnimation = grimer.GetComponent<Animator>();
             GameObject panel = Off(Build.Obj("BattlePanel", fight, typeof(BattlePanel_Story)));
             three.E.bp = panel.GetComponent<BattlePanel_Story>();
-            three.E.bp.RunButton = Button("Run", panel);
-            three.E.bp.SwitchButton = Button("Switch", panel);
-            three.E.bp.BagButton = Button("Bag", panel);
-            three.E.bp.move1Txt = Build.Add<Text>("Move1", panel);
+            three.E.bp.RunButton = Build.Wire(Button("Run", panel), three.E.bp, "Run");
+            three.E.bp.SwitchButton = Build.Wire(Button("Switch", panel), three.E.bp, "SwitchPokemon");
+            three.E.bp.BagButton = Build.Wire(Button("Bag", panel), three.E.bp, "Bag", 1);
+            for (int i = 1; i <= 4; i++)
+            {
+                Button move = Build.Wire(Build.Add<Button>("Fight" + i, panel), three.E.bp, "Fight", i);
+                typeof(BattlePanel_Story).GetField("move" + i + "Txt").SetValue(three.E.bp, Build.Add<Text>("Move" + i, move.gameObject));
+            }
             Build.Fill(root);
             Build.Fill(fight);
         }

@@ -29,7 +29,8 @@ namespace Example
         /// <summary>The starter tutorial: NewAnim on an object with its animator, the player (TutorialPlayer,
         /// RotateCamera, FirstPersonController, the main camera) off until the professor's lines end, the grass
         /// monster tagged "Pokemon" in view, the professor ("Oak" with its "Arrow"), the three balls named after the
-        /// starters, and the trigger by the balls that sends Continue3.</summary>
+        /// starters, the ball button that sends Continue2, the starters' info panels with their Choose buttons, and the
+        /// trigger by the balls that sends Continue3.</summary>
         [Scene("New")]
         static void New()
         {
@@ -54,6 +55,13 @@ namespace Example
             na.ball2 = Solid("Squirtle", null, new Vector3(-1.5f, 1, 1));
             na.ball3 = Solid("Bulbasaur", null, new Vector3(1.5f, 1, 1));
             foreach (GameObject ball in new[] { na.ball1, na.ball2, na.ball3 }) ball.SetActive(false);
+            na.pixlballBttn = Off(Build.Wire(Build.Add<Button>("pixlballBttn"), root, "SendMessage", "Continue2").gameObject);
+            foreach (var (field, starter) in new[] { ("uichar", "Charmander"), ("uisqui", "Squirtle"), ("uibul", "Bulbasaur") })
+            {
+                GameObject info = Off(Build.Obj(field));
+                typeof(NewAnim).GetField(field).SetValue(na, info);
+                Build.Wire(Build.Add<Button>("Choose", info), na.player.GetComponent<TutorialPlayer>(), "Choose", starter);
+            }
             Message(Build.Obj("BallsTrigger"), root, "Continue3", true);
             Build.Fill(root);
             Build.Fill(na.player);
