@@ -22,11 +22,12 @@ namespace Example
             Obj(name, parent, typeof(T)).GetComponent<T>();
 
         /// <summary>Wires the button as the inspector would: a press calls the method of the target (one of its scripts, or
-        /// the object itself for SetActive and SendMessage) with no argument or the one given.</summary>
-        public static Button Wire(Button button, UnityEngine.Object target, string method, object arg = null)
+        /// the object itself for SetActive and SendMessage) with no argument or the one given. A text field's call takes
+        /// the typed text.</summary>
+        public static T Wire<T>(T control, UnityEngine.Object target, string method, object arg = null) where T : Selectable
         {
-            button.onClick.PersistentCalls.Add((target, method, arg));
-            return button;
+            (control is InputField field ? field.onEndEdit : (UnityEngine.Events.UnityEventBase)(control as Button).onClick).PersistentCalls.Add((target, method, arg));
+            return control;
         }
 
         /// <summary>A prefab that Resources.Load finds under that path.</summary>

@@ -5,6 +5,7 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using UnityEngine;
+using UnityEngine.EventSystems;
 using UnityEngine.SceneManagement;
 using UnityEngine.UI;
 
@@ -71,6 +72,8 @@ namespace Example
                 case "key": Key((KeyCode)Enum.Parse(typeof(KeyCode), w[1], true)); return "";
                 case "axis": Engine.SetAxis(string.Join(" ", w.Skip(1).Take(w.Length - 2)), float.Parse(w[w.Length - 1], CultureInfo.InvariantCulture)); return "";
                 case "press": Press(rest(1)); return "";
+                case "hold": Pointer(rest(1), EventTriggerType.PointerDown); return "";
+                case "release": Pointer(rest(1), EventTriggerType.PointerUp); return "";
                 case "tap": Tap(rest(1)); return "";
                 case "screen": return Screen();
                 case "prefs": return string.Join("\n", w.Skip(1).Select(k => k + " = " + Pref(k)));
@@ -105,102 +108,57 @@ namespace Example
             return go ?? throw new ArgumentException("no object named " + name);
         }
 
-        /// <summary>What a button wired in the scene could do: a public method of the object's scripts (the argument read
-        /// as its int, float, bool or string), the object's SetActive true|false, or its SendMessage, whose argument
-        /// then counts as the method. A call that buttons of the scene are wired to runs only while one of them is
-        /// shown and interactable; SendMessage reaches a method that is not public only as such a button does, and
-        /// SetActive true shows wired buttons only so.</summary>
+        /// <summary>What a button wired in the scene does: a call that a button's inspector calls (or a text field's, with
+        /// the typed text) come down to on the object: a public method of its scripts, the argument read as the method's
+        /// int, float, bool or string; the object's SetActive true|false; its SendMessage, whose argument is then the
+        /// method. It runs only while one such button is shown and interactable; a call that no button of the scene
+        /// makes is refused.</summary>
         public void Click(string objectName, string method, string arg = null)
         {
             GameObject go = Find(objectName);
             bool send = method == "SendMessage";
             string called = send ? arg : method, calledArg = send ? null : arg;
-            if (called == null) throw new ArgumentException("SendMessage takes the name of the method");
-            var calls = new List<(MonoBehaviour mb, MethodInfo m)>();
-            if (method != "SetActive")
-                foreach (MonoBehaviour mb in go.GetComponents<MonoBehaviour>())
-                {
-                    MethodInfo m = mb.GetType().GetMethods(BindingFlags.Instance | BindingFlags.Public)
-                        .FirstOrDefault(x => x.Name == called && Clickable(x, calledArg == null ? 0 : 1));
-                    if (m != null) calls.Add((mb, m));
-                }
-            List<Button> wired = WiredTo(go, called, calledArg);
-            if (Gate(go, called, calledArg) is string gate) throw new InvalidOperationException(gate);
-            if (wired.Count > 0 && !wired.Any(Shown))
+            List<Selectable> wired = WiredTo(go, called, calledArg);
+            if (wired.Count == 0)
+                throw new InvalidOperationException($"no button of the scene calls {objectName} {method}" + (arg == null ? "" : " " + arg));
+            if (!wired.Any(s => s.gameObject.activeInHierarchy && s.interactable))
                 throw new InvalidOperationException($"the buttons that call {called} are hidden or turned off");
-            if (method == "SetActive")
-            {
-                bool active = bool.Parse(arg);
-                if (active && wired.Count == 0 && HoldsWiredButtons(go))
-                    throw new InvalidOperationException(objectName + " holds buttons that the game shows itself");
-                Within(() => go.SetActive(active));
-                return;
-            }
-            if (calls.Count == 0 && !(send && wired.Count > 0))
-                throw new ArgumentException($"{objectName} has no public {called}" + (calledArg == null ? "" : " taking an int, float, bool or string"));
-            if (send)
-            {
-                Within(() => go.SendMessage(called));
-                return;
-            }
-            foreach (var (mb, m) in calls)
-            {
-                object[] args = arg == null ? null : new[] { Convert.ChangeType(arg, m.GetParameters()[0].ParameterType, CultureInfo.InvariantCulture) };
-                Within(() =>
-                {
-                    try
-                    {
-                        if (m.Invoke(mb, args) is System.Collections.IEnumerator e) mb.StartCoroutine(e);
-                    }
-                    catch (TargetInvocationException e) { Debug.LogException(e.InnerException); }
-                });
-            }
-        }
-
-        /// <summary>A method of the game's own scripts that the inspector offers a button: no engine member, no property,
-        /// at most one int, float, bool or string.</summary>
-        static bool Clickable(MethodInfo m, int args) =>
-            !m.IsSpecialName && m.DeclaringType != typeof(object) && m.DeclaringType != typeof(PhotonView)
-            && !(m.DeclaringType.Namespace ?? "").StartsWith("UnityEngine") && m.DeclaringType.Namespace != "Photon"
-            && m.GetParameters().Length == args
-            && (args == 0 || new[] { typeof(int), typeof(float), typeof(bool), typeof(string) }.Contains(m.GetParameters()[0].ParameterType));
-
-        static bool Shown(Button b) => b.gameObject.activeInHierarchy && b.interactable;
-
-        /// <summary>The buttons of the scene whose inspector calls come down to this method (and argument, where some of
-        /// them pass that one) on the object: SendMessage counts as the method it names.</summary>
-        List<Button> WiredTo(GameObject go, string method, string arg)
-        {
-            var found = new List<(Button b, bool sameArg)>();
             Within(() =>
             {
-                foreach (Button b in Engine.AllObjects().SelectMany(o => o.GetComponents<Button>()))
-                    foreach (var (target, m, a) in b.onClick.PersistentCalls)
+                if (method == "SetActive") go.SetActive(bool.Parse(arg));
+                else if (send) go.SendMessage(called);
+                else foreach (MonoBehaviour mb in go.GetComponents<MonoBehaviour>())
                     {
-                        bool send = m == "SendMessage";
-                        if ((target as GameObject ?? (target as Component)?.gameObject) == go && (send ? (string)a : m) == method)
-                            found.Add((b, string.Equals(send ? null : Convert.ToString(a, CultureInfo.InvariantCulture), arg, StringComparison.OrdinalIgnoreCase)));
+                        MethodInfo m = mb.GetType().GetMethods().FirstOrDefault(x => x.Name == called && x.GetParameters().Length == (arg == null ? 0 : 1));
+                        if (m == null) continue;
+                        try
+                        {
+                            object[] args = arg == null ? null : new[] { Convert.ChangeType(arg, m.GetParameters()[0].ParameterType, CultureInfo.InvariantCulture) };
+                            if (m.Invoke(mb, args) is System.Collections.IEnumerator e) mb.StartCoroutine(e);
+                        }
+                        catch (TargetInvocationException e) { Debug.LogException(e.InnerException); }
                     }
             });
-            return found.Where(f => f.sameArg || !found.Any(x => x.sameArg)).Select(f => f.b).ToList();
         }
 
-        bool HoldsWiredButtons(GameObject go)
+        /// <summary>The buttons and text fields of the scene whose inspector calls come down to this call on the object
+        /// (SendMessage counts as the method it names): with the same argument, or a text field's typed one.</summary>
+        List<Selectable> WiredTo(GameObject go, string method, string arg)
         {
-            bool holds = false;
-            Within(() => holds = go.GetComponentsInChildren<Button>(true).Any(b => b.onClick.PersistentCalls.Count > 0));
-            return holds;
-        }
-
-        /// <summary>Calls that the game makes only behind a purchase (or as the daily calendar's answer): the start
-        /// refuses them, so that no typed command passes a purchase. A test may mark a purchase with its own call.</summary>
-        static string Gate(GameObject go, string method, string arg)
-        {
-            if (method == "HandleSuccessfulPurchase" || method == "OnClaimPrizeDailyRewards")
-                return method + " is the store's or the calendar's answer, not a button";
-            if (go.GetComponent<RoomManager>() != null && method == "ChangePKM" && new[] { "Zapdos", "Moltres", "Articuno", "Mew" }.Contains(arg))
-                return "a legendary is picked through PaySelection, behind its purchase";
-            return null;
+            var found = new List<Selectable>();
+            Within(() =>
+            {
+                foreach (Selectable s in Engine.AllObjects().SelectMany(o => o.GetComponents<Selectable>()))
+                    foreach (var (target, m, a) in (s as Button)?.onClick.PersistentCalls ?? (s as InputField)?.onEndEdit.PersistentCalls ?? new())
+                    {
+                        bool send = m == "SendMessage";
+                        string wiredArg = send || a == null ? null : Convert.ToString(a, CultureInfo.InvariantCulture);
+                        if ((target as GameObject ?? (target as Component)?.gameObject) == go && (send ? (string)a : m) == method
+                            && (string.Equals(wiredArg, arg, StringComparison.OrdinalIgnoreCase) || s is InputField && wiredArg == null && arg != null))
+                            found.Add(s);
+                    }
+            });
+            return found;
         }
 
         /// <summary>This game's player: the first object tagged "Player" that is not another player's networked copy.</summary>
@@ -234,6 +192,19 @@ namespace Example
             Button b = Find(button).GetComponent<Button>() ?? throw new ArgumentException(button + " is no button");
             if (!b.gameObject.activeInHierarchy || !b.interactable) throw new InvalidOperationException(button + " is not shown or not interactable");
             Within(() => b.onClick.Invoke());
+        }
+
+        /// <summary>The finger goes down on (hold) or up from (release) a shown button: the calls of its event trigger for
+        /// that run.</summary>
+        public void Pointer(string button, EventTriggerType type)
+        {
+            GameObject go = Find(button);
+            if (!go.activeInHierarchy || go.GetComponent<Selectable>()?.interactable == false) throw new InvalidOperationException(button + " is not shown or not interactable");
+            EventTrigger trigger = go.GetComponent<EventTrigger>() ?? throw new InvalidOperationException(button + " has no press-and-hold calls");
+            Within(() =>
+            {
+                foreach (EventTrigger.Entry e in trigger.triggers.Where(e => e.eventID == type)) e.callback.Invoke(new BaseEventData());
+            });
         }
 
         /// <summary>The object bumps into another one (by default the player walks into it): OnCollisionEnter on both.</summary>

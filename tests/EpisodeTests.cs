@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Linq;
 using Example;
 using SIS;
@@ -274,5 +275,13 @@ public class EpisodeTests : IDisposable
         Within(() => Assert.Equal(0, DBManager.GetFunds("Gold") + DBManager.GetFunds("Diamonds")));
         Within(() => Assert.False(DBManager.isPurchased("premium")));
         Assert.False(g.Get<Bloom>("Main Camera").enabled);
+
+        string saves = Path.Combine(Path.GetTempPath(), "game-tests", Guid.NewGuid().ToString("N"));
+        Directory.CreateDirectory(saves);
+        File.WriteAllText(Path.Combine(saves, "RemoteSettings.txt"), "VersionBool=true");
+        using Session set = new Session(saves);
+        set.Load("Map Generator");
+        set.Wait(0.1f);
+        Assert.Contains("pxAmount: True", set.Screen());
     }
 }

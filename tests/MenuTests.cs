@@ -77,6 +77,11 @@ public class MenuTests : IDisposable
 
         Within(() => Menu.OnClaimPrizeDailyRewards(20));
         Within(() => Assert.True(DBManager.isPurchased("mew_")));
+
+        Session second = g.Peer(2);
+        second.Click("DailyRewards", "ClaimPrize");
+        Assert.Equal(10, second.Funds("Gold"));
+        Assert.Equal(10, g.Funds("Gold"));
     }
 
     [Fact]
@@ -152,6 +157,12 @@ public class MenuTests : IDisposable
         Assert.Equal("Ash", Menu.nameText.text);
         Assert.Equal("Ash", g.Pref("Name"));
         Within(() => Assert.Equal("Ash", PhotonNetwork.player.name));
+
+        Within(() => PhotonNetwork.player.name = "");
+        g.Load("Menu");
+        g.Wait(0.1f);
+        Assert.Equal("Ash", Menu.nameText.text);
+        Within(() => Assert.Equal("Ash", PhotonNetwork.player.name));
     }
 
     [Fact]
@@ -172,8 +183,8 @@ public class MenuTests : IDisposable
     [Fact]
     public void M7_TypedCallsDoNotReachTheBattleBehindThePurchase()
     {
-        Assert.Throws<ArgumentException>(() => g.Run("click Menu SendMessage Battle"));
-        Assert.Throws<ArgumentException>(() => g.Run("click Menu StartCoroutine Battle"));
+        Assert.Throws<InvalidOperationException>(() => g.Run("click Menu SendMessage Battle"));
+        Assert.Throws<InvalidOperationException>(() => g.Run("click Menu StartCoroutine Battle"));
         g.Wait(1.1f);
         Assert.Equal("Menu", g.Engine.SceneName);
     }
@@ -232,9 +243,12 @@ public class MenuTests : IDisposable
     {
         g.Run("click SkinPanel SetActive true");
         g.Run("click SkinPanel ChangeCharacter Gary");
-        Assert.Throws<ArgumentException>(() => g.Run("click EquipButton set_interactable true"));
+        Assert.Throws<InvalidOperationException>(() => g.Run("click EquipButton set_interactable true"));
         Assert.Throws<InvalidOperationException>(() => g.Run("click SkinPanel EquipPerson"));
         Assert.Throws<InvalidOperationException>(() => g.Run("click SkinPanel SendMessage HandleSuccessfulPurchase"));
+        Within(() => DBManager.IncreaseFunds("Diamonds", 230));
+        g.Run("click Menu Buy zapdos_");
+        Within(() => Assert.True(DBManager.isPurchased("zapdos_")));
         Assert.Equal("(none)", g.Pref("Character"));
     }
 

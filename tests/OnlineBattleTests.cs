@@ -89,6 +89,9 @@ public class OnlineBattleTests : IDisposable
         b.Click("Menu", "CheckBattleBought");
         a.Wait(1.5f);
         Assert.Equal("Multicraft", b.Engine.SceneName);
+        a.Click("BattleUI", "CC", "hi");
+        a.Wait(0.1f);
+        Assert.Contains("ChatText(Clone): Ash:hi", b.Screen());
         Hurt(b, "Rattata", 8);
         Hurt(b, "Bulbasaur", 8);
         Assert.True(Shown(a, "SendRequest"));
@@ -263,6 +266,22 @@ public class OnlineBattleTests : IDisposable
         b.Enter("HealthRestore");
         a.Wait(0.2f);
         Assert.True(Shown(a, "SendRequest"));
+    }
+
+    [Fact]
+    public void Experience_IsTheFaintedEnemysNotItsReplacements()
+    {
+        Saves(a, "Ash", "Pikachu");
+        Saves(b, "Gary", "Pikachu", "Rattata");
+        EnterBattleScene();
+        Hurt(b, "Pikachu", 3);
+        Battle();
+        Move(b, 1);
+        Move(a, 1);
+        a.Wait(4);
+        b.Click("BattlePanel", "ChangePokemon", "2");
+        a.Wait(3);
+        Assert.Contains("BattleText: Gained 87 XP!", a.Screen()); // 1.5 x level 5 x Pikachu's 82 / 7
     }
 
     [Fact]

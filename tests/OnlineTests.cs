@@ -78,6 +78,8 @@ public class OnlineTests : IDisposable
         Assert.True(ui.three.activeSelf && !ui.two.activeSelf && !ui.one.activeSelf);
         g.Click("UI", "SwitchScreen", "L");
         Assert.True(ui.two.activeSelf && !ui.three.activeSelf);
+        Assert.Throws<InvalidOperationException>(() => g.Click("RoomManager", "ChangePKM", "Charmander"));
+        g.Click("UI", "SwitchScreen", "L");
 
         g.Click("RoomManager", "ChangePKM", "Charmander");
         Assert.Equal("Charmander", g.Pref("Current"));
@@ -101,6 +103,7 @@ public class OnlineTests : IDisposable
         ToWorld(g);
         g.Engine.Within(() => DBManager.IncreaseFunds("Diamonds", 229));
         UI ui = Ui(g);
+        g.Click("UI", "T");
         g.Click("RoomManager", "PaySelection", "Zapdos");
         Assert.True(ui.BuyPrompt.activeSelf);
         Assert.Equal("zapdos", ui.BuyPromptIMG.sprite.name);
@@ -123,6 +126,7 @@ public class OnlineTests : IDisposable
     {
         ToWorld(g);
         g.Engine.Within(() => DBManager.IncreaseFunds("Diamonds", 230));
+        g.Click("UI", "T");
         g.Click("RoomManager", "PaySelection", "Moltres");
         Assert.True(Ui(g).BuyPromptDiamonds.interactable);
         g.Click("RoomManager", "PayWithDiamonds");
@@ -138,6 +142,7 @@ public class OnlineTests : IDisposable
         g.Load("Menu");
         g.Engine.Within(() => g.Get<MenuManager>("Menu").OnClaimPrizeDailyRewards(20));
         ToWorld(g);
+        g.Click("UI", "T");
         g.Click("RoomManager", "PaySelection", "Mew");
         Assert.Equal("Mew", g.Pref("Current"));
     }
@@ -193,6 +198,18 @@ public class OnlineTests : IDisposable
         Assert.True(mine.transform.position.z > 2.5f);
         Assert.True(copy.transform.position.z > 1.5f);
         Assert.True(copy.GetComponent<Animator>().GetBool("Walk"));
+        Vector3 behind = np.cam.transform.position - mine.transform.position;
+        g.Run("axis Mouse X 1");
+        Wait(0.5f);
+        Assert.NotEqual(behind, np.cam.transform.position - mine.transform.position);
+
+        Assert.Throws<InvalidOperationException>(() => g.Run("hold ElevateBttn"));
+        g.Press("JumpBttn");
+        g.Run("hold ElevateBttn");
+        Wait(0.1f);
+        Assert.Equal(5, mine.GetComponent<Rigidbody>().velocity.y);
+        g.Run("release ElevateBttn");
+        Assert.False(Ui(g).held);
         Assert.DoesNotContain(g.Engine.Log.Concat(g2.Engine.Log), l => l.StartsWith("Exception") || l.StartsWith("Error"));
     }
 

@@ -50,7 +50,7 @@ public class StoryTests : IDisposable
         Player.transform.position = new Vector3(8, 1, 9);
         g.Wait(3);
         Assert.Equal("8", g.Pref("PlayerX"));
-        Assert.DoesNotContain(g.Engine.Log, l => l.StartsWith("Exception") && !l.Contains("Scaler"));
+        Assert.DoesNotContain(g.Engine.Log, l => l.StartsWith("Exception"));
     }
 
     [Fact]
@@ -91,6 +91,7 @@ public class StoryTests : IDisposable
     public void S2_RepelPausesEncountersAndIsRefusedWithoutStock()
     {
         Start();
+        g.Press("InventoryButton");
         g.Click("Canvas", "UseRepel", "1");
         Assert.Equal(0, Player.RepelTime);
         Assert.False(g.Get<CanvasHolder>("Canvas").RepelStatus.activeSelf);
@@ -236,7 +237,10 @@ public class StoryTests : IDisposable
     public void S5_TheRoutesEndLeadsToTheNextArea()
     {
         Start();
-        g.Wait(3);
+        g.Enter("RouteEnd");
+        g.Wait(1.2f);
+        Assert.Equal("Outside", g.Engine.SceneName);
+        g.Wait(2);
         g.Enter("RouteEnd");
         g.Wait(1.2f);
         Assert.Equal("Outside2", g.Engine.SceneName);
@@ -405,6 +409,7 @@ public class StoryTests : IDisposable
         g.Save("Badge1", 1);
         g.Enter("Assistant");
         g.Wait(2.1f);
+        Assert.Contains("GuiderText: Assistant : Here, Your mom", Screen);
         Assert.True(Ui.runButton.gameObject.activeSelf);
         g.Wait(17);
         Assert.Throws<ArgumentException>(() => g.Find("Assistant"));
@@ -419,6 +424,7 @@ public class StoryTests : IDisposable
 
         g.Enter("BikeShop");
         Assert.True(g.Get<CanvasHolder>("Canvas").BikeScreen.activeSelf);
+        Within(() => Ui.ratePanel.SetActive(true)); // as the first badge shows it
         g.Click("Manager", "URLOpener", "Rate");
         Assert.Single(g.Engine.OpenedUrls);
         Assert.Equal("1", g.Pref("Rated"));

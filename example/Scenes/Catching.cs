@@ -67,6 +67,8 @@ namespace Example
             tp.ThrowSpot.localPosition = new Vector3(0, 1, 1);
             tp.sfx = p.GetComponent<AudioSource>();
             foreach (string name in new[] { "L", "L2", "Kounter" }) Build.Obj(name);
+            foreach (string call in new[] { "Run", "Throw", "Restore", "load", "PlayerJump" }) Build.Wire(Bttn(call, hud), tp, call);
+            foreach (int i in new[] { 1, 2 }) Build.Wire(Bttn("Buy" + i, hud), tp, "Buy", i);
         }
 
         /// <summary>The three monsters (tagged "Monster", networked for the co-op waves, walking about) under Resources,

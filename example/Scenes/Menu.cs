@@ -38,7 +38,25 @@ namespace Example
             mm.ThirdEpPanel.SetActive(false);
             mm.blk = Build.Add<Image>("Black");
             mm.blk.color = Color.black;
-            Build.Obj("NoAds");
+            Build.Wire(Btn("NoAds", null), mm, "Buy", "noads");
+
+            // The screens' buttons and the name field, wired as in the inspector: languages, episodes, modes, settings,
+            // ads and the shop (the currency packs and legendaries that the menu's purchase handler answers).
+            for (int i = 0; i < 4; i++) Build.Wire(Btn("Episode" + i, regular), mm, "CScene", i);
+            foreach (string call in new[] { "LoadScene", "TurnOn", "Tutorial", "LoadCrafting", "CheckBattleBought", "MultiplayerscreenToggle", "Achievements", "Open", "Rect" })
+                Build.Wire(Btn(call, regular), mm, call);
+            foreach (int i in new[] { 1, 2 })
+            {
+                Build.Wire(Btn("Language" + i, regular), mm, "ChangeLanguage", i);
+                Build.Wire(Btn("Peace" + i, regular), mm, "Peace", i);
+                Build.Wire(Btn("FrameRate" + i, regular), mm, "FrameRate", i);
+                Build.Wire(Btn("CurrencyPanel" + i, regular), mm, "ChangeCurrencyPanel", i);
+                Build.Wire(Btn("Ad" + (i + 1), regular), mm, "RequestAd", i + 1);
+            }
+            foreach (string id in new[] { "gold150_", "gold450_", "gold800", "gold1650", "gold3300", "d50", "d160", "d260", "d530", "d1500", "zapdos_", "articuno_", "moltres_", "mew_" })
+                Build.Wire(Btn(id, regular), mm, "Buy", id);
+            Build.Wire(Btn("Back", mm.MultiplayerScreen), mm, "MultiplayerscreenToggle");
+            Build.Wire(mm.nameText, mm, "OnEdit2");
 
             GameObject skins = Build.Obj("SkinPanel", null, typeof(SkinPanel));
             var sp = skins.GetComponent<SkinPanel>();
@@ -46,10 +64,13 @@ namespace Example
             sp.PriceText.gameObject.AddComponent<Animator>();
             sp.BuyButton = Build.Wire(Btn("BuyButton", skins), sp, "BuyPerson");
             sp.EquipButton = Build.Wire(Btn("EquipButton", skins), sp, "EquipPerson");
+            foreach (string skin in new[] { "Red", "Gary", "Oak", "Brock", "Anna", "Dude1" })
+                Build.Wire(Btn(skin, skins), sp, "ChangeCharacter", skin);
             skins.SetActive(false);
             Build.Wire(Btn("Skins", regular), skins, "SetActive", true);
 
-            Build.Obj("DailyRewards", null, typeof(DailyRewards));
+            GameObject daily = Build.Obj("DailyRewards", null, typeof(DailyRewards));
+            Build.Wire(Btn("Claim", daily), daily.GetComponent<DailyRewards>(), "ClaimPrize");
             Build.Fill(menu);
             Build.Fill(skins);
         }

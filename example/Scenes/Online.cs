@@ -1,5 +1,7 @@
+using System.Linq;
 using System.Reflection;
 using UnityEngine;
+using UnityEngine.EventSystems;
 using UnityEngine.UI;
 
 namespace Example
@@ -17,6 +19,7 @@ namespace Example
             "Poliwrath", "Abra", "Geodude", "Graveler", "Ponyta", "Onix", "Paras", "Snorlax", "Articuno", "Zapdos",
             "Moltres", "Mew", "Freddy", "Foxy"
         };
+        static readonly string[] Legendaries = { "Articuno", "Zapdos", "Moltres", "Mew" };
         static readonly string[] Flyers = { "Butterfree", "Pidgey", "Pidgeotto", "Pidgeot", "Spearow", "Fearow", "Zubat", "Golbat", "Charizard", "Articuno", "Zapdos", "Moltres", "Mew" };
         /// <summary>Those with a second taunt in NetworkPlayer.PokemonNoise.</summary>
         static readonly string[] TwoTaunts = { "Charizard", "Charmeleon", "Blastoise", "Zapdos", "Moltres" };
@@ -43,11 +46,19 @@ namespace Example
             ui.loadtxt.gameObject.SetActive(false);
             ui.RegScreen = Build.Obj("RegScreen", canvas);
             ui.Chat = Build.Obj("Chat", canvas).transform;
-            ui.chatTxt = Build.Add<InputField>("ChatInput", canvas);
+            ui.chatTxt = Build.Wire(Build.Add<InputField>("ChatInput", canvas), ui, "CC");
+            Build.Wire(Bttn("LeaveBttn", ui.RegScreen), rm, "Leave");
             ui.JoystickCanv = Build.Obj("JoystickCanv", canvas);
             ui.RunBttn = Bttn("RunBttn", ui.JoystickCanv);
             ui.JumpBttn = Bttn("JumpBttn", ui.JoystickCanv);
             ui.ElevateBttn = Bttn("ElevateBttn", ui.JoystickCanv);
+            var hold = ui.ElevateBttn.gameObject.AddComponent<EventTrigger>();
+            foreach (var (type, call) in new[] { (EventTriggerType.PointerDown, "Held"), (EventTriggerType.PointerUp, "NotHeld") })
+            {
+                var entry = new EventTrigger.Entry { eventID = type };
+                entry.callback.PersistentCalls.Add((ui, call, null));
+                hold.triggers.Add(entry);
+            }
             ui.FirstPersonBttn = Bttn("FirstPersonBttn", ui.JoystickCanv);
             ui.OneBttn = Bttn("OneBttn", ui.JoystickCanv);
             ui.TwoButtn = Bttn("TwoButtn", ui.JoystickCanv);
@@ -66,6 +77,10 @@ namespace Example
             ui.one = Build.Obj("One", ui.chooseScreen);
             ui.two = Build.Obj("Two", ui.chooseScreen);
             ui.three = Build.Obj("Three", ui.chooseScreen);
+            // The pages' arrows and a button per creature on the first page; a legendary is picked through PaySelection.
+            foreach (string dir in new[] { "L", "R" }) Build.Wire(Bttn("Arrow" + dir, ui.chooseScreen), ui, "SwitchScreen", dir);
+            foreach (string name in OnlineCreatures.Except(new[] { "Freddy", "Foxy" }))
+                Build.Wire(Bttn("Pick" + name, ui.one), rm, System.Array.IndexOf(Legendaries, name) >= 0 ? "PaySelection" : "ChangePKM", name);
             ui.two.SetActive(false);
             ui.three.SetActive(false);
             ui.chooseScreen.SetActive(false);

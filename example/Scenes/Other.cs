@@ -69,6 +69,7 @@ namespace Example
             l.pxAmount = Build.Add<Text>("pxAmount", root);
             l.cube = Engine.Asset("Cube");
             l.cube.AddComponent<BoxCollider>();
+            foreach (string call in new[] { "Throw", "craft", "Quit", "Gold", "Drape", "Premium" }) Build.Wire(Build.Add<Button>(call, root), l, call);
         }
     }
 }

@@ -73,6 +73,9 @@ namespace Example
             C.SRepelText = Build.Add<Text>("SRepelText", C.Invetory);
             C.QRepelText = Build.Add<Text>("QRepelText", C.Invetory);
             C.Invetory.SetActive(false);
+            for (int i = 1; i <= 3; i++) Build.Wire(Btn("UseRepel" + i, C.Invetory), C, "UseRepel", i);
+            Build.Wire(Build.Wire(Btn("InventoryButton", ui.regScreen), C.Invetory, "SetActive", true), C, "CheckInventory");
+            Build.Wire(Btn("CloseInventory", C.Invetory), C.Invetory, "SetActive", false);
             C.RepelStatus = Build.Obj("RepelStatus", canvas, typeof(Animator));
             Kids(C, C.RepelStatus, "Repel");
             Kids(C, ui.regScreen, "bike");
@@ -100,7 +103,7 @@ namespace Example
             foreach (FieldInfo f in typeof(ComputerHolder).GetFields())
             {
                 string n = f.Name;
-                if (f.FieldType != typeof(Button) || n == "sidePanel1") continue;
+                if (f.FieldType != typeof(Button)) continue;
                 if (n.StartsWith("sidePanel")) Build.Wire((Button)f.GetValue(pc), pc, "ChangePokemon", n[9] - '0');
                 else Build.Wire((Button)f.GetValue(pc), pc, "Current", n == "metapad" ? "Metapod" : n == "jiggly" ? "Jigglypuff" : char.ToUpper(n[0]) + n.Substring(1));
             }
@@ -124,7 +127,9 @@ namespace Example
             ui.debrisPanel = Panel("DebrisPanel", canvas);
             Button debrisYes = Btn("Yes", Build.Obj("Popup", ui.debrisPanel));
             ui.ratePanel = Panel("RatePanel", canvas);
+            Build.Wire(Btn("Rate", ui.ratePanel), M, "URLOpener", "Rate");
             C.BikeScreen = Panel("BikeScreen", canvas);
+            Build.Wire(Btn("BuyBike", C.BikeScreen), C, "BuyBike");
             C.StorePanel = Panel("StorePanel", canvas);
             Text sign = Build.Add<Text>("SignText", canvas);
 
@@ -238,8 +243,9 @@ namespace Example
             Message("Exit", world, manager, "Quit", null);
 
             // Extras (S10).
-            var agent = Build.Obj("Assistant", world, typeof(BoxCollider), typeof(AgentScript), typeof(TriggerTalk)).GetComponent<AgentScript>();
+            var agent = Build.Obj("Assistant", world, typeof(BoxCollider), typeof(TriggerTalk), typeof(AgentScript)).GetComponent<AgentScript>();
             agent.GetComponent<TriggerTalk>().person = "Assistant";
+            agent.GetComponent<TriggerTalk>().msg = "I have something for you! You must prove yourself worthy first! Beat the first gym!";
             agent.block = Build.Obj("Block", world);
             agent.body = Build.Obj("AssistantBody", agent.gameObject);
             Build.Wire(debrisYes, Build.Obj("Debris", world, typeof(BoxCollider), typeof(DebrisChecker)).GetComponent<DebrisChecker>(), "V");
@@ -270,6 +276,7 @@ namespace Example
             Build.Obj("Smoke", world, typeof(DestroyLocal)).GetComponent<DestroyLocal>().seconds = 2;
             Build.Obj("Bumper", Build.Obj("Cart", world), typeof(BoxCollider), typeof(Detecter));
             var scaler = Build.Obj("Scaler", world, typeof(Scaler)).GetComponent<Scaler>();
+            scaler.ml = ml;
             scaler.baseScale = Vector3.one;
             scaler.dec = true;
             Build.Obj("Icons", canvas, typeof(IconPreview));

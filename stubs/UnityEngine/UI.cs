@@ -24,10 +24,12 @@ namespace UnityEngine.Events
             return c;
         }
 
-        protected void InvokePersistent()
+        /// <summary>Runs the calls; one set with no argument takes the event's own, where the event has one.</summary>
+        protected void InvokePersistent(object eventArgument = null)
         {
-            foreach (var (target, method, argument) in PersistentCalls.ToArray())
+            foreach (var (target, method, fixedArgument) in PersistentCalls.ToArray())
             {
+                object argument = fixedArgument ?? eventArgument;
                 var m = target.GetType().GetMethods().First(x => x.Name == method && x.GetParameters().Length == (argument == null ? 0 : 1)
                     && (argument == null || x.GetParameters()[0].ParameterType.IsInstanceOfType(argument)));
                 try { m.Invoke(target, argument == null ? null : new[] { argument }); }
@@ -55,6 +57,26 @@ namespace UnityEngine.EventSystems
 {
     public interface IEventSystemHandler { }
     public class BaseEventData { }
+
+    public enum EventTriggerType { PointerDown, PointerUp }
+
+    /// <summary>Sends the pointer going down on or up from its object to the calls set in the inspector, with the
+    /// event's data.</summary>
+    public class EventTrigger : MonoBehaviour
+    {
+        public class TriggerEvent : Events.UnityEventBase
+        {
+            public void Invoke(BaseEventData data) => InvokePersistent(data);
+        }
+
+        public class Entry
+        {
+            public EventTriggerType eventID;
+            public TriggerEvent callback = new TriggerEvent();
+        }
+
+        public List<Entry> triggers = new List<Entry>();
+    }
     public class UIBehaviour : MonoBehaviour { }
 }
 
@@ -112,6 +134,9 @@ namespace UnityEngine.UI
 
     public class InputField : Selectable
     {
+        public class SubmitEvent : Events.UnityEventBase { }
         public string text { get; set; } = "";
+        /// <summary>Its calls take the text that the player typed.</summary>
+        public SubmitEvent onEndEdit { get; set; } = new SubmitEvent();
     }
 }
