@@ -34,7 +34,7 @@ public class PunRPC : Attribute { }
 
 public enum PhotonTargets { All, AllBuffered }
 
-public enum ClientState { PeerCreated, ConnectingToMasterserver, JoinedLobby, Joining, Joined, Leaving, Disconnected }
+public enum ClientState { PeerCreated, JoinedLobby, Joined, Disconnected }
 
 /// <summary>One player of the room service; every game instance sees the same object, so properties set by one are seen by all.</summary>
 public class PhotonPlayer
@@ -68,8 +68,6 @@ public class PhotonStream
     readonly Queue<object> values;
     public PhotonStream(bool write, Queue<object> values) { isWriting = write; this.values = values; }
     public bool isWriting { get; }
-    public bool isReading => !isWriting;
-    public int Count => values.Count;
     public void SendNext(object value) => values.Enqueue(value);
     public object ReceiveNext() => values.Dequeue();
 }

@@ -49,14 +49,12 @@ namespace UnityEngine
         public float volume { get; set; } = 1;
         public bool isPlaying { get; private set; }
         public void Play() { isPlaying = true; Played.Add(clip?.name ?? "(none)"); }
-        public void Stop() => isPlaying = false;
         public void PlayOneShot(AudioClip c) => Played.Add(c?.name ?? "(none)");
         internal override void Attached() => Played = new List<string>(Played);
     }
 
     public class Renderer : Component
     {
-        public bool enabled { get; set; } = true;
         public Material material { get; set; }
         public Rendering.ShadowCastingMode shadowCastingMode { get; set; }
     }
@@ -103,7 +101,6 @@ namespace UnityEngine
         public Collision(GameObject other) { gameObject = other; }
         public GameObject gameObject { get; }
         public Transform transform => gameObject.transform;
-        public Collider collider => gameObject.GetComponent<Collider>();
     }
 
     public class Camera : Behaviour
@@ -135,7 +132,7 @@ namespace UnityEngine
 
 namespace UnityEngine.Rendering
 {
-    public enum ShadowCastingMode { Off, On, TwoSided, ShadowsOnly }
+    public enum ShadowCastingMode { On, ShadowsOnly }
 }
 
 namespace UnityEngine.AI

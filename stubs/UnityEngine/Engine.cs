@@ -408,7 +408,6 @@ namespace UnityEngine
             public Coroutine Handle;
             public IEnumerator Root;
             public readonly Stack<IEnumerator> Stack = new Stack<IEnumerator>();
-            public IEnumerator Top => Stack.Count > 0 ? Stack.Peek() : null;
             public float WakeTime;
             public int WakeFrame;
             public Routine WaitingFor;
@@ -505,8 +504,6 @@ namespace UnityEngine
                 if (i.Owner == (object)mb && (method == null || i.Method == method)) i.Cancelled = true;
         }
 
-        internal bool IsInvoking(MonoBehaviour mb, string method) =>
-            invokes.Any(i => !i.Cancelled && i.Owner == (object)mb && i.Method == method);
 
         void RunInvokes()
         {
@@ -672,8 +669,6 @@ namespace UnityEngine
         public T Get<T>(string key, T fallback) => values.TryGetValue(key, out object v) && v is T t ? t : fallback;
         public void Set(string key, object value) { values[key] = value; dirty = true; }
         public bool Has(string key) => values.ContainsKey(key);
-        public void Delete(string key) { dirty |= values.Remove(key); }
-        public void Clear() { values.Clear(); dirty = true; }
 
         public void Flush()
         {

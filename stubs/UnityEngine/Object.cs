@@ -17,13 +17,11 @@ namespace UnityEngine
         static bool Dead(Object o) => ReferenceEquals(o, null) || o.destroyed;
         public static bool operator ==(Object a, Object b) => Dead(a) ? Dead(b) : !Dead(b) && ReferenceEquals(a, b);
         public static bool operator !=(Object a, Object b) => !(a == b);
-        public static implicit operator bool(Object o) => !Dead(o);
         public override bool Equals(object o) => o is Object other ? this == other : o == null && Dead(this);
         public override int GetHashCode() => base.GetHashCode();
         public override string ToString() => name + " (" + GetType().FullName + ")";
 
         public static void Destroy(Object obj) => Engine.Current.Destroy(obj, 0);
-        public static void Destroy(Object obj, float t) => Engine.Current.Destroy(obj, t);
         public static void DontDestroyOnLoad(Object obj)
         {
             GameObject go = obj as GameObject ?? (obj as Component)?.gameObject;
@@ -42,16 +40,9 @@ namespace UnityEngine
             t.position = position; t.rotation = rotation;
             return o;
         }
-        public static Object Instantiate(Object original, Transform parent)
-        {
-            Object o = Engine.Current.Clone(original);
-            ((o as GameObject)?.transform ?? ((Component)o).transform).SetParent(parent, false);
-            return o;
-        }
         public static T Instantiate<T>(T original) where T : Object => (T)Instantiate((Object)original);
         public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object =>
             (T)Instantiate((Object)original, position, rotation);
-        public static T Instantiate<T>(T original, Transform parent) where T : Object => (T)Instantiate((Object)original, parent);
     }
 
     public sealed class GameObject : Object
@@ -68,7 +59,6 @@ namespace UnityEngine
         public bool activeSelf => active;
         public bool activeInHierarchy => active && (transform.parent == null ? inScene : transform.parent.gameObject.activeInHierarchy);
 
-        public GameObject() : this("New Game Object") { }
         public GameObject(string name)
         {
             this.name = name;
@@ -79,10 +69,6 @@ namespace UnityEngine
             inScene = !engine.building;
             engine.roots.Add(this);
         }
-        public GameObject(string name, params Type[] types) : this(name)
-        {
-            foreach (Type t in types) AddComponent(t);
-        }
 
         public void SetActive(bool value)
         {
@@ -92,7 +78,6 @@ namespace UnityEngine
             engine.ActiveChanged(this, was);
         }
 
-        public bool CompareTag(string t) => tag == t;
 
         public Component AddComponent(Type type)
         {
@@ -150,7 +135,6 @@ namespace UnityEngine
             return Engine.Current.ActiveObjects().FirstOrDefault(g => g.name == name);
         }
         public static GameObject FindWithTag(string tag) => Engine.Current.ActiveObjects().FirstOrDefault(g => g.tag == tag);
-        public static GameObject FindGameObjectWithTag(string tag) => FindWithTag(tag);
         public static GameObject[] FindGameObjectsWithTag(string tag) => Engine.Current.ActiveObjects().Where(g => g.tag == tag).ToArray();
     }
 
@@ -174,13 +158,10 @@ namespace UnityEngine
         }
 
         public bool CompareTag(string t) => owner.tag == t;
-        public Component GetComponent(Type type) => owner.GetComponent(type);
         public T GetComponent<T>() => owner.GetComponent<T>();
         public T[] GetComponents<T>() => owner.GetComponents<T>();
         public T GetComponentInChildren<T>() => owner.GetComponentInChildren<T>();
-        public T GetComponentInChildren<T>(bool includeInactive) => owner.GetComponentInChildren<T>(includeInactive);
         public T[] GetComponentsInChildren<T>() => owner.GetComponentsInChildren<T>();
-        public T[] GetComponentsInChildren<T>(bool includeInactive) => owner.GetComponentsInChildren<T>(includeInactive);
         public T GetComponentInParent<T>() => owner.GetComponentInParent<T>();
         public void SendMessage(string methodName) => owner.SendMessage(methodName);
         public void SendMessage(string methodName, object value) => owner.SendMessage(methodName, value);
@@ -211,10 +192,7 @@ namespace UnityEngine
             set => localRotation = parentT == null ? value : Quaternion.Inverse(parentT.rotation) * value;
         }
         public Vector3 eulerAngles { get => rotation.eulerAngles; set => rotation = Quaternion.Euler(value); }
-        public Vector3 localEulerAngles { get => localRotation.eulerAngles; set => localRotation = Quaternion.Euler(value); }
         public Vector3 forward { get => rotation * Vector3.forward; set => rotation = Quaternion.LookRotation(value); }
-        public Vector3 right => rotation * Vector3.right;
-        public Vector3 up => rotation * Vector3.up;
 
         public Vector3 TransformPoint(Vector3 p) => position + rotation * Vector3.Scale(lossyScale, p);
         public Vector3 InverseTransformPoint(Vector3 p)
@@ -226,7 +204,6 @@ namespace UnityEngine
 
         /// <summary>Moves in the object's own axes, as the engine's default.</summary>
         public void Translate(Vector3 d) => position += rotation * d;
-        public void Translate(float x, float y, float z) => Translate(new Vector3(x, y, z));
         public void Rotate(Vector3 euler) => localRotation = localRotation * Quaternion.Euler(euler);
         public void Rotate(float x, float y, float z) => Rotate(new Vector3(x, y, z));
         public void LookAt(Transform target) => LookAt(target.position);
@@ -255,7 +232,6 @@ namespace UnityEngine
             parentT.children.Insert(Math.Max(0, Math.Min(i, parentT.children.Count)), this);
         }
         public void SetAsLastSibling() => SetSiblingIndex(int.MaxValue);
-        public void SetAsFirstSibling() => SetSiblingIndex(0);
 
         /// <summary>A direct child by name, or a path of names such as "a/b".</summary>
         public Transform Find(string n)
@@ -295,7 +271,6 @@ namespace UnityEngine
     {
         public Vector2 anchoredPosition { get; set; }
         public Vector3 anchoredPosition3D { get => new Vector3(anchoredPosition.x, anchoredPosition.y, localPosition.z); set { anchoredPosition = value; localPosition = new Vector3(localPosition.x, localPosition.y, value.z); } }
-        public Vector2 sizeDelta { get; set; }
     }
 
     public class Behaviour : Component
@@ -306,7 +281,6 @@ namespace UnityEngine
             get => on;
             set { if (on == value) return; on = value; EnabledChanged(); }
         }
-        public bool isActiveAndEnabled => on && gameObject.activeInHierarchy;
         internal virtual void EnabledChanged() { }
     }
 
@@ -319,7 +293,6 @@ namespace UnityEngine
         public static void print(object message) => Debug.Log(message);
 
         public Coroutine StartCoroutine(IEnumerator routine) => gameObject.engine.StartCoroutine(this, routine, null);
-        public Coroutine StartCoroutine(string methodName) => StartCoroutine(methodName, null);
         public Coroutine StartCoroutine(string methodName, object value)
         {
             var m = Engine.FindMethod(GetType(), methodName);
@@ -327,15 +300,8 @@ namespace UnityEngine
             var routine = (IEnumerator)m.Invoke(this, m.GetParameters().Length == 0 ? null : new[] { Engine.Convert(value, m.GetParameters()[0].ParameterType) });
             return gameObject.engine.StartCoroutine(this, routine, methodName);
         }
-        public void StopCoroutine(IEnumerator routine) => gameObject.engine.StopCoroutines(this, r => r.Top == routine || r.Root == routine);
-        public void StopCoroutine(Coroutine routine) => gameObject.engine.StopCoroutines(this, r => r.Handle == routine);
-        public void StopCoroutine(string methodName) => gameObject.engine.StopCoroutines(this, r => r.Name == methodName);
-        public void StopAllCoroutines() => gameObject.engine.StopCoroutines(this, r => true);
 
         public void Invoke(string methodName, float time) => gameObject.engine.AddInvoke(this, methodName, time, -1);
         public void InvokeRepeating(string methodName, float time, float repeatRate) => gameObject.engine.AddInvoke(this, methodName, time, repeatRate);
-        public void CancelInvoke() => gameObject.engine.CancelInvoke(this, null);
-        public void CancelInvoke(string methodName) => gameObject.engine.CancelInvoke(this, methodName);
-        public bool IsInvoking(string methodName) => gameObject.engine.IsInvoking(this, methodName);
     }
 }

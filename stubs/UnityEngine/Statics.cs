@@ -8,34 +8,25 @@ namespace UnityEngine
 {
     public static class Time
     {
-        public static float time => Engine.Current.time;
         public static float deltaTime => Engine.Current.deltaTime;
-        public static float unscaledDeltaTime => Engine.StepSeconds;
-        public static float fixedDeltaTime => Engine.StepSeconds;
-        public static float realtimeSinceStartup => Engine.Current.unscaledTime;
-        public static int frameCount => Engine.Current.frameCount;
         public static float timeScale { get => Engine.Current.timeScale; set => Engine.Current.timeScale = value; }
     }
 
     public enum KeyCode
     {
-        None, Backspace, Tab, Return, Escape, Space,
-        Alpha0, Alpha1, Alpha2, Alpha3, Alpha4, Alpha5, Alpha6, Alpha7, Alpha8, Alpha9,
-        A, B, C, D, E, F, G, H, I, J, K, L, M, N, O, P, Q, R, S, T, U, V, W, X, Y, Z,
-        UpArrow, DownArrow, RightArrow, LeftArrow
+        Escape, Space, Q
     }
 
     public static class Input
     {
         public static bool GetKeyDown(KeyCode key) => Engine.Current.keysDown.Contains(key);
-        public static bool GetKey(KeyCode key) => Engine.Current.keysDown.Contains(key);
         public static bool GetButtonDown(string button) => Engine.Current.buttonsDown.Contains(button);
         public static bool GetMouseButtonDown(int button) => Engine.Current.mouseDown[button];
         public static Vector3 mousePosition => Engine.Current.mousePosition;
         public static float GetAxis(string axis) => Engine.Current.axes.TryGetValue(axis, out float v) ? v : 0;
     }
 
-    public enum SystemLanguage { Arabic, Chinese, English, French, German, Italian, Japanese, Korean, Portuguese, Russian, Spanish, Thai, Unknown }
+    public enum SystemLanguage { English, Korean, Portuguese, Russian, Spanish, Thai }
 
     public static class Application
     {
@@ -57,9 +48,6 @@ namespace UnityEngine
         public static void SetFloat(string key, float value) => Engine.Current.prefs.Set(key, value);
         public static void SetString(string key, string value) => Engine.Current.prefs.Set(key, value ?? "");
         public static bool HasKey(string key) => Engine.Current.prefs.Has(key);
-        public static void DeleteKey(string key) => Engine.Current.prefs.Delete(key);
-        public static void DeleteAll() => Engine.Current.prefs.Clear();
-        public static void Save() => Engine.Current.prefs.Flush();
     }
 
     public static class Debug
@@ -77,7 +65,6 @@ namespace UnityEngine
         /// <summary>The host's part: what a path under Resources holds (a prefab made with Engine.Asset).</summary>
         public static void Register(string path, Object asset) => assets[path] = asset;
         public static Object Load(string path) => assets.TryGetValue(path, out Object o) ? o : null;
-        public static T Load<T>(string path) where T : Object => Load(path) as T;
     }
 
     public struct RaycastHit
@@ -110,7 +97,6 @@ namespace UnityEngine
         }
         public static bool Raycast(Vector3 origin, Vector3 direction, float maxDistance) => Raycast(origin, direction, out _, maxDistance);
         public static bool Raycast(Ray ray, out RaycastHit hit) => Raycast(ray.origin, ray.direction, out hit, float.MaxValue);
-        public static bool Raycast(Ray ray, out RaycastHit hit, float maxDistance) => Raycast(ray.origin, ray.direction, out hit, maxDistance);
     }
 
     public static class RenderSettings
