@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using UnityEngine;
 using UnityEngine.EventSystems;
 using UnityEngine.SceneManagement;
@@ -108,54 +107,41 @@ namespace Example
             return go ?? throw new ArgumentException("no object named " + name);
         }
 
-        /// <summary>What a button wired in the scene does: a call that a button's inspector calls (or a text field's, with
-        /// the typed text) come down to on the object: a public method of its scripts, the argument read as the method's
-        /// int, float, bool or string; the object's SetActive true|false; its SendMessage, whose argument is then the
-        /// method. It runs only while one such button is shown and interactable; a call that no button of the scene
+        /// <summary>What a button wired in the scene does: the inspector call of a button (or of a text field, with the
+        /// typed text) that comes down to this one on the object: a public method of its scripts with that argument, the
+        /// object's SetActive true|false, or its SendMessage, whose argument is then the method. The call runs as the
+        /// button runs it, only while one such button is shown and interactable; a call that no button of the scene
         /// makes is refused.</summary>
         public void Click(string objectName, string method, string arg = null)
         {
             GameObject go = Find(objectName);
             bool send = method == "SendMessage";
             string called = send ? arg : method, calledArg = send ? null : arg;
-            List<Selectable> wired = WiredTo(go, called, calledArg);
+            var wired = WiredTo(go, called, calledArg);
             if (wired.Count == 0)
                 throw new InvalidOperationException($"no button of the scene calls {objectName} {method}" + (arg == null ? "" : " " + arg));
-            if (!wired.Any(s => s.gameObject.activeInHierarchy && s.interactable))
+            var shown = wired.Where(w => w.control.gameObject.activeInHierarchy && w.control.interactable).ToList();
+            if (shown.Count == 0)
                 throw new InvalidOperationException($"the buttons that call {called} are hidden or turned off");
-            Within(() =>
-            {
-                if (method == "SetActive") go.SetActive(bool.Parse(arg));
-                else if (send) go.SendMessage(called);
-                else foreach (MonoBehaviour mb in go.GetComponents<MonoBehaviour>())
-                    {
-                        MethodInfo m = mb.GetType().GetMethods().FirstOrDefault(x => x.Name == called && x.GetParameters().Length == (arg == null ? 0 : 1));
-                        if (m == null) continue;
-                        try
-                        {
-                            object[] args = arg == null ? null : new[] { Convert.ChangeType(arg, m.GetParameters()[0].ParameterType, CultureInfo.InvariantCulture) };
-                            if (m.Invoke(mb, args) is System.Collections.IEnumerator e) mb.StartCoroutine(e);
-                        }
-                        catch (TargetInvocationException e) { Debug.LogException(e.InnerException); }
-                    }
-            });
+            Within(() => UnityEngine.Events.UnityEventBase.RunPersistentCall(shown[0].call, arg));
         }
 
         /// <summary>The buttons and text fields of the scene whose inspector calls come down to this call on the object
         /// (SendMessage counts as the method it names): with the same argument, or a text field's typed one.</summary>
-        List<Selectable> WiredTo(GameObject go, string method, string arg)
+        List<(Selectable control, (UnityEngine.Object, string, object) call)> WiredTo(GameObject go, string method, string arg)
         {
-            var found = new List<Selectable>();
+            var found = new List<(Selectable, (UnityEngine.Object, string, object))>();
             Within(() =>
             {
                 foreach (Selectable s in Engine.AllObjects().SelectMany(o => o.GetComponents<Selectable>()))
-                    foreach (var (target, m, a) in (s as Button)?.onClick.PersistentCalls ?? (s as InputField)?.onEndEdit.PersistentCalls ?? new())
+                    foreach (var call in (s as Button)?.onClick.PersistentCalls ?? (s as InputField)?.onEndEdit.PersistentCalls ?? new())
                     {
+                        var (target, m, a) = call;
                         bool send = m == "SendMessage";
                         string wiredArg = send || a == null ? null : Convert.ToString(a, CultureInfo.InvariantCulture);
                         if ((target as GameObject ?? (target as Component)?.gameObject) == go && (send ? (string)a : m) == method
                             && (string.Equals(wiredArg, arg, StringComparison.OrdinalIgnoreCase) || s is InputField && wiredArg == null && arg != null))
-                            found.Add(s);
+                            found.Add((s, call));
                     }
             });
             return found;

@@ -27,14 +27,17 @@ namespace UnityEngine.Events
         /// <summary>Runs the calls; one set with no argument takes the event's own, where the event has one.</summary>
         protected void InvokePersistent(object eventArgument = null)
         {
-            foreach (var (target, method, fixedArgument) in PersistentCalls.ToArray())
-            {
-                object argument = fixedArgument ?? eventArgument;
-                var m = target.GetType().GetMethods().First(x => x.Name == method && x.GetParameters().Length == (argument == null ? 0 : 1)
-                    && (argument == null || x.GetParameters()[0].ParameterType.IsInstanceOfType(argument)));
-                try { m.Invoke(target, argument == null ? null : new[] { argument }); }
-                catch (System.Reflection.TargetInvocationException e) { Debug.LogException(e.InnerException); }
-            }
+            foreach (var call in PersistentCalls.ToArray()) RunPersistentCall(call, eventArgument);
+        }
+
+        /// <summary>Runs one such call (the host's click runs the call of a shown button).</summary>
+        public static void RunPersistentCall((Object Target, string Method, object Argument) call, object eventArgument = null)
+        {
+            object argument = call.Argument ?? eventArgument;
+            var m = call.Target.GetType().GetMethods().First(x => x.Name == call.Method && x.GetParameters().Length == (argument == null ? 0 : 1)
+                && (argument == null || x.GetParameters()[0].ParameterType.IsInstanceOfType(argument)));
+            try { m.Invoke(call.Target, argument == null ? null : new[] { argument }); }
+            catch (System.Reflection.TargetInvocationException e) { Debug.LogException(e.InnerException); }
         }
     }
 
