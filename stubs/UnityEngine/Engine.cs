@@ -184,7 +184,7 @@ namespace UnityEngine
                 if (Runs(mb) && !mb.started)
                 {
                     mb.started = true;
-                    if (Call(mb, "Start", null) is IEnumerator e) StartCoroutine(mb, e, "Start");
+                    if (Call(mb, "Start", null) is IEnumerator e) StartCoroutine(mb, e);
                 }
             Pass("FixedUpdate");
             Pass("Update");
@@ -394,7 +394,7 @@ namespace UnityEngine
                 MethodInfo m = Pick(mb.GetType(), name, withValue);
                 if (m == null || mb.destroyed) continue;
                 any = true;
-                if (Invoke(mb, m, value) is IEnumerator e) StartCoroutine(mb, e, name);
+                if (Invoke(mb, m, value) is IEnumerator e) StartCoroutine(mb, e);
             }
             if (!any) Debug.LogError($"SendMessage {name} has no receiver!");
         }
@@ -404,9 +404,7 @@ namespace UnityEngine
         internal sealed class Routine
         {
             public MonoBehaviour Owner;
-            public string Name;
             public Coroutine Handle;
-            public IEnumerator Root;
             public readonly Stack<IEnumerator> Stack = new Stack<IEnumerator>();
             public float WakeTime;
             public int WakeFrame;
@@ -414,7 +412,7 @@ namespace UnityEngine
             public bool Done;
         }
 
-        internal Coroutine StartCoroutine(MonoBehaviour mb, IEnumerator e, string name)
+        internal Coroutine StartCoroutine(MonoBehaviour mb, IEnumerator e)
         {
             if (e == null) return null;
             if (!mb.gameObject.activeInHierarchy)
@@ -422,7 +420,7 @@ namespace UnityEngine
                 Debug.LogError($"Coroutine couldn't be started because the the game object '{mb.name}' is inactive!");
                 return null;
             }
-            var r = new Routine { Owner = mb, Name = name, Root = e };
+            var r = new Routine { Owner = mb };
             r.Handle = new Coroutine(r);
             r.Stack.Push(e);
             Advance(r);

@@ -292,13 +292,13 @@ namespace UnityEngine
 
         public static void print(object message) => Debug.Log(message);
 
-        public Coroutine StartCoroutine(IEnumerator routine) => gameObject.engine.StartCoroutine(this, routine, null);
+        public Coroutine StartCoroutine(IEnumerator routine) => gameObject.engine.StartCoroutine(this, routine);
         public Coroutine StartCoroutine(string methodName, object value)
         {
             var m = Engine.FindMethod(GetType(), methodName);
             if (m == null) { Debug.LogError($"Coroutine '{methodName}' couldn't be started!"); return null; }
             var routine = (IEnumerator)m.Invoke(this, m.GetParameters().Length == 0 ? null : new[] { Engine.Convert(value, m.GetParameters()[0].ParameterType) });
-            return gameObject.engine.StartCoroutine(this, routine, methodName);
+            return gameObject.engine.StartCoroutine(this, routine);
         }
 
         public void Invoke(string methodName, float time) => gameObject.engine.AddInvoke(this, methodName, time, -1);
