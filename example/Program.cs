@@ -6,7 +6,8 @@ namespace Example
     /// The game as a player starts it: loads the first scene, "Menu", then reads one command a line from standard
     /// input (load, wait, click, press, enter, stay, exit, key, tap, axis, collide, screen, prefs, set), printing
     /// the game's log as it goes. `player N` sends the next commands to player N's game in the same process (made,
-    /// with its own saves, and started at the Menu on first use); every game runs while any of them waits.
+    /// with its own saves, and started at the Menu on first use); every game runs while any of them waits. When the
+    /// input ends the games are quit, which writes their saves.
     /// </summary>
     public static class Program
     {
@@ -33,6 +34,7 @@ namespace Example
                     Console.WriteLine("error: " + e.Message);
                 }
             }
+            session.Dispose();
         }
     }
 }

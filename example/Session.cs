@@ -155,17 +155,32 @@ namespace Example
             return p ?? throw new InvalidOperationException("no player in the scene");
         }
 
-        public void Enter(string trigger) => Engine.TriggerEnter(Find(trigger), Player());
+        /// <summary>Whether the game lets the player walk: the story world's movement joystick is shown and the player's
+        /// walking controller is on.</summary>
+        bool CanWalk(GameObject player)
+        {
+            bool can = true;
+            Within(() => can = UnityEngine.Object.FindObjectOfType<Manager>()?.LJoystick.activeInHierarchy != false
+                && player.GetComponent<FirstPersonController>()?.enabled != false);
+            return can;
+        }
+
+        /// <summary>The player, refused while the game doesn't let them walk.</summary>
+        GameObject Walker() => CanWalk(Player()) ? Player() : throw new InvalidOperationException("the player can't walk now");
+
+        /// <summary>The player walks into the trigger, only while the game lets them walk.</summary>
+        public void Enter(string trigger) => Engine.TriggerEnter(Find(trigger), Walker());
         public void Exit(string trigger) => Engine.TriggerExit(Find(trigger), Player());
 
-        /// <summary>The player stays in the trigger: OnTriggerStay each frame for that long.</summary>
+        /// <summary>The player, who must be able to walk in, stays in the trigger for that long: OnTriggerStay each frame
+        /// while the game lets them walk.</summary>
         public void Stay(string trigger, float seconds)
         {
-            GameObject t = Find(trigger), p = Player();
+            GameObject t = Find(trigger), p = Walker();
             for (int i = Engine.Frames(seconds); i > 0; i--)
             {
                 if (t == null || !t.activeInHierarchy) break;
-                Engine.TriggerStay(t, p);
+                if (CanWalk(p)) Engine.TriggerStay(t, p);
                 Step();
             }
         }

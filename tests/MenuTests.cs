@@ -236,6 +236,11 @@ public class MenuTests : IDisposable
         Assert.True(sp.EquipButton.interactable);
         g.Click("SkinPanel", "EquipPerson");
         Assert.Equal("Oak", g.Pref("Character"));
+        g.Click("SkinPanel", "ChangeCharacter", "Gary");
+        g.Click("SkinPanel", "SetActive", "false");
+        g.Click("SkinPanel", "SetActive", "true");
+        Assert.Same(sp.Oak, sp.CurIMG.sprite);
+        Assert.False(sp.EquipButton.interactable);
     }
 
     [Fact]

@@ -400,6 +400,24 @@ public class StoryTests : IDisposable
     }
 
     [Fact]
+    public void S9_S10_WhileTheDebrisPanelHoldsThePlayerTheWizardIsOutOfReach()
+    {
+        g.Save("SIS.Funds.Diamonds", 20);
+        g.Save("CharmanderLevel", 16);
+        Start();
+        g.Enter("Debris");
+        Assert.Throws<InvalidOperationException>(() => g.Enter("Wizard"));
+        Assert.Throws<InvalidOperationException>(() => g.Stay("Grass", 1));
+        g.Wait(1.5f);
+        Assert.Throws<InvalidOperationException>(() => g.Click("Manager", "CheckEvolution", "1"));
+        g.Click("Debris", "V");
+        g.Wait(9);
+        Assert.Equal(0, g.Funds("Diamonds"));
+        Assert.Equal("Charmander", Player.Slot1);
+        Assert.Equal("1", g.Pref("Debris1"));
+    }
+
+    [Fact]
     public void S10_Extras()
     {
         g.Save("SIS.Funds.Diamonds", 20);
