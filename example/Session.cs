@@ -166,7 +166,11 @@ namespace Example
         }
 
         /// <summary>The player, refused while the game doesn't let them walk.</summary>
-        GameObject Walker() => CanWalk(Player()) ? Player() : throw new InvalidOperationException("the player can't walk now");
+        GameObject Walker()
+        {
+            GameObject p = Player();
+            return CanWalk(p) ? p : throw new InvalidOperationException("the player can't walk now");
+        }
 
         /// <summary>The player walks into the trigger, only while the game lets them walk.</summary>
         public void Enter(string trigger) => Engine.TriggerEnter(Find(trigger), Walker());

@@ -7,8 +7,8 @@ namespace Example
     public static partial class Scenes
     {
         /// <summary>The menu: MenuManager with MenuLanguage on the "Menu" object, the regular and multiplayer
-        /// screens, the loading screen, the NoAds button, the skin panel (opened from the regular screen and closed by its own
-        /// button; its Buy and Equip buttons wired to BuyPerson and EquipPerson) and the daily rewards.</summary>
+        /// screens, the loading screen, the NoAds button, the skin panel (opened from the regular screen and closed by
+        /// its own button; its Buy and Equip buttons wired to BuyPerson and EquipPerson) and the daily rewards.</summary>
         [Scene("Menu")]
         static void Menu()
         {
