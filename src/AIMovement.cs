@@ -27,6 +27,8 @@ public class AIMovement : MonoBehaviour
 
     private float spotY;
 
+    private int turnId;
+
     // Use this for initialization
     void Start()
     {
@@ -40,7 +42,7 @@ public class AIMovement : MonoBehaviour
         }
         // Translate works in local space, so this vector is applied relative to the current
         // rotation.
-        myFwd = -transform.forward;
+        myFwd = Vector3.back;
         AnimChecker();
 
     }
@@ -136,12 +138,12 @@ public class AIMovement : MonoBehaviour
         }
         else if (theAngle == 4)
         {
-            X = transform.rotation.y + 45;
+            X = transform.eulerAngles.y + 45;
             StartCoroutine(ChangeRotation(X));
         }
         else if (theAngle == 5)
         {
-            X = transform.rotation.y - 45;
+            X = transform.eulerAngles.y - 45;
             StartCoroutine(ChangeRotation(X));
         }
         StartCoroutine(RandomMovement(times));
@@ -149,10 +151,11 @@ public class AIMovement : MonoBehaviour
 
     IEnumerator ChangeRotation(float goalRotation)
     {
-        while (transform.rotation.y != goalRotation)
+        int id = ++turnId;
+        Quaternion rotation = new Quaternion();
+        rotation = Quaternion.AngleAxis(goalRotation, Vector3.up);
+        while (id == turnId && transform.rotation != rotation)
         {
-            Quaternion rotation = new Quaternion();
-            rotation = Quaternion.AngleAxis(goalRotation, Vector3.up);
             transform.rotation = Quaternion.Slerp(transform.rotation, rotation, 0.7f * Time.deltaTime);
             yield return null;
         }
@@ -186,19 +189,20 @@ public class AIMovement : MonoBehaviour
     void TurnAround()
     {
         float X = 0.0f;
+        turnId++;
         int theAngle = Random.Range(0, 3);
         switch (theAngle)
         {
             case 0:
-                X = transform.rotation.y - 180;
+                X = transform.eulerAngles.y - 180;
                 break;
             case 1:
-                X = transform.rotation.y - 90;
+                X = transform.eulerAngles.y - 90;
                 break;
             case 2:
-                X = transform.rotation.y + 90;
+                X = transform.eulerAngles.y + 90;
                 break;
         }
-        transform.rotation = Quaternion.Euler(transform.rotation.x, X, transform.rotation.z);
+        transform.rotation = Quaternion.Euler(transform.eulerAngles.x, X, transform.eulerAngles.z);
     }
 }
