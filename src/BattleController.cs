@@ -42,6 +42,10 @@ public class BattleController : Photon.MonoBehaviour
 			anim.SetBool ("Walk", false);
 		}
 
+	}
+
+	void Update()
+	{
 		PlayerJumpCheck ();
 	}
 
