@@ -86,7 +86,7 @@ public partial class BattleExecuter : MonoBehaviour
                     case PokemonType.Flying:
                         // Fire/Flying: Rock takes four times and is checked first. Water and
                         // Electric take double; Fire, Fighting and Metal take half; Grass and Bug
-                        // take a quarter; everything else takes normal. No type is immune here.
+                        // take a quarter; Ground takes none; everything else takes normal.
                         if (T == PokemonType.Rock)
                         {
                             Damage = Mathf.RoundToInt(User * FourTime);
@@ -117,8 +117,15 @@ public partial class BattleExecuter : MonoBehaviour
                                         HealthDealer("Me", "Subtract", Damage);
                                     }else
                                     {
-                                        Damage = Mathf.RoundToInt(User * NormalDamage);
-                                        HealthDealer("Me", "Subtract", Damage);
+                                        if (T == PokemonType.Ground)
+                                        {
+                                            break;
+                                        }
+                                        else
+                                        {
+                                            Damage = Mathf.RoundToInt(User * NormalDamage);
+                                            HealthDealer("Me", "Subtract", Damage);
+                                        }
                                     }
                                 }
                             }
@@ -1737,20 +1744,18 @@ public partial class BattleExecuter : MonoBehaviour
                         break;
                     //Ice
                     case PokemonType.Ice:
-                        // Physic/Ice: Fire, Water, Ice, Fighting, Poison, Bug and Metal take
-                        // double. Electric, Ground and Physic take half. There is no quarter or
+                        // Physic/Ice: same lists as Ice/Physic. There is no quarter or
                         // immune path.
-                        if (T == PokemonType.Fire || T == PokemonType.Water ||
-                            T == PokemonType.Ice || T == PokemonType.Fighting ||
-                            T == PokemonType.Poison || T == PokemonType.Bug || T == PokemonType.Metal)
+                        if (T == PokemonType.Fire ||
+                            T == PokemonType.Bug || T == PokemonType.Rock || T == PokemonType.Ghost ||
+                            T == PokemonType.Dark || T == PokemonType.Metal)
                         {
                             Damage = Mathf.RoundToInt(User * DoubleDamage);
                             HealthDealer("Me", "Subtract", Damage);
                         }
                         else
                         {
-                            if (T == PokemonType.Electric || T == PokemonType.Ground ||
-                                T == PokemonType.Physic)
+                            if (T == PokemonType.Ice || T == PokemonType.Physic)
                             {
                                 Damage = Mathf.RoundToInt(User * HalfDamage);
                                 HealthDealer("Me", "Subtract", Damage);
