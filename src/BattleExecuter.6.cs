@@ -99,6 +99,9 @@ public partial class BattleExecuter : MonoBehaviour
                         {
                             HealthDealer("Enemy", "Subtract", Mathf.RoundToInt(damage * Eff5));
                         }
+                        else if (T == (PokemonType.Ground))
+                        {
+                        }
                         else
                         {
                             HealthDealer("Enemy", "Subtract", Mathf.RoundToInt(damage * Eff3));
