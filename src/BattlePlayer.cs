@@ -107,6 +107,7 @@ public class BattlePlayer : Photon.MonoBehaviour
                     if (!(bool)PhotonNetwork.player.customProperties[Properties.Lost] && !(bool)PhotonNetwork.player.customProperties[Properties.Battle])
                     {
                         PhotonView thePV = hit.transform.GetComponent<PhotonView>();
+                        PhotonView previousPV = EnemyPV;
 
                         if (thePV.tag != "Player" && thePV.transform.parent != null)
                         {
@@ -119,7 +120,7 @@ public class BattlePlayer : Photon.MonoBehaviour
 
                         PVID = EnemyPV.ownerId;
 
-                        if (!(bool)EnemyPV.owner.customProperties[Properties.Lost] && !(bool)EnemyPV.owner.customProperties[Properties.Battle])
+                        if ((EnemyPV != previousPV || !ui.SendRequestBttn.gameObject.activeSelf) && !(bool)EnemyPV.owner.customProperties[Properties.Lost] && !(bool)EnemyPV.owner.customProperties[Properties.Battle])
                         {
                             EnemyPV.RPC("RecievePokemon", EnemyPV.owner, Slot1, Slot2, Slot3, Slot4, Slot5, Slot6, currentPokemon, Character);
                             EnemyPV.RPC("RecieveLevel", EnemyPV.owner, T.Slot1Level, T.Slot2Level, T.Slot3Level, T.Slot4Level, T.Slot5Level, T.Slot6Level);
@@ -322,6 +323,9 @@ public class BattlePlayer : Photon.MonoBehaviour
     void AcceptRequest()
     {
         StartCoroutine(EngageBattle());
+
+            ui.AcceptButton.onClick.RemoveAllListeners();
+            ui.DenyButon.onClick.RemoveAllListeners();
 
             ui.EnemySlider.SetActive(false);
             ui.RequestPanel.SetActive(false);

@@ -57,6 +57,13 @@ public class OnlineBattleTests : IDisposable
     /// <summary>A creature hurt before the battle: its saved health, which the answering player (b) reads and sends
     /// when asked.</summary>
     static void Hurt(Session g, string creature, float health) => g.Engine.Within(() => ZPlayerPrefs.SetFloat(creature + "Health", health));
+    /// <summary>How many objects of that name and script the player's game holds.</summary>
+    static int Copies<T>(Session g, string name) where T : Component
+    {
+        int n = 0;
+        g.Engine.Within(() => n = Array.FindAll(UnityEngine.Object.FindObjectsOfType<T>(), c => c.name == name).Length);
+        return n;
+    }
     static void Move(Session g, int slot) => g.Click("BattlePanel", "Fight", slot.ToString());
     static Stat Bars(Session g) => g.Get<BattleMoveList>("BattleManager").Stat_;
     static bool Shown(Session g, string name) => g.Find(name).activeInHierarchy;
@@ -160,6 +167,7 @@ public class OnlineBattleTests : IDisposable
         {
             Hurt(b, "Pikachu", 3);
             Battle();
+            Assert.Equal(1, Copies<PokemonHolder>(b, "_GRASSBATTLE"));
             Move(b, 1);
             Move(a, 1);
             a.Wait(1);
