@@ -172,12 +172,12 @@ public class BattleUI : Photon.MonoBehaviour {
  }
 
  /// <summary>
- /// Runs on every client that receives the RPC, and each one calls PhotonNetwork.Instantiate, so
- /// one message can spawn a networked chat object per client.
+ /// Runs on every client that receives the RPC, and each one creates its own local chat line,
+ /// so one message shows once per client.
  /// </summary>
  [PunRPC]
  public void ChatSend (string msg, string nm) {
-    GameObject chatObject = PhotonNetwork.Instantiate ("ChatText", Vector3.zero, Quaternion.identity, 0);
+    GameObject chatObject = (GameObject) Instantiate (Resources.Load ("ChatText"), Vector3.zero, Quaternion.identity);
     chatObject.transform.SetParent (Chat);
     Text chatText = chatObject.GetComponent<Text> ();
     chatText.text = nm + ":" + msg;

@@ -99,6 +99,7 @@ public class OnlineBattleTests : IDisposable
         a.Click("BattleUI", "CC", "hi");
         a.Wait(0.1f);
         Assert.Contains("ChatText(Clone): Ash:hi", b.Screen());
+        Assert.Equal(1, Copies<UnityEngine.UI.Text>(b, "ChatText(Clone)"));
         Hurt(b, "Rattata", 8);
         Hurt(b, "Bulbasaur", 8);
         Assert.True(Shown(a, "SendRequest"));

@@ -62,7 +62,7 @@ namespace Example
             ui.RegularScreen = Build.Obj("RegularScreen", uiGo);
             ui.Chat = Build.Obj("Chat", ui.RegularScreen).transform;
             ui.Chatter = Build.Wire(Build.Add<InputField>("ChatInput", ui.RegularScreen), ui, "CC");
-            Build.Prefab("ChatText", typeof(PhotonView), typeof(Text));
+            Build.Prefab("ChatText", typeof(Text));
             ui.SendRequestBttn = Build.Wire(Build.Add<Button>("SendRequest", ui.RegularScreen), ui, "xXX");
             ui.SendRequestBttn.gameObject.SetActive(false);
             ui.WaitingTxt = Build.Add<Text>("WaitingTxt", ui.RegularScreen);
