@@ -54,9 +54,9 @@ public class Beedrill : MonoBehaviour {
 
     void CheckEnemyMoves()
     {
-        // Both bounds are exclusive, so levels 1, 5 and 22 or above match neither range and keep
+        // Levels 22 or above match neither range and keep
         // whatever moves ml already had.
-        if (EP.LevelReturn() > 1 && EP.LevelReturn() < 5)
+        if (EP.LevelReturn() >= 1 && EP.LevelReturn() <= 5)
         {
             ml.EnemyMove1 = "Tackle";
             ml.EnemyMove2 = "";
