@@ -215,6 +215,7 @@ public class ComputerHolder : MonoBehaviour
                 StartCoroutine(CheckPanelScreen(6, p.Slot6));
                 break;
         }
+        D(current);
     }
     /// <summary>
     /// Moves one page right on "R" or left on "L". The strings are compared exactly, so any other
@@ -265,6 +266,10 @@ public class ComputerHolder : MonoBehaviour
     /// </summary>
     IEnumerator CheckPanelScreen(int panel, string pp)
     {
+        if (pp == "Oddish" && panel >= 2)
+        {
+            CheckPanel(panel, pp);
+        }
         if (panel == 2)
         {
             switch (pp)
@@ -1151,8 +1156,8 @@ public class ComputerHolder : MonoBehaviour
     }
     /// <summary>
     /// Greys out the button of an owned species that already sits in any party slot, so the same
-    /// creature cannot be picked into a second slot. It is called only for owned species, from
-    /// CheckOneScreen.
+    /// creature cannot be picked into a second slot. It is called for owned species from
+    /// CheckOneScreen, and for the picked creature after each swap.
     /// </summary>
     void D(string pkm)
     {
@@ -1248,6 +1253,9 @@ public class ComputerHolder : MonoBehaviour
                 case "Golbat":
                     golbat.interactable = false;
                     break;
+                case "Oddish":
+                    oddish.interactable = false;
+                    break;
                 case "Mankey":
                     mankey.interactable = false;
                     break;
@@ -1276,6 +1284,14 @@ public class ComputerHolder : MonoBehaviour
     /// </summary>
     void CheckPanel(int panel, string pp)
     {
+        if (pp == "Oddish")
+        {
+            Button[] slots = { sidePanel1, sidePanel2, sidePanel3, sidePanel4, sidePanel5, sidePanel6 };
+            if (panel >= 1 && panel <= 6)
+            {
+                slots[panel - 1].image.sprite = ui.oddish;
+            }
+        }
         if (panel == 1)
         {
             switch (pp)

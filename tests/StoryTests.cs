@@ -341,6 +341,7 @@ public class StoryTests : IDisposable
         Assert.Equal("Rattata", g.Pref("Slot2"));
         Assert.Equal("19", g.Pref("PidgeyHealth"));
         Assert.Same(Ui.rattata, pc.sidePanel2.image.sprite);
+        Assert.False(pc.rattata.interactable);
         g.Exit("PC");
         g.Wait(0.6f);
         Assert.Contains("LText2: Lvl : 4", Screen);
