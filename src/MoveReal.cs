@@ -61,8 +61,8 @@ public class MoveReal : MonoBehaviour {
       // A throw needs a positive "PX" count and uses one.
       if (PlayerPrefs.GetInt("PX") > 0) {
           GameObject Snowball = Instantiate (Ball, ThrowSpot.position, Quaternion.identity) as GameObject;
-          // Velocity is scaled by deltaTime, so throw speed changes with frame time.
-          Snowball.GetComponent<Rigidbody>().velocity = ThrowSpot.forward * force * Time.deltaTime;
+          // Velocity is set from force alone, so throw speed does not depend on frame time.
+          Snowball.GetComponent<Rigidbody>().velocity = ThrowSpot.forward * force;
           PlayerPrefs.SetInt ("PX", PlayerPrefs.GetInt("PX") - 1);
       }
 
