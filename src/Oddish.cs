@@ -57,9 +57,8 @@ public class Oddish : MonoBehaviour
 
     void CheckEnemyMoves()
     {
-        // Strict bounds mean levels 1 and 5, and levels 22 and above, leave the enemy moves
-        // unchanged.
-        if (EP.LevelReturn() > 1 && EP.LevelReturn() < 5)
+        // Levels up to 5 get Tackle only; levels above 5 also get Acid.
+        if (EP.LevelReturn() <= 5)
         {
             MLC.EnemyMove1 = "Tackle";
 
@@ -67,7 +66,7 @@ public class Oddish : MonoBehaviour
             MLC.EnemyMove3 = "";
             MLC.EnemyMove4 = "";
         }
-        if (EP.LevelReturn() > 5 && EP.LevelReturn() < 22)
+        if (EP.LevelReturn() > 5)
         {
             MLC.EnemyMove1 = "Tackle";
             MLC.EnemyMove2 = "Acid";
