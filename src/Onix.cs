@@ -49,8 +49,8 @@ public class Onix : MonoBehaviour
     void CheckEnemyMoves()
     {
         // This reads EnemyLevel during Awake, so the value must already be set on MoveList_Story
-        // by then. Levels 1 and 5 fall outside both ranges.
-        if (MLC.EnemyLevel > 1 && MLC.EnemyLevel < 5)
+        // by then. Levels 1 to 5 get one move.
+        if (MLC.EnemyLevel >= 1 && MLC.EnemyLevel <= 5)
         {
             MLC.EnemyMove1 = "Tackle";
 
