@@ -250,6 +250,9 @@ public class OnlineTests : IDisposable
         Wait(0.3f);
         g.Click("RoomManager", "Play");
         Wait(0.1f);
+        g2.Engine.TriggerEnter(g2.Find("DeadZone"), g2.Find("Bulbasaur(Clone)"));
+        Wait(0.2f);
+        Assert.NotEqual("Menu", g2.Engine.SceneName);
         g.Enter("DeadZone");
         Wait(0.2f);
         Assert.Equal("Menu", g.Engine.SceneName);
