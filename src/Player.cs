@@ -105,7 +105,7 @@ public class Player : MonoBehaviour {
     public void ReturnFromBattle()
     {
         tag = "Player";
-        FP.enabled = false;
+        FP.enabled = true;
         BattlePanel.SetActive(false);
         cam.SetActive(true);
         battle_cam.SetActive(false);
