@@ -23,12 +23,15 @@ public class Scaler : MonoBehaviour
 
 	private void OnEnable()
 	{
+		if (ml == null)
+		{
+			ml = UnityEngine.Object.FindObjectOfType<MoveList_Story>();
+		}
 		Get();
 	}
 
 	/// <summary>
-	/// Needs ml set, which Start does; an OnEnable that runs before Start leaves ml unset when this
-	/// is reached.
+	/// Needs ml set, which Start does; OnEnable sets it too when it runs before Start.
 	/// </summary>
 	private void Get()
 	{
@@ -36,18 +39,18 @@ public class Scaler : MonoBehaviour
 	}
 
 	/// <summary>
-	/// The lerp uses a small factor each frame from the fixed endpoints, so the scale stays close
-	/// to baseScale (dec) or close to zero (inc) rather than animating across.
+	/// The lerp uses a small factor each frame from the current scale, so the scale moves
+	/// towards zero (dec) or towards baseScale (inc).
 	/// </summary>
 	private void Update()
 	{
 		if (dec)
 		{
-			cT.localScale = Vector3.Lerp(baseScale, zero, 0.5f * Time.deltaTime);
+			cT.localScale = Vector3.Lerp(cT.localScale, zero, 0.5f * Time.deltaTime);
 		}
 		if (inc)
 		{
-			cT.localScale = Vector3.Lerp(zero, baseScale, 0.5f * Time.deltaTime);
+			cT.localScale = Vector3.Lerp(cT.localScale, baseScale, 0.5f * Time.deltaTime);
 		}
 	}
 }

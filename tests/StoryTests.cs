@@ -478,7 +478,7 @@ public class StoryTests : IDisposable
         Assert.InRange(g.Find("Splash").GetComponent<AudioSource>().pitch, 0.5f, 1.5f);
         Assert.Equal(1, g.Find("Icons").transform.childCount);
         Assert.Equal(0, g.Find("FadeImage").GetComponent<Image>().CurrentAlpha);
-        Assert.InRange(g.Get<Scaler>("Scaler").cT.localScale.x, 0.9f, 0.99f);
+        Assert.InRange(g.Get<Scaler>("Scaler").cT.localScale.x, 0f, 0.5f);
         g.Save("CharmanderHealth", 12f);
         g.Wait(0.9f);
         Assert.Equal(12, Player.GetComponent<Slots>().Slot1Health);
