@@ -83,6 +83,11 @@ public class SwitchPanel : MonoBehaviour {
 
 
         }
+        else
+        {
+            p = FindObjectOfType<Player_Story>();
+            ui = FindObjectOfType<UIHolder>();
+        }
 
 
             // Fetched in every scene, since OnEnable plays the slide-in animation regardless of
@@ -92,7 +97,7 @@ public class SwitchPanel : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 
-        // Story mode looks up its player and sprite holder only here, which runs after Awake and
+        // Story mode looks up its player and sprite holder again here, which runs after Awake and
         // after the first OnEnable.
         if (Loader.SceneName() != "Multicraft")
         {
@@ -1247,7 +1252,7 @@ public class SwitchPanel : MonoBehaviour {
                     b1.image.sprite = bui.mankey;
                     break;
                 case "Growlithe":
-                    b1.image.sprite = ui.growlithe;
+                    b1.image.sprite = bui.growlithe;
                     break;
                 case "Abra":
                     b1.image.sprite = bui.abra;
@@ -1350,7 +1355,7 @@ public class SwitchPanel : MonoBehaviour {
                     b2.image.sprite = bui.mankey;
                     break;
                 case "Growlithe":
-                    b2.image.sprite = ui.growlithe;
+                    b2.image.sprite = bui.growlithe;
                     break;
                 case "Abra":
                     b2.image.sprite = bui.abra;
@@ -1453,7 +1458,7 @@ public class SwitchPanel : MonoBehaviour {
                     b3.image.sprite = bui.mankey;
                     break;
                 case "Growlithe":
-                    b3.image.sprite = ui.growlithe;
+                    b3.image.sprite = bui.growlithe;
                     break;
                 case "Abra":
                     b3.image.sprite = bui.abra;
@@ -1556,7 +1561,7 @@ public class SwitchPanel : MonoBehaviour {
                     b4.image.sprite = bui.mankey;
                     break;
                 case "Growlithe":
-                    b4.image.sprite = ui.growlithe;
+                    b4.image.sprite = bui.growlithe;
                     break;
                 case "Abra":
                     b4.image.sprite = bui.abra;
@@ -1659,7 +1664,7 @@ public class SwitchPanel : MonoBehaviour {
                     b5.image.sprite = bui.mankey;
                     break;
                 case "Growlithe":
-                    b5.image.sprite = ui.growlithe;
+                    b5.image.sprite = bui.growlithe;
                     break;
                 case "Abra":
                     b5.image.sprite = bui.abra;
@@ -1762,7 +1767,7 @@ public class SwitchPanel : MonoBehaviour {
                     b6.image.sprite = bui.mankey;
                     break;
                 case "Growlithe":
-                    b6.image.sprite = ui.growlithe;
+                    b6.image.sprite = bui.growlithe;
                     break;
                 case "Abra":
                     b6.image.sprite = bui.abra;

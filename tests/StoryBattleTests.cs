@@ -113,6 +113,7 @@ public class StoryBattleTests : IDisposable
         Assert.False(Panel.pokemonPanel.GetComponent<Button>().interactable);
         g.Wait(0.1f);
         Assert.Contains("t1: Fainted", Screen);
+        Assert.DoesNotContain(g.Engine.Log, l => l.StartsWith("Exception"));
         g.Click("Canvas", "SwitchPokemon", "Slot2");
         Assert.Equal("Pidgey", Player.currentPokemon);
         Assert.True(g.Find("Pidgey").activeInHierarchy);
