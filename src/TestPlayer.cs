@@ -125,7 +125,7 @@ public class TestPlayer : MonoBehaviour {
 		{
 			GameObject ball = Instantiate(Ball, ThrowSpot.position, Quaternion.identity);
 			Rigidbody rb = ball.GetComponent<Rigidbody>();
-			rb.velocity = ThrowSpot.forward * force * Time.deltaTime;
+			rb.velocity = ThrowSpot.forward * force;
 			balls--;
 		}
 	}
