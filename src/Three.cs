@@ -561,8 +561,9 @@ public class Three : MonoBehaviour
         cc.text = "";
         blk.CrossFadeAlpha(1f, 1f, false);
         yield return new WaitForSeconds(1f);
-        // Only the bar is filled here and health is left unchanged, so any later SetHealthbar call
-        // redraws the bar from health.
+        // Health is restored to the maximum and the bar is filled, so any later SetHealthbar call
+        // keeps the bar full.
+        health = mxhealth;
         healthbar.fillAmount = 1f;
         yield return new WaitForSeconds(3f);
 
