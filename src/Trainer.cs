@@ -210,6 +210,11 @@ public class Trainer : MonoBehaviour
       ui.BottomSlide.SetActive(false);
         break;
         
+        default:
+        ui.TopSlide.SetActive(false);
+        ui.BottomSlide.SetActive(false);
+        break;
+        
         
         
       }
@@ -291,6 +296,10 @@ public class Trainer : MonoBehaviour
       case "Blastoise":
       EnemySlot1 = "Bulbasaur";
       ml.CurrentEnemyPokemon = "Bulbasaur";
+      break;
+      
+      default:
+      ml.CurrentEnemyPokemon = EnemySlot1;
       break;
       
     }
