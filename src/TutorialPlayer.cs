@@ -71,7 +71,8 @@ public class TutorialPlayer : MonoBehaviour
             RaycastHit hit;
             if (Physics.Raycast(cam.position, forward, out hit, 7))
             {
-                if (hit.transform.name == "Squirtle")
+                string hitName = hit.transform.name;
+                if (hitName == "Squirtle")
                 {
                     na.uisqui.SetActive(true);
                     // The extra yield delays the remaining checks by a frame; the other panels are
@@ -82,7 +83,7 @@ public class TutorialPlayer : MonoBehaviour
                 {
                     na.uisqui.SetActive(false);
                 }
-                if (hit.transform.name == "Charmander")
+                if (hitName == "Charmander")
                 {
                     na.uichar.SetActive(true);
                     yield return null;
@@ -91,7 +92,7 @@ public class TutorialPlayer : MonoBehaviour
                 {
                     na.uichar.SetActive(false);
                 }
-                if (hit.transform.name == "Bulbasaur")
+                if (hitName == "Bulbasaur")
                 {
                     na.uibul.SetActive(true);
                     yield return null;
