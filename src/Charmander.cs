@@ -72,9 +72,8 @@ public class Charmander : MonoBehaviour
 
     void CheckEnemyMoves()
     {
-        // Both bounds are strict. Levels 1 and 5, and levels 18 and above, match neither range and
-        // leave the enemy move fields unchanged.
-        if (EP.LevelReturn() > 1 && EP.LevelReturn() < 5)
+        // Levels 18 and above match neither range and leave the enemy move fields unchanged.
+        if (EP.LevelReturn() >= 1 && EP.LevelReturn() <= 5)
         {
             MLC.EnemyMove1 = "Scratch";
             

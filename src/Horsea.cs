@@ -67,8 +67,7 @@ public class Horsea : MonoBehaviour
     /// </summary>
     void CheckEnemyMoves()
     {
-        // Both bounds are strict, so levels 1 and 5 match neither range.
-        if (MLC.EnemyLevel > 1 && MLC.EnemyLevel < 5)
+        if (MLC.EnemyLevel >= 1 && MLC.EnemyLevel <= 5)
         {
             MLC.EnemyMove1 = "Tackle";
 

@@ -66,9 +66,8 @@ public class Starmie : MonoBehaviour
 
 	private void CheckEnemyMoves()
 	{
-		// Levels 1 and 5 exactly match neither range, so the move list keeps earlier values; only
-		// below 22 gets three moves.
-		if (EP.LevelReturn() > 1 && EP.LevelReturn() < 5)
+		// Only below 22 gets three moves; levels 22 and above keep earlier values.
+		if (EP.LevelReturn() >= 1 && EP.LevelReturn() <= 5)
 		{
 			ml.EnemyMove1 = "Tackle";
 			ml.EnemyMove2 = "";

@@ -60,9 +60,8 @@ public class Staryu : MonoBehaviour
 
 	private void CheckEnemyMoves()
 	{
-		// Bounds are exclusive: levels 1, 5 and 21 or above match nothing and leave the enemy
-		// moves unchanged.
-		if (EP.LevelReturn() > 1 && EP.LevelReturn() < 5)
+		// Levels 21 or above match nothing and leave the enemy moves unchanged.
+		if (EP.LevelReturn() >= 1 && EP.LevelReturn() <= 5)
 		{
 			ml.EnemyMove1 = "Tackle";
 			ml.EnemyMove2 = "";
