@@ -7,6 +7,6 @@ public class Rot : MonoBehaviour
 	/// </summary>
 	private void FixedUpdate()
 	{
-		base.transform.Rotate(Vector3.up * 100f * Time.deltaTime);
+		transform.Rotate(Vector3.up * 100f * Time.deltaTime);
 	}
 }

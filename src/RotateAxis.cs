@@ -30,25 +30,25 @@ public class RotateAxis : MonoBehaviour
 		switch (X)
 		{
 		case Axix.Up:
-			base.transform.Rotate(Vector3.up * speed * Time.deltaTime);
+			transform.Rotate(Vector3.up * speed * Time.deltaTime);
 			break;
 		case Axix.down:
-			base.transform.Rotate(Vector3.down * speed * Time.deltaTime);
+			transform.Rotate(Vector3.down * speed * Time.deltaTime);
 			break;
 		case Axix.left:
-			base.transform.Rotate(Vector3.left * speed * Time.deltaTime);
+			transform.Rotate(Vector3.left * speed * Time.deltaTime);
 			break;
 		case Axix.right:
-			base.transform.Rotate(Vector3.right * speed * Time.deltaTime);
+			transform.Rotate(Vector3.right * speed * Time.deltaTime);
 			break;
 		case Axix.x:
-			base.transform.Rotate(speed * Time.deltaTime, 0f, 0f);
+			transform.Rotate(speed * Time.deltaTime, 0f, 0f);
 			break;
 		case Axix.y:
-			base.transform.Rotate(0f, speed * Time.deltaTime, 0f);
+			transform.Rotate(0f, speed * Time.deltaTime, 0f);
 			break;
 		case Axix.z:
-			base.transform.Rotate(0f, 0f, speed * Time.deltaTime);
+			transform.Rotate(0f, 0f, speed * Time.deltaTime);
 			break;
 		}
 	}

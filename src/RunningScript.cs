@@ -21,7 +21,7 @@ public class RunningScript : MonoBehaviour
 
 	private void Start()
 	{
-		t = base.transform;
+		t = transform;
 		StartCoroutine(Meantime());
 	}
 
@@ -38,13 +38,13 @@ public class RunningScript : MonoBehaviour
 		{
 			// rotation.y is a quaternion component in -1..1, not an angle, so the applied turn is
 			// roughly ±90 degrees plus that small value.
-			float y = ((Component)t).transform.rotation.y - 90f;
+			float y = t.rotation.y - 90f;
 			t.Rotate(0f, y, 0f);
 			break;
 		}
 		case T.Right:
 		{
-			float y = ((Component)t).transform.rotation.y + 90f;
+			float y = t.rotation.y + 90f;
 			t.Rotate(0f, y, 0f);
 			break;
 		}
@@ -58,6 +58,6 @@ public class RunningScript : MonoBehaviour
 	/// </summary>
 	private void FixedUpdate()
 	{
-		base.transform.position += base.transform.forward * Time.deltaTime * forwardSpeed;
+		transform.position += transform.forward * Time.deltaTime * forwardSpeed;
 	}
 }

@@ -72,8 +72,8 @@ public class SkinPanel : MonoBehaviour
 	{
 		currentCharacter = ZPlayerPrefs.GetString("Character");
 		DiamondsText.text = DBManager.GetFunds("Diamonds").ToString();
-		((Component)FreeTxt).gameObject.SetActive(true);
-		((Component)PriceText).gameObject.SetActive(false);
+		FreeTxt.gameObject.SetActive(true);
+		PriceText.gameObject.SetActive(false);
 		DiamondAnim.SetActive(false);
 		switch (l)
 		{
@@ -116,8 +116,8 @@ public class SkinPanel : MonoBehaviour
 			CurIMG.sprite = Dude1;
 			break;
 		}
-		((Selectable)EquipButton).interactable = false;
-		((Selectable)BuyButton).interactable = false;
+		EquipButton.interactable = false;
+		BuyButton.interactable = false;
 	}
 
 	/// <summary>
@@ -130,97 +130,97 @@ public class SkinPanel : MonoBehaviour
 		{
 		case "Red":
 			CurIMG.sprite = Red;
-			((Selectable)BuyButton).interactable = false;
-			((Component)FreeTxt).gameObject.SetActive(true);
-			((Selectable)EquipButton).interactable = true;
-			((Component)PriceText).gameObject.SetActive(false);
+			BuyButton.interactable = false;
+			FreeTxt.gameObject.SetActive(true);
+			EquipButton.interactable = true;
+			PriceText.gameObject.SetActive(false);
 			break;
 		case "Gary":
 			CurIMG.sprite = Gary;
-			((Component)FreeTxt).gameObject.SetActive(false);
+			FreeTxt.gameObject.SetActive(false);
 			// Product ids are the lowercase skin names, also used by BuyPerson.
 			if (DBManager.isPurchased("gary"))
 			{
-				((Selectable)BuyButton).interactable = false;
-				((Selectable)EquipButton).interactable = true;
-				((Component)PriceText).gameObject.SetActive(false);
+				BuyButton.interactable = false;
+				EquipButton.interactable = true;
+				PriceText.gameObject.SetActive(false);
 			}
 			else
 			{
-				((Selectable)BuyButton).interactable = true;
-				((Selectable)EquipButton).interactable = false;
-				((Component)PriceText).gameObject.SetActive(true);
+				BuyButton.interactable = true;
+				EquipButton.interactable = false;
+				PriceText.gameObject.SetActive(true);
 			}
 			break;
 		case "Oak":
 			CurIMG.sprite = Oak;
-			((Component)FreeTxt).gameObject.SetActive(false);
+			FreeTxt.gameObject.SetActive(false);
 			if (DBManager.isPurchased("oak"))
 			{
-				((Selectable)BuyButton).interactable = false;
-				((Selectable)EquipButton).interactable = true;
-				((Component)PriceText).gameObject.SetActive(false);
+				BuyButton.interactable = false;
+				EquipButton.interactable = true;
+				PriceText.gameObject.SetActive(false);
 			}
 			else
 			{
-				((Selectable)BuyButton).interactable = true;
-				((Selectable)EquipButton).interactable = false;
-				((Component)PriceText).gameObject.SetActive(true);
+				BuyButton.interactable = true;
+				EquipButton.interactable = false;
+				PriceText.gameObject.SetActive(true);
 			}
 			break;
 		case "Brock":
 			CurIMG.sprite = Brock;
-			((Component)FreeTxt).gameObject.SetActive(false);
+			FreeTxt.gameObject.SetActive(false);
 			if (DBManager.isPurchased("brock"))
 			{
-				((Selectable)BuyButton).interactable = false;
-				((Selectable)EquipButton).interactable = true;
-				((Component)PriceText).gameObject.SetActive(false);
+				BuyButton.interactable = false;
+				EquipButton.interactable = true;
+				PriceText.gameObject.SetActive(false);
 			}
 			else
 			{
-				((Selectable)BuyButton).interactable = true;
-				((Selectable)EquipButton).interactable = false;
-				((Component)PriceText).gameObject.SetActive(true);
+				BuyButton.interactable = true;
+				EquipButton.interactable = false;
+				PriceText.gameObject.SetActive(true);
 			}
 			break;
 		case "Anna":
 			CurIMG.sprite = Anna;
-			((Component)FreeTxt).gameObject.SetActive(false);
+			FreeTxt.gameObject.SetActive(false);
 			if (DBManager.isPurchased("anna"))
 			{
-				((Selectable)BuyButton).interactable = false;
-				((Selectable)EquipButton).interactable = true;
-				((Component)PriceText).gameObject.SetActive(false);
+				BuyButton.interactable = false;
+				EquipButton.interactable = true;
+				PriceText.gameObject.SetActive(false);
 			}
 			else
 			{
-				((Selectable)BuyButton).interactable = true;
-				((Selectable)EquipButton).interactable = false;
-				((Component)PriceText).gameObject.SetActive(true);
+				BuyButton.interactable = true;
+				EquipButton.interactable = false;
+				PriceText.gameObject.SetActive(true);
 			}
 			break;
 		case "Dude1":
 			CurIMG.sprite = Dude1;
-			((Component)FreeTxt).gameObject.SetActive(false);
+			FreeTxt.gameObject.SetActive(false);
 			if (DBManager.isPurchased("dude1"))
 			{
-				((Selectable)BuyButton).interactable = false;
-				((Selectable)EquipButton).interactable = true;
-				((Component)PriceText).gameObject.SetActive(false);
+				BuyButton.interactable = false;
+				EquipButton.interactable = true;
+				PriceText.gameObject.SetActive(false);
 			}
 			else
 			{
-				((Selectable)BuyButton).interactable = true;
-				((Selectable)EquipButton).interactable = false;
-				((Component)PriceText).gameObject.SetActive(true);
+				BuyButton.interactable = true;
+				EquipButton.interactable = false;
+				PriceText.gameObject.SetActive(true);
 			}
 			break;
 		}
 		// Equipping the skin already worn is blocked.
 		if (c == currentCharacter)
 		{
-			((Selectable)EquipButton).interactable = false;
+			EquipButton.interactable = false;
 		}
 	}
 
@@ -276,7 +276,7 @@ public class SkinPanel : MonoBehaviour
 		{
 		case "Red":
 			CurIMG.sprite = Red;
-			((Selectable)BuyButton).interactable = false;
+			BuyButton.interactable = false;
 			break;
 		case "Gary":
 			CurIMG.sprite = Gary;
@@ -294,8 +294,8 @@ public class SkinPanel : MonoBehaviour
 			CurIMG.sprite = Dude1;
 			break;
 		}
-		((Selectable)EquipButton).interactable = false;
-		((Selectable)BuyButton).interactable = false;
+		EquipButton.interactable = false;
+		BuyButton.interactable = false;
 	}
 
 	/// <summary>
@@ -317,6 +317,6 @@ public class SkinPanel : MonoBehaviour
 	/// </summary>
 	private void HandleFailedPurchase(string error)
 	{
-		((Component)PriceText).GetComponent<Animator>().Play("Scale2", -1, 0f);
+		PriceText.GetComponent<Animator>().Play("Scale2", -1, 0f);
 	}
 }
