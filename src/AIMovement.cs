@@ -85,10 +85,10 @@ public class AIMovement : MonoBehaviour
         }
 
         // The int overload excludes the maximum: 3 to 6 seconds.
-        float time = Random.Range(3, 7);
+        int time = Random.Range(3, 7);
         // Walk and idle alternate; the first call after enable walks when move starts false.
         move = !move;
-        StartCoroutine(X((int)time));
+        StartCoroutine(X(time));
         if (move)
         {
             anim.SetBool("Walk", true);
@@ -152,8 +152,7 @@ public class AIMovement : MonoBehaviour
     IEnumerator ChangeRotation(float goalRotation)
     {
         int id = ++turnId;
-        Quaternion rotation = new Quaternion();
-        rotation = Quaternion.AngleAxis(goalRotation, Vector3.up);
+        Quaternion rotation = Quaternion.AngleAxis(goalRotation, Vector3.up);
         while (id == turnId && transform.rotation != rotation)
         {
             transform.rotation = Quaternion.Slerp(transform.rotation, rotation, 0.7f * Time.deltaTime);

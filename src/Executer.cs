@@ -655,9 +655,9 @@ public class Executer : MonoBehaviour
                 break;
         }
 
-        // EnemyType2 at 0 is PokemonType.None, so an enemy with no second type takes the
-        // single-type table and any other value takes the dual-type table.
-        if ((int) EnemyType2 == 0)
+        // An enemy with no second type takes the single-type table and any other value takes the
+        // dual-type table.
+        if (EnemyType2 == PokemonType.None)
             EnemyDealDamage(MyHitType);
         else
             EnemyDealDualDamage(MyHitType); // Deal Damage to the Enemy Pokemon
@@ -1238,9 +1238,9 @@ public class Executer : MonoBehaviour
                 break;
         }
 
-        // MyType2 at 0 is PokemonType.None, which picks the single-type table for the player's
-        // Pokemon. Any other value picks the dual-type table.
-        if ((int) MyType2 == 0)
+        // No second type picks the single-type table for the player's Pokemon. Any other value
+        // picks the dual-type table.
+        if (MyType2 == PokemonType.None)
             DealDamage(EnemyHitType);
         else
             DealDualDamage(EnemyHitType); // Deal damage to the Players Pokemon

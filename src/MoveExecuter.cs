@@ -281,7 +281,7 @@ public class MoveExecuter : MonoBehaviour
         // floats. Only the roll for the tier actually used matters.
         float super_effective = multiplier * 2 * Random.Range(0.85f, 1.0f);
         float normal_damage = multiplier * 1 * Random.Range(0.85f, 1.0f);
-        float ineffective = multiplier * 0.5f * Random.Range(0.85f, 1.0f); ;
+        float ineffective = multiplier * 0.5f * Random.Range(0.85f, 1.0f);
 
         // Chart lookup is keyed by the defender's type first, then the attacking type T.
         PokemonType TT = MyType;
@@ -1405,7 +1405,7 @@ public class MoveExecuter : MonoBehaviour
         float multiplier = 1;
         float super_effective = multiplier * 2 * Random.Range(0.85f, 1.0f);
         float normal_damage = multiplier * 1 * Random.Range(0.85f, 1.0f);
-        float ineffective = multiplier * 0.5f * Random.Range(0.85f, 1.0f); ;
+        float ineffective = multiplier * 0.5f * Random.Range(0.85f, 1.0f);
 
         // Keyed on EnemyType. It has the same gaps as DealDamage, so the same defending types take
         // no damage.
