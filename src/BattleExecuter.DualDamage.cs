@@ -30,8 +30,6 @@ public partial class BattleExecuter : MonoBehaviour
         float NormalDamage = NoDamage * 1 * 0.85f;
         float HalfDamage = NoDamage * 0.5f * 0.85f;
         float FourthDamage = NoDamage * 0.25f * 0.85f;
-        PokemonType FoeType = EnemyHitType;
-        PokemonType FoeType2 = EnemyType;
         // Type is the player's first type. MyType2 is read directly in each case to pick the
         // second-type table.
         PokemonType Type = MyType;

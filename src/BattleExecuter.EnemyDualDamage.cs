@@ -38,13 +38,6 @@ public partial class BattleExecuter : MonoBehaviour
         float Eff5 = 0.25f * c * 0.85f;
 
 
-        // MT and MT2 are set below but never read in this method.
-        PokemonType MT;
-        PokemonType MT2;
-
-        MT = MyHitType;
-        MT2 = MyType;
-
         PokemonType OT;
         PokemonType OT2;
 

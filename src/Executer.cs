@@ -1267,8 +1267,6 @@ public class Executer : MonoBehaviour
         var n_2 = x1 * 2f * Random.Range(0.85f, 1f);
         var n_1 = x1 * 1f * Random.Range(0.85f, 1f);
         var r1 = x1 * 0.5f * Random.Range(0.85f, 1f);
-        var enemyHitType = EnemyHitType;
-        var enemyType = EnemyType;
         // Damage is applied only when the hit type appears in one of the lists under the
         // defender's type. Any other pair, including a defender type with no case here, calls no
         // HealthDealer, so no health is lost and no hurt animation plays.
@@ -1540,8 +1538,6 @@ public class Executer : MonoBehaviour
         var n_1 = x1 * 1f * Random.Range(0.85f, 1f);
         var r1 = x1 * 0.5f * Random.Range(0.85f, 1f);
         var r_2 = x1 * 0.25f * Random.Range(0.85f, 1f);
-        var enemyHitType = EnemyHitType;
-        var enemyType = EnemyType;
         var myType = MyType;
         switch (myType)
         {
@@ -2660,8 +2656,6 @@ public class Executer : MonoBehaviour
         var n_2 = x1 * 2f * Random.Range(0.85f, 1f);
         var n_1 = x1 * 1f * Random.Range(0.85f, 1f);
         var r1 = x1 * 0.5f * Random.Range(0.85f, 1f);
-        var myHitType = MyHitType;
-        var myType = MyType;
         switch (EnemyType)
         {
             case PokemonType.Fire:
@@ -2928,8 +2922,6 @@ public class Executer : MonoBehaviour
         var n_1 = x1 * 1f * Random.Range(0.85f, 1f);
         var r1 = x1 * 0.5f * Random.Range(0.85f, 1f);
         var r_2 = x1 * 0.25f * Random.Range(0.85f, 1f);
-        var myHitType = MyHitType;
-        var myType = MyType;
         var enemyType = EnemyType;
         switch (enemyType)
         {
