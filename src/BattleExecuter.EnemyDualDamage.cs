@@ -18,9 +18,9 @@ public partial class BattleExecuter : MonoBehaviour
         level = level / 250f;
         // The attacker's Attack is divided by the current enemy's Defense, so a higher enemy
         // Defense lowers every hit.
-        float attackVsDeff = p.currentPokemonClass.Attack / mL.CurrentEnemyPokemonClass.Defense;
+        float attackVsDef = p.currentPokemonClass.Attack / mL.CurrentEnemyPokemonClass.Defense;
         // For example, with level 50, Attack 100, Defense 50 and Base 60: 0.44 * 2 * 60 = 52.8.
-        float damage = level * attackVsDeff * Base;
+        float damage = level * attackVsDef * Base;
         // Adding 2 after scaling means damage is at least 2 before the multiplier, as long as the
         // other terms are not negative. Continuing the example, 52.8 becomes 54.8.
         damage += 2;

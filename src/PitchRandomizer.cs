@@ -7,21 +7,21 @@ using UnityEngine;
 /// </summary>
 public class PitchRandomizer : MonoBehaviour
 {
-    AudioSource jump;
+    AudioSource source;
 
     /// <summary>
     /// Expects an AudioSource on the same object; OnEnable uses it right after Awake.
     /// </summary>
     void Awake()
     {
-        jump = GetComponent<AudioSource>();
+        source = GetComponent<AudioSource>();
     }
 
     private void OnEnable()
     {
         // Both Random.Range float bounds are inclusive: pitch falls between half and one and a
         // half times normal, and volume between 0.25 and 0.4.
-        jump.pitch = UnityEngine.Random.Range(.5f, 1.5f);
-        jump.volume = UnityEngine.Random.Range(.25f, .4f);
+        source.pitch = UnityEngine.Random.Range(.5f, 1.5f);
+        source.volume = UnityEngine.Random.Range(.25f, .4f);
     }
 }

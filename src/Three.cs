@@ -151,9 +151,9 @@ public class Three : MonoBehaviour
 
             // The height comes from this object rather than from the spot, so only the spot's X
             // and Z steer the turn.
-            Vector3 targetPostition = new Vector3(spot.position.x,
+            Vector3 targetPosition = new Vector3(spot.position.x,
             this.transform.position.y, spot.position.z);
-            player.LookAt(targetPostition);
+            player.LookAt(targetPosition);
 
             // Resets the camera to the identity rotation, so the view starts level while the
             // dialogue shows.
@@ -181,9 +181,9 @@ public class Three : MonoBehaviour
             // Each dialogue line stays on screen for 4 seconds before the next one replaces it.
             yield return new WaitForSeconds(4f);
 
-            Vector3 targetPostition2 = new Vector3(tr.position.x,
+            Vector3 targetPosition2 = new Vector3(tr.position.x,
                 this.transform.position.y, tr.position.z);
-            player.LookAt(targetPostition2);
+            player.LookAt(targetPosition2);
 
             switch (Application.systemLanguage)
             {
@@ -234,9 +234,9 @@ public class Three : MonoBehaviour
                 fp.Stop();
                 FadeIn();
 
-                Vector3 targetPostition = new Vector3(spot.position.x,
+                Vector3 targetPosition = new Vector3(spot.position.x,
                     this.transform.position.y, spot.position.z);
-                player.LookAt(targetPostition);
+                player.LookAt(targetPosition);
 
                 cam.transform.rotation = Quaternion.identity;
                 // Plays Cheer from its first frame on every layer, whatever state the animator was

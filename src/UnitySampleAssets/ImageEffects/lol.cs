@@ -23,15 +23,15 @@ namespace UnitySampleAssets.ImageEffects
         public GameObject cube;
         private void Update()
         {
-            pxAmount.text = vb.ToString();
+            pxAmount.text = versionBool.ToString();
         }
         /// <summary>
         /// Stays false, so the label reads "False", until RemoteSettings raises Updated.
         /// </summary>
-        private bool vb;
+        private bool versionBool;
         void Updayte()
         { 
-            vb = RemoteSettings.GetBool("VersionBool");
+            versionBool = RemoteSettings.GetBool("VersionBool");
            
         }
         public float amount = 10;
@@ -49,8 +49,8 @@ namespace UnitySampleAssets.ImageEffects
         public void craft()
         {
             // The offset is one unit along world X, not along the camera's own right.
-            Vector3 spawpPos = new Vector3(Camera.main.transform.position.x + 1, Camera.main.transform.position.y, Camera.main.transform.position.z);
-            Instantiate(cube, spawpPos, Quaternion.identity);
+            Vector3 spawnPos = new Vector3(Camera.main.transform.position.x + 1, Camera.main.transform.position.y, Camera.main.transform.position.z);
+            Instantiate(cube, spawnPos, Quaternion.identity);
         }
         void Ads_()
         {
