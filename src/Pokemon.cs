@@ -1,5 +1,4 @@
 using UnityEngine;
-using UnityEngine.SceneManagement;
 
 /// <summary>
 /// Shared creature component: loads and saves level and experience per object name, and receives
@@ -95,7 +94,7 @@ public class Pokemon : MonoBehaviour
         // A stored health of 0 counts as unsaved, so the display starts at full health.
         if (t == 0)
             t = d;
-        sceneName = SceneManager.GetActiveScene().name;
+        sceneName = Loader.SceneName();
         // The health display is updated only when sceneName is "1" or "3"; otherwise only the max
         // values change.
         if (sceneName == "1")
