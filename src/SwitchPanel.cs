@@ -97,15 +97,6 @@ public class SwitchPanel : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 
-        // Story mode looks up its player and sprite holder again here, which runs after Awake and
-        // after the first OnEnable.
-        if (Loader.SceneName() != "Multicraft")
-        {
-            p = FindObjectOfType<Player_Story>();
-            ui = FindObjectOfType<UIHolder>();
-            
-        }
-
         // Labels are written before availability is checked because the availability pass
         // overwrites the label of each fainted or empty slot. Swapping the two calls would let
         // Check replace "Fainted" or "--" with the raw stored numbers.
