@@ -792,6 +792,56 @@ public class Player_Story : MonoBehaviour {
                 E.MyType = Executer.PokemonType.Normal;
                 E.MyType2 = Executer.PokemonType.None;
                 break;
+            case "Oddish":
+                ph.oddish.SetActive(true);
+                E.currentAnimation = ph.oddish_a;
+
+                ChangeCurrentPokemon("Oddish", ph.oddish);
+
+
+                E.MyType = Executer.PokemonType.Grass;
+                E.MyType2 = Executer.PokemonType.Poison;
+                break;
+            case "Grimer":
+                ph.grimer.SetActive(true);
+                E.currentAnimation = null;
+
+                ChangeCurrentPokemon("Grimer", ph.grimer);
+
+
+                E.MyType = Executer.PokemonType.Poison;
+                E.MyType2 = Executer.PokemonType.None;
+                break;
+            case "Voltorb":
+                ph.voltorb.SetActive(true);
+                E.currentAnimation = null;
+
+                ChangeCurrentPokemon("Voltorb", ph.voltorb);
+
+
+                E.MyType = Executer.PokemonType.Electric;
+                E.MyType2 = Executer.PokemonType.None;
+                break;
+            case "Exeggcute":
+                ph.exeggcute.SetActive(true);
+                E.currentAnimation = null;
+
+                ChangeCurrentPokemon("Exeggcute", ph.exeggcute);
+
+
+                E.MyType = Executer.PokemonType.Grass;
+                E.MyType2 = Executer.PokemonType.Physic;
+                break;
+            case "Poliwag":
+                ph.poliwag.SetActive(true);
+                E.currentAnimation = null;
+
+                ChangeCurrentPokemon("Poliwag", ph.poliwag);
+
+
+                E.MyType = Executer.PokemonType.Water;
+                E.MyType2 = Executer.PokemonType.None;
+                break;
             // Names missing from this switch leave no model active, yet MoveChecker still runs.
             default:
                 print("Pokemon was not added under CheckPokemon()!!");

@@ -209,6 +209,11 @@ public class PokemonStats : MonoBehaviour
     void GastlyStats(Pokemon p) { Give("Gastly", p); }
     void OnixStats(Pokemon p) { Give("Onix", p); }
     void CuboneStats(Pokemon p) { Give("Cubone", p); }
+    void OddishStats(Pokemon p) { Give("Oddish", p); }
+    void GrimerStats(Pokemon p) { Give("Grimer", p); }
+    void VoltorbStats(Pokemon p) { Give("Voltorb", p); }
+    void ExeggcuteStats(Pokemon p) { Give("Exeggcute", p); }
+    void PoliwagStats(Pokemon p) { Give("Poliwag", p); }
 
     // OPPONENTS: sent by the battle scripts as "X" + CurrentEnemyPokemon + "Stats".
     void XBulbasaurStats(EnemyPokemon e) { Give("Bulbasaur", e); }
