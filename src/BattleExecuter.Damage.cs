@@ -37,7 +37,7 @@ public partial class BattleExecuter : MonoBehaviour
 			if(T == PokemonType.Water || T == PokemonType.Ground || T == PokemonType.Rock)
 				HealthDealer("Me","Subtract",Mathf.RoundToInt(b * StrongMultiplier));
 			else
-				if(T == PokemonType.Normal || T == PokemonType.Fighting || T == PokemonType.Flying || T == PokemonType.Poison || T == PokemonType.Ghost || T == PokemonType.Dragon || T == PokemonType.Dark || T == PokemonType.Physic)
+				if(T == PokemonType.Normal || T == PokemonType.Fighting || T == PokemonType.Flying || T == PokemonType.Poison || T == PokemonType.Ghost || T == PokemonType.Dragon || T == PokemonType.Dark || T == PokemonType.Physic || T == PokemonType.Electric)
 				HealthDealer("Me","Subtract",Mathf.RoundToInt(b * NormalMultiplier));
 			else
 				if(T == PokemonType.Fire || T == PokemonType.Grass || T == PokemonType.Bug || T == PokemonType.Metal || T == PokemonType.Ice)
@@ -47,10 +47,10 @@ public partial class BattleExecuter : MonoBehaviour
 			if(T == PokemonType.Grass || T == PokemonType.Electric)
 				HealthDealer("Me","Subtract",Mathf.RoundToInt(b * StrongMultiplier));
 			else
-				if(T == PokemonType.Normal || T == PokemonType.Fighting || T == PokemonType.Flying || T == PokemonType.Poison || T == PokemonType.Ghost || T == PokemonType.Dragon || T == PokemonType.Dark || T == PokemonType.Physic || T == PokemonType.Ground)
+				if(T == PokemonType.Normal || T == PokemonType.Fighting || T == PokemonType.Flying || T == PokemonType.Poison || T == PokemonType.Ghost || T == PokemonType.Dragon || T == PokemonType.Dark || T == PokemonType.Physic || T == PokemonType.Ground || T == PokemonType.Bug)
 				HealthDealer("Me","Subtract",Mathf.RoundToInt(b * NormalMultiplier));
 			else
-				if(T == PokemonType.Fire || T == PokemonType.Metal || T == PokemonType.Water || T == PokemonType.Rock)
+				if(T == PokemonType.Fire || T == PokemonType.Metal || T == PokemonType.Water || T == PokemonType.Rock || T == PokemonType.Ice)
 				HealthDealer("Me","Subtract",Mathf.RoundToInt(b * WeakMultiplier));
 			break;
 		case PokemonType.Grass:
@@ -69,7 +69,7 @@ public partial class BattleExecuter : MonoBehaviour
 			if(T == PokemonType.Fighting)
 				HealthDealer("Me","Subtract",Mathf.RoundToInt(b * StrongMultiplier));
 			else
-				if(T == PokemonType.Normal || T == PokemonType.Fighting || T == PokemonType.Ghost || T == PokemonType.Dragon || T == PokemonType.Bug || T == PokemonType.Physic || T == PokemonType.Metal || T == PokemonType.Fire || T == PokemonType.Water || T == PokemonType.Grass || T == PokemonType.Ground || T == PokemonType.Electric || T == PokemonType.Flying || T == PokemonType.Poison || T == PokemonType.Rock)
+				if(T == PokemonType.Normal || T == PokemonType.Fighting || T == PokemonType.Ghost || T == PokemonType.Dragon || T == PokemonType.Bug || T == PokemonType.Physic || T == PokemonType.Metal || T == PokemonType.Fire || T == PokemonType.Water || T == PokemonType.Grass || T == PokemonType.Ground || T == PokemonType.Electric || T == PokemonType.Flying || T == PokemonType.Poison || T == PokemonType.Rock || T == PokemonType.Ice || T == PokemonType.Dark)
 				HealthDealer("Me","Subtract",Mathf.RoundToInt(b * NormalMultiplier));
 			break;
 		case PokemonType.Flying:
@@ -86,7 +86,7 @@ public partial class BattleExecuter : MonoBehaviour
 			if(T == PokemonType.Flying || T == PokemonType.Rock || T == PokemonType.Fire)
 				HealthDealer("Me","Subtract",Mathf.RoundToInt(b * StrongMultiplier));
 			else
-				if(T == PokemonType.Normal || T == PokemonType.Ghost || T == PokemonType.Dragon || T == PokemonType.Dark || T == PokemonType.Physic || T == PokemonType.Metal || T == PokemonType.Poison || T == PokemonType.Water || T == PokemonType.Bug)
+				if(T == PokemonType.Normal || T == PokemonType.Ghost || T == PokemonType.Dragon || T == PokemonType.Dark || T == PokemonType.Physic || T == PokemonType.Metal || T == PokemonType.Poison || T == PokemonType.Water || T == PokemonType.Bug || T == PokemonType.Electric || T == PokemonType.Ice)
 				HealthDealer("Me","Subtract",Mathf.RoundToInt(b * NormalMultiplier));
 			else
 				if(T == PokemonType.Grass || T == PokemonType.Ground || T == PokemonType.Fighting)
@@ -98,7 +98,7 @@ public partial class BattleExecuter : MonoBehaviour
 			if(T == PokemonType.Fighting || T == PokemonType.Water || T == PokemonType.Ground || T == PokemonType.Metal || T == PokemonType.Grass)
 				HealthDealer("Me","Subtract",Mathf.RoundToInt(b * StrongMultiplier));
 			else
-				if(T == PokemonType.Ghost || T == PokemonType.Dragon || T == PokemonType.Dark || T == PokemonType.Physic || T == PokemonType.Poison || T == PokemonType.Bug || T == PokemonType.Ice)
+				if(T == PokemonType.Ghost || T == PokemonType.Dragon || T == PokemonType.Dark || T == PokemonType.Physic || T == PokemonType.Poison || T == PokemonType.Bug || T == PokemonType.Ice || T == PokemonType.Electric)
 				HealthDealer("Me","Subtract",Mathf.RoundToInt(b * NormalMultiplier));
 			else
 				if(T == PokemonType.Normal || T == PokemonType.Flying || T == PokemonType.Poison || T == PokemonType.Fire || T == PokemonType.Rock)
@@ -148,10 +148,20 @@ public partial class BattleExecuter : MonoBehaviour
 			if(T == PokemonType.Ghost || T == PokemonType.Dark)
 				HealthDealer("Me","Subtract",Mathf.RoundToInt(b * StrongMultiplier));
 			else
-				if(T == PokemonType.Water || T == PokemonType.Electric || T == PokemonType.Rock || T == PokemonType.Ground || T == PokemonType.Dragon || T == PokemonType.Metal || T == PokemonType.Grass || T == PokemonType.Ice || T == PokemonType.Physic || T == PokemonType.Fire)
+				if(T == PokemonType.Water || T == PokemonType.Electric || T == PokemonType.Rock || T == PokemonType.Ground || T == PokemonType.Dragon || T == PokemonType.Metal || T == PokemonType.Grass || T == PokemonType.Ice || T == PokemonType.Physic || T == PokemonType.Fire || T == PokemonType.Flying)
 				HealthDealer("Me","Subtract",Mathf.RoundToInt(b * NormalMultiplier));
 			else
 				if(T == PokemonType.Bug || T == PokemonType.Poison)
+				HealthDealer("Me","Subtract",Mathf.RoundToInt(b * WeakMultiplier));
+			break;
+		case PokemonType.Physic:
+			if(T == PokemonType.Bug || T == PokemonType.Ghost || T == PokemonType.Dark)
+				HealthDealer("Me","Subtract",Mathf.RoundToInt(b * StrongMultiplier));
+			else
+				if(T == PokemonType.Normal || T == PokemonType.Fire || T == PokemonType.Water || T == PokemonType.Grass || T == PokemonType.Electric || T == PokemonType.Ice || T == PokemonType.Poison || T == PokemonType.Ground || T == PokemonType.Flying || T == PokemonType.Rock || T == PokemonType.Dragon || T == PokemonType.Metal)
+				HealthDealer("Me","Subtract",Mathf.RoundToInt(b * NormalMultiplier));
+			else
+				if(T == PokemonType.Fighting || T == PokemonType.Physic)
 				HealthDealer("Me","Subtract",Mathf.RoundToInt(b * WeakMultiplier));
 			break;
 		}

@@ -64,7 +64,8 @@ public partial class BattleExecuter : MonoBehaviour
                                 T == PokemonType.Ghost ||
                                 T == PokemonType.Dragon ||
                                 T == PokemonType.Dark ||
-                                T == PokemonType.Physic)
+                                T == PokemonType.Physic ||
+                                T == PokemonType.Electric)
                                 HealthDealer("Enemy", "Subtract", Mathf.RoundToInt(Att2 * EFF));
                             else
                                 switch (T)
@@ -106,7 +107,8 @@ public partial class BattleExecuter : MonoBehaviour
                                 T == PokemonType.Dragon ||
                                 T == PokemonType.Dark ||
                                 T == PokemonType.Physic ||
-                                T == PokemonType.Ground)
+                                T == PokemonType.Ground ||
+                                T == PokemonType.Bug)
                                 HealthDealer("Enemy", "Subtract", Mathf.RoundToInt(Att2 * EFF));
                             else
                                 switch (T)
@@ -115,6 +117,7 @@ public partial class BattleExecuter : MonoBehaviour
                                     case PokemonType.Metal:
                                     case PokemonType.Water:
                                     case PokemonType.Rock:
+                                    case PokemonType.Ice:
                                         HealthDealer("Enemy", "Subtract", Mathf.RoundToInt(Att2 * EFFN));
 
                                         break;
@@ -165,7 +168,7 @@ public partial class BattleExecuter : MonoBehaviour
                     break;
 
                 // In the Normal table only the Fighting case takes EFF2; every type in the if list
-                // takes EFF. Types outside both, such as Dark and Ice, deal nothing.
+                // takes EFF.
                 case PokemonType.Normal:
 
                     switch (T)
@@ -190,7 +193,9 @@ public partial class BattleExecuter : MonoBehaviour
                                 T == PokemonType.Electric ||
                                 T == PokemonType.Flying ||
                                 T == PokemonType.Poison ||
-                                T == PokemonType.Rock
+                                T == PokemonType.Rock ||
+                                T == PokemonType.Ice ||
+                                T == PokemonType.Dark
                             )
                                 HealthDealer("Enemy", "Subtract", Mathf.RoundToInt(Att2 * EFF));
 
@@ -256,7 +261,9 @@ public partial class BattleExecuter : MonoBehaviour
                                 T == PokemonType.Metal ||
                                 T == PokemonType.Poison ||
                                 T == PokemonType.Water ||
-                                T == PokemonType.Bug)
+                                T == PokemonType.Bug ||
+                                T == PokemonType.Electric ||
+                                T == PokemonType.Ice)
                                 HealthDealer("Enemy", "Subtract", Mathf.RoundToInt(Att2 * EFF));
                             else if (
                                 T == PokemonType.Grass ||
@@ -292,7 +299,8 @@ public partial class BattleExecuter : MonoBehaviour
                                 T == PokemonType.Physic ||
                                 T == PokemonType.Poison ||
                                 T == PokemonType.Bug ||
-                                T == PokemonType.Ice
+                                T == PokemonType.Ice ||
+                                T == PokemonType.Electric
                             )
                                 HealthDealer("Enemy", "Subtract", Mathf.RoundToInt(Att2 * EFF));
                             else if (
@@ -459,8 +467,8 @@ public partial class BattleExecuter : MonoBehaviour
                     }
                     break;
 
-                // In the Ghost table, Ghost and Dark take double damage. Normal, Flying and
-                // Fighting appear in no list, so they deal no damage against a Ghost enemy.
+                // In the Ghost table, Ghost and Dark take double damage. Normal and Fighting appear
+                // in no list, so they deal no damage against a Ghost enemy.
                 case PokemonType.Ghost:
 
                     switch (T)
@@ -482,7 +490,8 @@ public partial class BattleExecuter : MonoBehaviour
                                 T == PokemonType.Grass ||
                                 T == PokemonType.Ice ||
                                 T == PokemonType.Physic ||
-                                T == PokemonType.Fire
+                                T == PokemonType.Fire ||
+                                T == PokemonType.Flying
                             )
                                 HealthDealer("Enemy", "Subtract", Mathf.RoundToInt(Att2 * EFF));
                             else if (
@@ -496,10 +505,46 @@ public partial class BattleExecuter : MonoBehaviour
 
                     break;
 
+                case PokemonType.Physic:
+
+                    switch (T)
+                    {
+                        case PokemonType.Bug:
+                        case PokemonType.Ghost:
+                        case PokemonType.Dark:
+                            HealthDealer("Enemy", "Subtract", Mathf.RoundToInt(Att2 * EFF2));
+
+                            break;
+
+                        default:
+                            if (
+                                T == PokemonType.Normal ||
+                                T == PokemonType.Fire ||
+                                T == PokemonType.Water ||
+                                T == PokemonType.Grass ||
+                                T == PokemonType.Electric ||
+                                T == PokemonType.Ice ||
+                                T == PokemonType.Poison ||
+                                T == PokemonType.Ground ||
+                                T == PokemonType.Flying ||
+                                T == PokemonType.Rock ||
+                                T == PokemonType.Dragon ||
+                                T == PokemonType.Metal
+                            )
+                                HealthDealer("Enemy", "Subtract", Mathf.RoundToInt(Att2 * EFF));
+                            else if (
+                                T == PokemonType.Fighting ||
+                                T == PokemonType.Physic
+                            )
+                                HealthDealer("Enemy", "Subtract", Mathf.RoundToInt(Att2 * EFFN));
+
+                            break;
+                    }
+
+                    break;
+
                 // These enemy types have no table. The method returns without calling HealthDealer
                 // whatever T is, so health is unchanged for them.
-                case PokemonType.Physic:
-                    break;
 
                 case PokemonType.Ground:
                     break;

@@ -376,9 +376,7 @@ public partial class BattleExecuter : MonoBehaviour {
 				break;
 
 			case "Acid":
-				// This move is typed Normal, not Poison, so type matchups in DealDamage treat it
-				// as Normal.
-				EnemyHitType = PokemonType.Normal;
+				EnemyHitType = PokemonType.Poison;
 				EnemyBase = 40;
 				M.SFX.PlayOneShot(aS.Hit1);
 				mL.CurrentEnemyPokemonGO.SendMessage("Tackle");

@@ -1031,7 +1031,7 @@ public partial class BattleExecuter : MonoBehaviour {
 
 				case "Acid":
 
-					MyHitType = PokemonType.Normal;
+					MyHitType = PokemonType.Poison;
 
 					Base = 40;
 

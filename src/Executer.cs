@@ -632,7 +632,7 @@ public class Executer : MonoBehaviour
                 break;
             // Koffing
             case "Acid":
-                MyHitType = PokemonType.Normal;
+                MyHitType = PokemonType.Poison;
                 Base = 40;
                 M.SFX.PlayOneShot(aS.Hit1);
                 p.currentPokemonGO.SendMessage("Tackle");
@@ -646,7 +646,7 @@ public class Executer : MonoBehaviour
                 break;
 
             case "Sludge":
-                MyHitType = PokemonType.Physic;
+                MyHitType = PokemonType.Poison;
                 Base = 65;
                 M.SFX.PlayOneShot(aS.Hit1);
                 p.currentPokemonGO.SendMessage("Tackle");
@@ -1200,7 +1200,7 @@ public class Executer : MonoBehaviour
                 break;
 
             case "Acid":
-                EnemyHitType = PokemonType.Normal;
+                EnemyHitType = PokemonType.Poison;
                 EnemyBase = 40;
                 M.SFX.PlayOneShot(aS.Hit1);
                 mL.CurrentEnemyPokemonGO.SendMessage("Tackle");
@@ -1285,7 +1285,7 @@ public class Executer : MonoBehaviour
                     default:
                         if (T == PokemonType.Normal || T == PokemonType.Fighting || T == PokemonType.Flying ||
                             T == PokemonType.Poison || T == PokemonType.Ghost || T == PokemonType.Dragon ||
-                            T == PokemonType.Dark || T == PokemonType.Physic)
+                            T == PokemonType.Dark || T == PokemonType.Physic || T == PokemonType.Electric)
                             HealthDealer("Me", "Subtract", Mathf.RoundToInt(n1 * n_1));
                         else
                         {
@@ -1310,7 +1310,8 @@ public class Executer : MonoBehaviour
                     HealthDealer("Me", "Subtract", Mathf.RoundToInt(n1 * n_2));
                 else if (T == PokemonType.Normal || T == PokemonType.Fighting || T == PokemonType.Flying ||
                          T == PokemonType.Poison || T == PokemonType.Ghost || T == PokemonType.Dragon ||
-                         T == PokemonType.Dark || T == PokemonType.Physic || T == PokemonType.Ground)
+                         T == PokemonType.Dark || T == PokemonType.Physic || T == PokemonType.Ground ||
+                         T == PokemonType.Bug)
                     HealthDealer("Me", "Subtract", Mathf.RoundToInt(n1 * n_1));
                 else
                 {
@@ -1320,6 +1321,7 @@ public class Executer : MonoBehaviour
                         case PokemonType.Metal:
                         case PokemonType.Water:
                         case PokemonType.Rock:
+                        case PokemonType.Ice:
                             HealthDealer("Me", "Subtract", Mathf.RoundToInt(n1 * r1));
                             break;
                     }
@@ -1361,7 +1363,8 @@ public class Executer : MonoBehaviour
                     T == PokemonType.Dragon || T == PokemonType.Bug || T == PokemonType.Physic ||
                     T == PokemonType.Metal || T == PokemonType.Fire || T == PokemonType.Water ||
                     T == PokemonType.Grass || T == PokemonType.Ground || T == PokemonType.Electric ||
-                    T == PokemonType.Flying || T == PokemonType.Poison || T == PokemonType.Rock)
+                    T == PokemonType.Flying || T == PokemonType.Poison || T == PokemonType.Rock ||
+                    T == PokemonType.Ice || T == PokemonType.Dark)
                     HealthDealer("Me", "Subtract", Mathf.RoundToInt(n1 * n_1));
                 break;
 
@@ -1386,7 +1389,8 @@ public class Executer : MonoBehaviour
                     HealthDealer("Me", "Subtract", Mathf.RoundToInt(n1 * n_2));
                 else if (T == PokemonType.Normal || T == PokemonType.Ghost || T == PokemonType.Dragon ||
                          T == PokemonType.Dark || T == PokemonType.Physic || T == PokemonType.Metal ||
-                         T == PokemonType.Poison || T == PokemonType.Water || T == PokemonType.Bug)
+                         T == PokemonType.Poison || T == PokemonType.Water || T == PokemonType.Bug ||
+                         T == PokemonType.Electric || T == PokemonType.Ice)
                     HealthDealer("Me", "Subtract", Mathf.RoundToInt(n1 * n_1));
                 else
                 {
@@ -1402,7 +1406,7 @@ public class Executer : MonoBehaviour
                     HealthDealer("Me", "Subtract", Mathf.RoundToInt(n1 * n_2));
                 else if (T == PokemonType.Ghost || T == PokemonType.Dragon || T == PokemonType.Dark ||
                          T == PokemonType.Physic || T == PokemonType.Poison || T == PokemonType.Bug ||
-                         T == PokemonType.Ice)
+                         T == PokemonType.Ice || T == PokemonType.Electric)
                     HealthDealer("Me", "Subtract", Mathf.RoundToInt(n1 * n_1));
                 else
                 {
@@ -1507,11 +1511,44 @@ public class Executer : MonoBehaviour
                 else if (T == PokemonType.Water || T == PokemonType.Electric || T == PokemonType.Rock ||
                          T == PokemonType.Ground || T == PokemonType.Dragon || T == PokemonType.Metal ||
                          T == PokemonType.Grass || T == PokemonType.Ice || T == PokemonType.Physic ||
-                         T == PokemonType.Fire)
+                         T == PokemonType.Fire || T == PokemonType.Flying)
                     HealthDealer("Me", "Subtract", Mathf.RoundToInt(n1 * n_1));
                 else
                 {
                     if (T == PokemonType.Bug || T == PokemonType.Poison)
+                        HealthDealer("Me", "Subtract", Mathf.RoundToInt(n1 * r1));
+                }
+
+                break;
+
+            case PokemonType.Physic:
+                if (T == PokemonType.Bug || T == PokemonType.Ghost || T == PokemonType.Dark)
+                    HealthDealer("Me", "Subtract", Mathf.RoundToInt(n1 * n_2));
+                else if (T == PokemonType.Normal || T == PokemonType.Fire || T == PokemonType.Water ||
+                         T == PokemonType.Grass || T == PokemonType.Electric || T == PokemonType.Ice ||
+                         T == PokemonType.Poison || T == PokemonType.Ground || T == PokemonType.Flying ||
+                         T == PokemonType.Rock || T == PokemonType.Dragon || T == PokemonType.Metal)
+                    HealthDealer("Me", "Subtract", Mathf.RoundToInt(n1 * n_1));
+                else
+                {
+                    if (T == PokemonType.Fighting || T == PokemonType.Physic)
+                        HealthDealer("Me", "Subtract", Mathf.RoundToInt(n1 * r1));
+                }
+
+                break;
+
+            case PokemonType.Ground:
+                // Electric is in no list, so it deals a Ground type no damage.
+                if (T == PokemonType.Water || T == PokemonType.Grass || T == PokemonType.Ice)
+                    HealthDealer("Me", "Subtract", Mathf.RoundToInt(n1 * n_2));
+                else if (T == PokemonType.Normal || T == PokemonType.Fire || T == PokemonType.Fighting ||
+                         T == PokemonType.Ground || T == PokemonType.Flying || T == PokemonType.Physic ||
+                         T == PokemonType.Bug || T == PokemonType.Ghost || T == PokemonType.Dragon ||
+                         T == PokemonType.Dark || T == PokemonType.Metal)
+                    HealthDealer("Me", "Subtract", Mathf.RoundToInt(n1 * n_1));
+                else
+                {
+                    if (T == PokemonType.Poison || T == PokemonType.Rock)
                         HealthDealer("Me", "Subtract", Mathf.RoundToInt(n1 * r1));
                 }
 
@@ -2669,7 +2706,7 @@ public class Executer : MonoBehaviour
                     default:
                         if (T == PokemonType.Normal || T == PokemonType.Fighting || T == PokemonType.Flying ||
                             T == PokemonType.Poison || T == PokemonType.Ghost || T == PokemonType.Dragon ||
-                            T == PokemonType.Dark || T == PokemonType.Physic)
+                            T == PokemonType.Dark || T == PokemonType.Physic || T == PokemonType.Electric)
                             HealthDealer("Enemy", "Subtract", Mathf.RoundToInt(n1 * n_1));
                         else
                         {
@@ -2695,7 +2732,8 @@ public class Executer : MonoBehaviour
                     HealthDealer("Enemy", "Subtract", Mathf.RoundToInt(n1 * n_2));
                 else if (T == PokemonType.Normal || T == PokemonType.Fighting || T == PokemonType.Flying ||
                          T == PokemonType.Poison || T == PokemonType.Ghost || T == PokemonType.Dragon ||
-                         T == PokemonType.Dark || T == PokemonType.Physic || T == PokemonType.Ground)
+                         T == PokemonType.Dark || T == PokemonType.Physic || T == PokemonType.Ground ||
+                         T == PokemonType.Bug)
                     HealthDealer("Enemy", "Subtract", Mathf.RoundToInt(n1 * n_1));
                 else
                 {
@@ -2705,6 +2743,7 @@ public class Executer : MonoBehaviour
                         case PokemonType.Metal:
                         case PokemonType.Water:
                         case PokemonType.Rock:
+                        case PokemonType.Ice:
                             HealthDealer("Enemy", "Subtract", Mathf.RoundToInt(n1 * r1));
                             break;
                     }
@@ -2747,7 +2786,8 @@ public class Executer : MonoBehaviour
                     T == PokemonType.Dragon || T == PokemonType.Bug || T == PokemonType.Physic ||
                     T == PokemonType.Metal || T == PokemonType.Fire || T == PokemonType.Water ||
                     T == PokemonType.Grass || T == PokemonType.Ground || T == PokemonType.Electric ||
-                    T == PokemonType.Flying || T == PokemonType.Poison || T == PokemonType.Rock)
+                    T == PokemonType.Flying || T == PokemonType.Poison || T == PokemonType.Rock ||
+                    T == PokemonType.Ice || T == PokemonType.Dark)
                     HealthDealer("Enemy", "Subtract", Mathf.RoundToInt(n1 * n_1));
                 break;
 
@@ -2772,7 +2812,8 @@ public class Executer : MonoBehaviour
                     HealthDealer("Enemy", "Subtract", Mathf.RoundToInt(n1 * n_2));
                 else if (T == PokemonType.Normal || T == PokemonType.Ghost || T == PokemonType.Dragon ||
                          T == PokemonType.Dark || T == PokemonType.Physic || T == PokemonType.Metal ||
-                         T == PokemonType.Poison || T == PokemonType.Water || T == PokemonType.Bug)
+                         T == PokemonType.Poison || T == PokemonType.Water || T == PokemonType.Bug ||
+                         T == PokemonType.Electric || T == PokemonType.Ice)
                     HealthDealer("Enemy", "Subtract", Mathf.RoundToInt(n1 * n_1));
                 else
                 {
@@ -2788,7 +2829,7 @@ public class Executer : MonoBehaviour
                     HealthDealer("Enemy", "Subtract", Mathf.RoundToInt(n1 * n_2));
                 else if (T == PokemonType.Ghost || T == PokemonType.Dragon || T == PokemonType.Dark ||
                          T == PokemonType.Physic || T == PokemonType.Poison || T == PokemonType.Bug ||
-                         T == PokemonType.Ice)
+                         T == PokemonType.Ice || T == PokemonType.Electric)
                     HealthDealer("Enemy", "Subtract", Mathf.RoundToInt(n1 * n_1));
                 else
                 {
@@ -2893,11 +2934,44 @@ public class Executer : MonoBehaviour
                 else if (T == PokemonType.Water || T == PokemonType.Electric || T == PokemonType.Rock ||
                          T == PokemonType.Ground || T == PokemonType.Dragon || T == PokemonType.Metal ||
                          T == PokemonType.Grass || T == PokemonType.Ice || T == PokemonType.Physic ||
-                         T == PokemonType.Fire)
+                         T == PokemonType.Fire || T == PokemonType.Flying)
                     HealthDealer("Enemy", "Subtract", Mathf.RoundToInt(n1 * n_1));
                 else
                 {
                     if (T == PokemonType.Bug || T == PokemonType.Poison)
+                        HealthDealer("Enemy", "Subtract", Mathf.RoundToInt(n1 * r1));
+                }
+
+                break;
+
+            case PokemonType.Physic:
+                if (T == PokemonType.Bug || T == PokemonType.Ghost || T == PokemonType.Dark)
+                    HealthDealer("Enemy", "Subtract", Mathf.RoundToInt(n1 * n_2));
+                else if (T == PokemonType.Normal || T == PokemonType.Fire || T == PokemonType.Water ||
+                         T == PokemonType.Grass || T == PokemonType.Electric || T == PokemonType.Ice ||
+                         T == PokemonType.Poison || T == PokemonType.Ground || T == PokemonType.Flying ||
+                         T == PokemonType.Rock || T == PokemonType.Dragon || T == PokemonType.Metal)
+                    HealthDealer("Enemy", "Subtract", Mathf.RoundToInt(n1 * n_1));
+                else
+                {
+                    if (T == PokemonType.Fighting || T == PokemonType.Physic)
+                        HealthDealer("Enemy", "Subtract", Mathf.RoundToInt(n1 * r1));
+                }
+
+                break;
+
+            case PokemonType.Ground:
+                // Electric is in no list, so it deals a Ground type no damage.
+                if (T == PokemonType.Water || T == PokemonType.Grass || T == PokemonType.Ice)
+                    HealthDealer("Enemy", "Subtract", Mathf.RoundToInt(n1 * n_2));
+                else if (T == PokemonType.Normal || T == PokemonType.Fire || T == PokemonType.Fighting ||
+                         T == PokemonType.Ground || T == PokemonType.Flying || T == PokemonType.Physic ||
+                         T == PokemonType.Bug || T == PokemonType.Ghost || T == PokemonType.Dragon ||
+                         T == PokemonType.Dark || T == PokemonType.Metal)
+                    HealthDealer("Enemy", "Subtract", Mathf.RoundToInt(n1 * n_1));
+                else
+                {
+                    if (T == PokemonType.Poison || T == PokemonType.Rock)
                         HealthDealer("Enemy", "Subtract", Mathf.RoundToInt(n1 * r1));
                 }
 

@@ -293,6 +293,10 @@ public class OnlineBattleTests : IDisposable
         Assert.Contains("BattleText: Gained 87 XP!", a.Screen()); // 1.5 x level 5 x Pikachu's 82 / 7
     }
 
+    /// <summary>The single types no creature has: no table holds them.</summary>
+    static readonly BattleExecuter.PokemonType[] NoTable = { BattleExecuter.PokemonType.Ground, BattleExecuter.PokemonType.Dark,
+        BattleExecuter.PokemonType.Ice, BattleExecuter.PokemonType.Dragon, BattleExecuter.PokemonType.None };
+
     [Fact]
     public void Damage_TheAttackerAndTheDefenderComputeTheSameForEveryMoveAndType()
     {
@@ -323,6 +327,12 @@ public class OnlineBattleTests : IDisposable
                     taken = 1000 - eb.cH.currentHealth;
                 });
                 Assert.True(dealt == taken, $"{move} on {type}: the attacker deals {dealt}, the defender takes {taken}");
+                // Every type with a table is hurt by every move, but a Ghost by Normal and Fighting moves.
+                bool immune = Array.IndexOf(NoTable, type) >= 0
+                    || type == BattleExecuter.PokemonType.Ghost && (ea.MyHitType == BattleExecuter.PokemonType.Normal || ea.MyHitType == BattleExecuter.PokemonType.Fighting);
+                Assert.True(immune || dealt > 0, $"{move} on {type} deals nothing");
             }
+        Assert.Equal(BattleExecuter.PokemonType.Poison, a.In(() => { ea.ExecuteMove("Acid"); return ea.MyHitType; }));
+        Assert.Equal(BattleExecuter.PokemonType.Poison, b.In(() => { eb.EnemyExecuteMove("Acid"); return eb.EnemyHitType; }));
     }
 }

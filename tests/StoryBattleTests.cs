@@ -23,9 +23,9 @@ public class StoryBattleTests : IDisposable
     string Screen => g.Run("screen");
 
     /// <summary>The saved starter walks into the grass of its area until the species meets it at that level.</summary>
-    void Wild(string species, int level)
+    void Wild(string species, int level, string starter = "Charmander")
     {
-        g.Save("Slot1", "Charmander");
+        g.Save("Slot1", starter);
         g.Load("Outside");
         g.Wait(0.1f);
         var grass = g.Get<WildPokemonTrigger>("Grass");
@@ -208,6 +208,23 @@ public class StoryBattleTests : IDisposable
     }
 
     [Fact]
+    public void B6_ACaughtSpeciesFightsOnItsOwnModel()
+    {
+        g.Save("GrimerLevel", 5);
+        g.Save("GrimerHealth", 20f);
+        Wild("Pidgey", 5, "Grimer");
+        Assert.True(g.Find("Grimer").activeInHierarchy);
+        Assert.Same(g.Find("Grimer").GetComponent<CurrentHealth>(), E.cH);
+        Assert.Equal(20, ML.Stat_.CurrentVal);
+        g.Click("BattlePanel", "Fight", "1");
+        Assert.Contains("BattleText: You used Acid", Screen);
+        g.Wait(2.1f);
+        Assert.Contains("BattleText: Enemy used Tackle", Screen);
+        Assert.True(Health("Grimer") < 20);
+        Assert.DoesNotContain(g.Engine.Log, l => l.Contains("no receiver"));
+    }
+
+    [Fact]
     public void B7_RunningEndsAWildBattle()
     {
         Wild("Rattata", 5);
@@ -247,6 +264,28 @@ public class StoryBattleTests : IDisposable
         Assert.Equal(0, Hit("Scratch", Executer.PokemonType.Ghost, Executer.PokemonType.Poison));
         Assert.InRange(Hit("Ember", Executer.PokemonType.Grass, Executer.PokemonType.Poison), 23, 27);
         Assert.InRange(Hit("Ember", Executer.PokemonType.Flying, Executer.PokemonType.Bug), 23, 27);
+        // Every type that a move has hits each single type but an immune one: Thunderbolt (90) and Bite (60) at 1x.
+        Assert.InRange(Hit("Thunderbolt", Executer.PokemonType.Fire), 24, 28);
+        Assert.InRange(Hit("Bite", Executer.PokemonType.Normal), 16, 19);
+        Assert.InRange(Hit("Gust", Executer.PokemonType.Ghost), 12, 14);
+        Assert.InRange(Hit("Scratch", Executer.PokemonType.Physic), 12, 14);
+        Assert.InRange(Hit("Scratch", Executer.PokemonType.Ground), 12, 14);
+        Assert.Equal(0, Hit("Thunderbolt", Executer.PokemonType.Ground));
+        // Acid and Sludge (65) are Poison moves, at 0.5x on a Poison type.
+        Assert.InRange(Hit("Acid", Executer.PokemonType.Poison), 6, 7);
+        Assert.InRange(Hit("Sludge", Executer.PokemonType.Poison), 9, 10);
+        foreach (var mine in new[] { Executer.PokemonType.Physic, Executer.PokemonType.Ground })
+        {
+            float before = 0, after = 0;
+            Within(() =>
+            {
+                E.MyType = mine;
+                before = ML.Stat_.CurrentVal;
+                E.EnemyExecuteMove("Tackle");
+                after = ML.Stat_.CurrentVal;
+            });
+            Assert.True(after < before, $"Tackle on the player's {mine} type");
+        }
 
         g.Save("CharmanderLevel", 24);
         Wild("Caterpie", 5);
