@@ -324,10 +324,9 @@ public class MoveList : MonoBehaviour
     /// <param name="go"></param>
     public void ChangeCurrentPokemon(string n, GameObject go)
     {
-        // Runs before the new name is stored, so types and moves are set from the previous
-        // currentPokemon, or from the "Slot1" preference when none is set.
-        CheckPokemon();
             currentPokemon = n;
+        // Types and moves are set from the new name.
+        CheckPokemon();
             currentPokemonGO = go;
             // The GameObject must have CurrentHealth, Pokemon and a child HealthBar; each is used
             // without a null check.
@@ -350,10 +349,9 @@ public class MoveList : MonoBehaviour
     /// <param name="i"></param>
     public void ChangeCurrentE_Pokemon(string n, GameObject i)
     {
-        // Like the player version, this uses the previous CurrentEnemyPokemon, before n is
-        // assigned.
-        CheckEnemyPokemon();
         CurrentEnemyPokemon = n;
+        // Like the player version, enemy types and moves are set from the new name.
+        CheckEnemyPokemon();
         CurrentEnemyPokemonGO = i;
         CurrentEnemyPokemonClass = i.GetComponent<EnemyPokemon>();
         // The level must be set before the stats message below, which receives this class.
