@@ -389,12 +389,10 @@ public class Manager : MonoBehaviour
         {
             case "Charmander":
                 ui.evolveBttn1.image.sprite = ps.I1.sprite;
-                // In slots 1 and 4, an eligible member also has the button's Image reference
-                // replaced with the panel's image, not just its sprite.
                 if (ZPlayerPrefs.GetInt("CharmanderLevel") >= 16)
                 {
                     ui.evolveBttn1.interactable = true;
-                    ui.evolveBttn1.image = ps.I1;
+                    ui.evolveBttn1.image.sprite = ps.I1.sprite;
                 }
                 else
                     ui.evolveBttn1.interactable = false;
@@ -404,7 +402,7 @@ public class Manager : MonoBehaviour
                 if (ZPlayerPrefs.GetInt("CharmeleonLevel") >= 36)
                 {
                     ui.evolveBttn1.interactable = true;
-                    ui.evolveBttn1.image = ps.I1;
+                    ui.evolveBttn1.image.sprite = ps.I1.sprite;
                 }
                 else
                     ui.evolveBttn1.interactable = false;
@@ -419,7 +417,7 @@ public class Manager : MonoBehaviour
                 if (ZPlayerPrefs.GetInt("BulbasaurLevel") >= 16)
                 {
                     ui.evolveBttn1.interactable = true;
-                    ui.evolveBttn1.image = ps.I1;
+                    ui.evolveBttn1.image.sprite = ps.I1.sprite;
                 }
                 else
                     ui.evolveBttn1.interactable = false;
@@ -429,7 +427,7 @@ public class Manager : MonoBehaviour
                 if (ZPlayerPrefs.GetInt("IvysaurLevel") >= 32)
                 {
                     ui.evolveBttn1.interactable = true;
-                    ui.evolveBttn1.image = ps.I1;
+                    ui.evolveBttn1.image.sprite = ps.I1.sprite;
                 }
                 else
                     ui.evolveBttn1.interactable = false;
@@ -444,7 +442,7 @@ public class Manager : MonoBehaviour
                 if (ZPlayerPrefs.GetInt("SquirtleLevel") >= 16)
                 {
                     ui.evolveBttn1.interactable = true;
-                    ui.evolveBttn1.image = ps.I1;
+                    ui.evolveBttn1.image.sprite = ps.I1.sprite;
                 }
                 else
                     ui.evolveBttn1.interactable = false;
@@ -454,7 +452,7 @@ public class Manager : MonoBehaviour
                 if (ZPlayerPrefs.GetInt("WartortleLevel") >= 36)
                 {
                     ui.evolveBttn1.interactable = true;
-                    ui.evolveBttn1.image = ps.I1;
+                    ui.evolveBttn1.image.sprite = ps.I1.sprite;
                 }
                 else
                     ui.evolveBttn1.interactable = false;
@@ -685,7 +683,7 @@ public class Manager : MonoBehaviour
                 if (ZPlayerPrefs.GetInt("CharmanderLevel") >= 16)
                 {
                     ui.evolveBttn4.interactable = true;
-                    ui.evolveBttn4.image = ps.I4;
+                    ui.evolveBttn4.image.sprite = ps.I4.sprite;
                 }
                 else
                     ui.evolveBttn4.interactable = false;
@@ -695,7 +693,7 @@ public class Manager : MonoBehaviour
                 if (ZPlayerPrefs.GetInt("CharmeleonLevel") >= 36)
                 {
                     ui.evolveBttn4.interactable = true;
-                    ui.evolveBttn4.image = ps.I4;
+                    ui.evolveBttn4.image.sprite = ps.I4.sprite;
                 }
                 else
                     ui.evolveBttn4.interactable = false;

@@ -364,6 +364,11 @@ public class StoryTests : IDisposable
         Assert.Equal("Charmeleon", g.Pref("Slot1"));
         Assert.Equal("16", g.Pref("CharmeleonLevel"));
         Assert.Contains("GuiderText: Your Pixel Monster evolved! Come Again!", Screen);
+        g.Wait(2.1f);
+        g.Exit("Wizard");
+        g.Enter("Wizard");
+        g.Wait(1.1f);
+        Assert.Same(Ui.charmeleon, Ui.evolveBttn1.GetComponent<Image>().sprite);
     }
 
     [Fact]
