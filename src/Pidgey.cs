@@ -63,9 +63,8 @@ public class Pidgey : MonoBehaviour
     }
     void CheckEnemyMoves()
     {
-        // Strict bounds mean levels 1 and 5, and levels 18 and above, keep the previous enemy
-        // moves.
-        if (MLC.EnemyLevel > 1 && MLC.EnemyLevel < 5)
+        // Levels 18 and above keep the previous enemy moves.
+        if (MLC.EnemyLevel >= 1 && MLC.EnemyLevel <= 5)
         {
             MLC.EnemyMove1 = "Tackle";
 
